@@ -1,0 +1,4 @@
+namespace Aladdin.HaspSrm.FactorySrm.Controls
+{
+    public delegate void AksTreeListSortRequestEventHandler(object sender, AksTreeListSortRequestEventArgs e);
+}

@@ -1,0 +1,8 @@
+namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
+{
+    public enum CountLicenseType
+    {
+        EXECUTIONS,
+        DAYS,
+    }
+}

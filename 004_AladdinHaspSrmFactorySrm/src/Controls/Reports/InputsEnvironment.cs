@@ -1,0 +1,9 @@
+namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
+{
+    public enum InputsEnvironment
+    {
+        None,
+        ReportWindow,
+        ScheduleWindow
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using Aks.Haspsrm.Wsapi;
+using Aladdin.HaspSrm.FactorySrm.Managers;
+using Aladdin.HaspSrm.ZenneLor.Hardware.Model;
+using DevExpress.XtraEditors.Controls;
+
+namespace Aladdin.HaspSrm.FactorySrm.Forms
+{
+    public delegate void ResizeFormEventHandler(object sender, EventArgs e);
+    public delegate void SetFormSizeHandler();
+}

@@ -1,0 +1,4 @@
+namespace Aladdin.HaspSrm.FactorySrm.Utilities
+{
+    public delegate void AksOpenOrderButtonClickDelegate(object sender, AksOpenOrderButtonClickEventArgs e);
+}

@@ -1,0 +1,7 @@
+using Aks.Haspsrm.Wsapi;
+
+namespace Aladdin.HaspSrm.FactorySrm.Utilities
+{
+    public delegate void ValidationUpdatedDelegate();
+    public delegate void HLKeysDelegate();
+}

@@ -1,0 +1,4 @@
+namespace Aladdin.HaspSrm.FactorySrm.Utilities
+{
+    public delegate void OrderProductContainerInitializeEventHandler(object sender, OrderProductContainerInitializeEventArgs e);
+}
