@@ -4,7 +4,7 @@ namespace Aladdin.HaspSrm.HelpLib
     using System.Windows.Forms;
     using System.Globalization;
 
-    using Aladdin.Utilities.PrilerenUtils.Rtf;
+    using Aladdin.Utilities.AksUtils.Rtf;
 
 
     public class SrmHelpLib
@@ -73,7 +73,7 @@ namespace Aladdin.HaspSrm.HelpLib
 
 		public static void ShowHelpSRM(HelpTopicIds inTopicID, Control inParent)
 		{
-			string compiledHelpName = "{0}\\business_studio_{0}.chm";
+			string compiledHelpName = "{0}/business_studio_{0}.chm";
 
 			string cultAssemblyPath = Helpers.GetCulturesAssemblyPath();
 			string culture = "en-US";
@@ -85,7 +85,7 @@ namespace Aladdin.HaspSrm.HelpLib
 			}
 
 			compiledHelpName = String.Format(compiledHelpName, culture);
-			string	helpFilePath = String.Format("{0}\\{1}", cultAssemblyPath, compiledHelpName);
+			string	helpFilePath = String.Format("{0}/{1}", cultAssemblyPath, compiledHelpName);
 
 			string strTopic = GetTopicByID(inTopicID);
 	

@@ -49,7 +49,23 @@ namespace Aladdin.VendorCenter.HaspApi
         HASP_MODEL_NOT_SUPPORTED,
 		HASP_VERSION_NOT_SUPPORTED,
         HASP_UPDATE_TOO_OLD,
-        HASP_KEY_BUSY
+        HASP_KEY_BUSY,
+
+        // Names part 004 uses, each by what its callers take it for.
+        SUCCESS = HASP_STATUS_OK,
+        None = HASP_STATUS_OK,
+        HASP_UPDATE_NO_KEY_FEATURE = HASP_NO_KEYS_FOUND,
+        HASP_NO_DRIVER = HASP_NO_KEYS_FOUND,
+        HASP_DLLINIT_FAILED = HASP_LOCAL_COMM_ERR,
+        Enter = HASP_LOCAL_COMM_ERR,
+        RUNTIME_BUSY = HASP_KEY_BUSY,
+        HASP_MEM_RANGE = HASP_KEY_BUSY + 1,
+        HASP_INITIALIZATION_FAILED,
+        HASP_NOT_MASTERKEY,
+        IntroMasterNeeded = HASP_NOT_MASTERKEY,
+        NoBatch = HASP_NOT_MASTERKEY + 1,
+        ConnectBatchCountForVendor,
+        Virtual
     }
 
     // An enumerated list of container types
@@ -59,6 +75,7 @@ namespace Aladdin.VendorCenter.HaspApi
 		Network,
 		Server,
 		All,
+		Any = All,
 	}
 
     // An enumerated list of HASP types
@@ -67,6 +84,8 @@ namespace Aladdin.VendorCenter.HaspApi
 		HaspHL,
 		HaspSL,
 		All,
-		Unknown
+		Unknown,
+		AnyHasp = All,
+		MasterHL = HaspHL
 	}
 }

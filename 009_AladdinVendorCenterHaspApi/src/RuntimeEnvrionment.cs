@@ -256,6 +256,10 @@ namespace Aladdin.VendorCenter.HaspApi
             {
                 toReturn = false;   // Service not installed.
             }
+            catch (NotImplementedException)
+            {
+                toReturn = true;    // No service controller on this platform: Hasp.GetInfo decides.
+            }
             return (toReturn);
         }
         #endregion
