@@ -193,7 +193,7 @@ namespace Aladdin.CustomControls
 			// 
 			// uxMissionBarImageList
 			// 
-			this.uxMissionBarImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("uxMissionBarImageList.ImageStream")));
+			this.uxMissionBarImageList.Images.Add((System.Drawing.Image)(resources.GetObject("uxMissionBarImageList.Image")));
 			this.uxMissionBarImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.uxMissionBarImageList.Images.SetKeyName(0, "");
 			// 

@@ -1,0 +1,54 @@
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Aladdin.CustomControls.Tests
+{
+    public class KeysIndicatorBarTests
+    {
+        private static Bitmap Draw(Control bar)
+        {
+            var bitmap = new Bitmap(bar.Width, bar.Height);
+            bar.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bar.Size));
+            return bitmap;
+        }
+
+        private static bool Same(Bitmap a, Bitmap b)
+        {
+            for (int x = 0; x < a.Width; x++)
+                for (int y = 0; y < a.Height; y++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) return false;
+            return true;
+        }
+
+        [Fact]
+        public void EnablingAKeyIconShowsTheConnectedKey()
+        {
+            using (var bar = new PrilerenHaspKeysIndicatorBar())
+            {
+                Bitmap before = Draw(bar);
+                bar.EnableKeyIcon(PrilerenHaspKeysIndicatorBar.HaspKeyType.Pro, true);
+                Bitmap after = Draw(bar);
+
+                Assert.False(Same(before, after));
+                bar.EnableKeyIcon(PrilerenHaspKeysIndicatorBar.HaspKeyType.Pro, false);
+                Assert.True(Same(before, Draw(bar)));
+            }
+        }
+
+        [Fact]
+        public void PointerMovesOverTheWholeBarAfterAPaint()
+        {
+            MethodInfo mouseMove = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var bar = new PrilerenHaspKeysIndicatorBar())
+            {
+                bar.SetKeyIconTooltip(PrilerenHaspKeysIndicatorBar.HaspKeyType.Net, "net key");
+                bar.EnableKeyIconTooltip(PrilerenHaspKeysIndicatorBar.HaspKeyType.Net, true);
+                Draw(bar).Dispose();
+                for (int x = 0; x < bar.Width; x += 3)
+                    mouseMove.Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, bar.Height / 2, 0) });
+            }
+        }
+    }
+}
