@@ -70,7 +70,8 @@ namespace Aladdin.VendorCenter.FactoryDB
             });
         }
 
-        private FdbReturnCode SendMail(IEnumerable<string> inTo, string inSubject, string inBody)
+        private FdbReturnCode SendMail(IEnumerable<string> inTo, string inSubject, string inBody,
+                                       string inAttachmentName = null, byte[] inAttachment = null)
         {
             XElement settings = _store.Settings;
             string server = Store.Str(settings, "SmtpServer");
@@ -87,6 +88,8 @@ namespace Aladdin.VendorCenter.FactoryDB
                         return FdbReturnCode.FDB_SERVER_NO_RECEPIENTS_DEFINED;
                     message.Subject = inSubject;
                     message.Body = inBody;
+                    if (inAttachment != null)
+                        message.Attachments.Add(new Attachment(new MemoryStream(inAttachment), inAttachmentName));
 
                     if (server.Length == 0)
                     {
