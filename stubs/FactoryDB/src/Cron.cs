@@ -1,8 +1,8 @@
 // Stand-in for the order/licence server and its client library (Aladdin.VendorCenter.FactoryDB):
 // the next run time of a scheduled report. The client writes the schedule as "minute hour day-of-month * day-of-week"
 // (numbers, "*" or a day-of-week list, Sunday = 0). Minute and hour are UTC (the scheduling control takes the chosen
-// zone's offset off them); the day fields name days in that zone. The zone is the schedule's TimeZoneId, read as an
-// index into TimeZoneInfo.GetSystemTimeZones(); any other value is UTC.
+// zone's offset off them); the day fields name days in that zone. The zone is the schedule's TimeZoneId, in the
+// numbering of the scheduler's time zones (DevExpress.XtraScheduler.TimeZoneId); any other value is UTC.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -50,8 +50,9 @@ namespace Aladdin.VendorCenter.FactoryDB
 
         private static TimeSpan ZoneOffset(int inTimeZoneId, DateTime inUtc)
         {
-            var zones = TimeZoneInfo.GetSystemTimeZones();
-            return inTimeZoneId >= 0 && inTimeZoneId < zones.Count ? zones[inTimeZoneId].GetUtcOffset(inUtc) : TimeSpan.Zero;
+            if (!Enum.IsDefined(typeof(DevExpress.XtraScheduler.TimeZoneId), inTimeZoneId)) return TimeSpan.Zero;
+            var zone = new DevExpress.XtraScheduler.SchedulerTimeZone { Id = (DevExpress.XtraScheduler.TimeZoneId)inTimeZoneId };
+            return zone.Info.GetUtcOffset(inUtc);
         }
 
         /// <summary>Null lists stand for "*" in the day fields; minute and hour lists are always filled.</summary>
