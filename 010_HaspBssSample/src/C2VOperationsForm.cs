@@ -235,11 +235,11 @@ namespace HaspBssSample
             string dir = this.textBoxV2CFile.Text;
             try
             {
-                // Cuts the V2C path at the last backslash to get its folder, for example
-                // C:\out\key.v2c gives C:\out. With no backslash, LastIndexOf returns -1 and
+                // Cuts the V2C path at the last directory separator to get its folder, for example
+                // C:\out\key.v2c gives C:\out. With no directory separator, LastIndexOf returns -1 and
                 // Substring throws ArgumentOutOfRangeException. The handler then uses an empty
                 // folder name, which fails Directory.Exists.
-                dir = dir.Substring(0, dir.LastIndexOf("\\"));
+                dir = dir.Substring(0, dir.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {

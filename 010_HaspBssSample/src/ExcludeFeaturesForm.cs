@@ -96,13 +96,12 @@ namespace HaspBssSample
                     object[] viewRow = { excludeFeature.ProductID.ToString(), excludeFeature.ProductName, excludeFeature.FeatureID.ToString(), excludeFeature.FeatureName, excludeFeature.IsExcluded, "License", excludeFeature };
                     gridViewExcludeFeatures.Rows.Add(viewRow);
 
-                    DataGridViewButtonCell cell = new DataGridViewButtonCell();
+                    // The new row is the last one because AllowUserToAddRows is false, so no blank
+                    // new-row sits after it. Its License cell is a button cell of its own, as the
+                    // column is a button column, so it carries this row's license in its Tag.
+                    DataGridViewCell cell = gridViewExcludeFeatures.Rows[gridViewExcludeFeatures.Rows.Count - 1].Cells["License"];
                     cell.Tag = excludeFeature.License;
                     cell.Value = "License";
-                    // The new row is the last one because AllowUserToAddRows is false, so no blank
-                    // new-row sits after it; swapping in a fresh button cell gives each row its
-                    // own Tag.
-                    gridViewExcludeFeatures.Rows[gridViewExcludeFeatures.Rows.Count - 1].Cells["License"] = cell;
                 }
             }
             else

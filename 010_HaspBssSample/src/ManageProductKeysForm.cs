@@ -215,9 +215,9 @@ namespace HaspBssSample
             try
             {
                 // Strips the file name to get its folder, so "c:\out\lic.v2c" becomes "c:\out".
-                // With no backslash, including empty text, LastIndexOf gives -1 and Substring
+                // With no directory separator, including empty text, LastIndexOf gives -1 and Substring
                 // throws, which is caught below.
-                dirPath = dirPath.Substring(0, dirPath.LastIndexOf(@"\"));
+                dirPath = dirPath.Substring(0, dirPath.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {

@@ -171,11 +171,11 @@ namespace HaspBssSample
             string vendorCodePath;
             try
             {
-                // Takes everything before the last backslash as the output directory; for example,
-                // C:\out\key.v2c gives C:\out. A path without a backslash makes LastIndexOf return
+                // Takes everything before the last directory separator as the output directory; for example,
+                // C:\out\key.v2c gives C:\out. A path without a directory separator makes LastIndexOf return
                 // -1, so Substring throws, and the empty string put in its place fails the
                 // Directory.Exists check below.
-                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf ("\\"));
+                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             } catch (ArgumentOutOfRangeException)
             {
                 vendorCodePath = String.Empty;
@@ -231,7 +231,7 @@ namespace HaspBssSample
             else
             {
                 // Reached when the C2V file is missing or the output directory is missing, which
-                // includes a V2C path with no backslash.
+                // includes a V2C path with no directory separator.
                 MessageBox.Show (@"Error: C2V file or V2C directory does not exist.", @"Error",
                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -248,7 +248,7 @@ namespace HaspBssSample
             string vendorCodePath;
             try
             {
-                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf ("\\"));
+                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -311,7 +311,7 @@ namespace HaspBssSample
             string vendorCodePath;
             try
             {
-                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf ("\\"));
+                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -367,7 +367,7 @@ namespace HaspBssSample
             string vendorCodePath;
             try
             {
-                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf ("\\"));
+                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -426,7 +426,7 @@ namespace HaspBssSample
             string vendorCodePath;
             try
             {
-                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf ("\\"));
+                vendorCodePath = textBoxV2CFile.Text.Substring (0, textBoxV2CFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -488,9 +488,9 @@ namespace HaspBssSample
             try
             {
                 // Splits the Exe path the same way the V2C handlers split theirs; for example,
-                // C:\out\app.exe gives C:\out, and a path without a backslash gives the empty
+                // C:\out\app.exe gives C:\out, and a path without a directory separator gives the empty
                 // string.
-                exePath = textBoxExeFile.Text.Substring (0, textBoxExeFile.Text.LastIndexOf ("\\"));
+                exePath = textBoxExeFile.Text.Substring (0, textBoxExeFile.Text.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {

@@ -136,10 +136,10 @@ namespace HaspBssSample
             string directory = textBoxV2CFile.Text;
             try
             {
-                // Keeps everything before the last backslash, e.g. "C:\out\a.v2c" gives "C:\out".
-                // With no backslash, LastIndexOf returns -1 and Substring throws, which is handled
+                // Keeps everything before the last directory separator, e.g. "C:\out\a.v2c" gives "C:\out".
+                // With no directory separator, LastIndexOf returns -1 and Substring throws, which is handled
                 // below.
-                directory = directory.Substring(0, directory.LastIndexOf(@"\"));
+                directory = directory.Substring(0, directory.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch (ArgumentOutOfRangeException)
             {
