@@ -271,7 +271,7 @@ namespace Aladdin.HaspSrm.LicensePlugins
 
                 if ((aScript.IsAddLicense) || (aScript.IsAddConcurrency)) // for rehost
                 {
-                    LicenseScript aBaseSet = aScript.AddBaseSetLicenseScript;
+                    LicenseScript aBaseSet = aScript.GetAddBaseSetLicenseScript();
                     suc = LicenseFromString(ref outLicense, aBaseSet.ScriptXml);
                 }
                 else
@@ -328,7 +328,7 @@ namespace Aladdin.HaspSrm.LicensePlugins
                 if (suc)
                 {
                     IProperty aFileIdProp = _factoryApi.IFactoryApplication_Property("FileID") as IProperty;
-                    if (inSegments[0].MemoryType == MemoryTypes.MemRO)
+                    if (inSegments[0].MemoryType == MemoryTypes.ReadOnly)
                         aFileIdProp.Long = 65525;
                     else
                         aFileIdProp.Long = 65524;

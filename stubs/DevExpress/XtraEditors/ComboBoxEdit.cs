@@ -43,7 +43,13 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get { return Combo.SelectedIndex; }
-            set { Combo.SelectedIndex = value; }
+            set { SyncItems(); Combo.SelectedIndex = value; }
+        }
+
+        /// <summary>Inside Properties.BeginUpdate/EndUpdate the list is not rebuilt yet; a selection needs it now.</summary>
+        private void SyncItems()
+        {
+            if (Combo.Items.Count != Properties.Items.Count) RebuildItems();
         }
 
         /// <summary>The selected item; an object that is not in the list becomes the shown value.</summary>
@@ -53,6 +59,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 int index = value == null ? -1 : Properties.Items.IndexOf(value);
+                SyncItems();
                 if (index >= 0 || value == null) Combo.SelectedIndex = index;
                 if (index < 0) EditValue = value;
             }
