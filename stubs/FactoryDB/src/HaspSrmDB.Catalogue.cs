@@ -41,6 +41,38 @@ namespace Aladdin.VendorCenter.FactoryDB
                 || inFilter.Any(s => Convert.ToInt32(s) == 0);
         }
 
+        /// <summary>Whether another row of the vendor's table has this name (a name is unique per vendor, in any case).</summary>
+        private bool NameTaken(string inTable, XElement inRow, string inName)
+        {
+            int vendorId = Store.Int(inRow, "VendorID");
+            return _store.Rows(inTable).Any(r => r != inRow && Store.Int(r, "VendorID") == vendorId
+                                                 && string.Equals(Store.Str(r, "Name"), inName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The field names a list search looks in: the comma-separated SearchFields, inDefault when none are given.</summary>
+        private static string[] SearchFields(PagingData inPaging, string inDefault)
+        {
+            return (string.IsNullOrEmpty(inPaging.SearchFields) ? inDefault : inPaging.SearchFields)
+                .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>
+        /// The page of sorted rows that inPaging asks for: PageSize rows (all when 0) from StartRow, or the page holding
+        /// the row ContainId. Sets its TotalRows, StartRow and CurrentPage.
+        /// </summary>
+        private static IEnumerable<XElement> Page(List<XElement> inSorted, PagingData inPaging)
+        {
+            inPaging.TotalRows = (uint)inSorted.Count;
+            int pageSize = inPaging.PageSize > 0 ? (int)inPaging.PageSize : Math.Max(inSorted.Count, 1);
+            int start = inPaging.StartRow > 0 ? (int)inPaging.StartRow - 1 : 0;
+            int containing = inPaging.ContainId > 0 ? inSorted.FindIndex(r => Store.Int(r, "ID") == inPaging.ContainId) : -1;
+            if (containing >= 0)
+                start = containing / pageSize * pageSize;
+            inPaging.StartRow = (uint)start + 1;
+            inPaging.CurrentPage = (uint)(start / pageSize) + 1;
+            return inSorted.Skip(start).Take(pageSize);
+        }
+
         /// <summary>The vendor object to fill: the caller's own when it is one of ours, else a copy read from the store.</summary>
         private Vendor VendorToFill(IVendor inVendor)
         {
@@ -49,6 +81,24 @@ namespace Aladdin.VendorCenter.FactoryDB
                 return vendor;
             XElement row = inVendor == null ? null : _store.Row("Vendors", inVendor.VendorID);
             return row == null ? null : ToVendorWithCounts(row);
+        }
+
+        /// <summary>A call that fills one of the vendor's lists on the object VendorToFill gives, which is handed back.</summary>
+        private FdbReturnCode FillVendor(ref IVendor refVendor, Action<Vendor> inFill)
+        {
+            Vendor vendor = null;
+            IVendor given = refVendor;
+            FdbReturnCode rc = Call(() =>
+            {
+                vendor = VendorToFill(given);
+                if (vendor == null)
+                    return FdbReturnCode.FDB_VENDOR_DOES_NOT_EXIST;
+                inFill(vendor);
+                return FdbReturnCode.FDB_SUCCESS;
+            });
+            if (vendor != null)
+                refVendor = vendor;
+            return rc;
         }
 
         #region Features
@@ -88,23 +138,14 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// <summary>Fills the vendor's feature list (those of the given states; imported ones only when allowed).</summary>
         public FdbReturnCode HaspGetFeatures(List<StatusType> inStatuses, ref IVendor refVendor, bool inAllowImports)
         {
-            Vendor vendor = null;
-            IVendor given = refVendor;
-            FdbReturnCode rc = Call(() =>
+            return FillVendor(ref refVendor, vendor =>
             {
-                vendor = VendorToFill(given);
-                if (vendor == null)
-                    return FdbReturnCode.FDB_VENDOR_DOES_NOT_EXIST;
                 vendor.CachedFeatures = _store.Rows("Features")
                     .Where(f => Store.Int(f, "VendorID") == vendor.VendorID && (inAllowImports || !Store.Bool(f, "AutoCreated")))
                     .Select(f => (IFeature)ToFeature(f)).Where(f => InFilter(inStatuses, f.Status))
                     .OrderBy(f => f.Identifier).ToList();
                 vendor.FeaturesCount = _store.Rows("Features").Count(f => Store.Int(f, "VendorID") == vendor.VendorID);
-                return FdbReturnCode.FDB_SUCCESS;
             });
-            if (vendor != null)
-                refVendor = vendor;
-            return rc;
         }
 
         /// <summary>Checks that a feature number is free for the vendor; suggests the next free one.</summary>
@@ -135,9 +176,7 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             if (string.IsNullOrEmpty(inFeature.Name))
                 return FdbReturnCode.FDB_SERVER_PARAMETER_CANT_BE_EMPTY;
-            int vendorId = Store.Int(inRow, "VendorID");
-            if (_store.Rows("Features").Any(f => f != inRow && Store.Int(f, "VendorID") == vendorId
-                    && string.Equals(Store.Str(f, "Name"), inFeature.Name, StringComparison.OrdinalIgnoreCase)))
+            if (NameTaken("Features", inRow, inFeature.Name))
                 return FdbReturnCode.FDB_FEATURE_NAME_IS_NOT_UNIQUE;
             Store.Set(inRow, "Name", inFeature.Name);
             Store.Set(inRow, "Description", inFeature.Description);
@@ -348,21 +387,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// <summary>Fills the vendor's product list (those of the given states; imported ones only when allowed).</summary>
         public FdbReturnCode HaspGetProducts(List<StatusType> inStatuses, ref IVendor refVendor, bool inAllowImports)
         {
-            Vendor vendor = null;
-            IVendor given = refVendor;
-            FdbReturnCode rc = Call(() =>
-            {
-                vendor = VendorToFill(given);
-                if (vendor == null)
-                    return FdbReturnCode.FDB_VENDOR_DOES_NOT_EXIST;
+            return FillVendor(ref refVendor, vendor =>
                 vendor.CachedProducts = _store.Rows("Products")
                     .Where(p => Store.Int(p, "VendorID") == vendor.VendorID && (inAllowImports || !Store.Bool(p, "AutoCreated")))
-                    .Select(p => (IProduct)ToProduct(p)).Where(p => InFilter(inStatuses, p.Status)).ToList();
-                return FdbReturnCode.FDB_SUCCESS;
-            });
-            if (vendor != null)
-                refVendor = vendor;
-            return rc;
+                    .Select(p => (IProduct)ToProduct(p)).Where(p => InFilter(inStatuses, p.Status)).ToList());
         }
 
         /// <summary>
@@ -400,15 +428,20 @@ namespace Aladdin.VendorCenter.FactoryDB
                 product = ToProduct(row);
                 return FdbReturnCode.FDB_SUCCESS;
             });
-            if (product != null)
-            {
-                Product own = given as Product;
-                if (own != null)
-                    CopyProduct(product, own);
-                else
-                    refProduct = product;
-            }
+            HandBack(product, ref refProduct);
             return rc;
+        }
+
+        /// <summary>Hands a product read from the store back: into the caller's object when it is one of ours, else in its place.</summary>
+        private static void HandBack(Product inStored, ref IProduct refProduct)
+        {
+            if (inStored == null)
+                return;
+            Product own = refProduct as Product;
+            if (own != null)
+                CopyProduct(inStored, own);
+            else
+                refProduct = inStored;
         }
 
         private static void CopyProduct(Product inFrom, Product outTo)
@@ -446,8 +479,7 @@ namespace Aladdin.VendorCenter.FactoryDB
             int id = Store.Int(inRow, "ID");
             if (string.IsNullOrEmpty(inProduct.Name))
                 return FdbReturnCode.FDB_SERVER_PARAMETER_CANT_BE_EMPTY;
-            if (_store.Rows("Products").Any(p => p != inRow && Store.Int(p, "VendorID") == vendorId
-                    && string.Equals(Store.Str(p, "Name"), inProduct.Name, StringComparison.OrdinalIgnoreCase)))
+            if (NameTaken("Products", inRow, inProduct.Name))
                 return FdbReturnCode.FDB_PRODUCT_NAME_IS_NOT_UNIQUE;
             if (inProduct.ProductScope <= 0)
                 return FdbReturnCode.FDB_SERVER_INVALID_PRODUCT_SCOPE_ID;
@@ -601,8 +633,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement row = product == null ? null : ProductRow(product.ID);
                 if (row == null)
                     return FdbReturnCode.FDB_PRODUCT_DOES_NOT_EXIST;
-                Guid holder;
-                if (!_store.EditLocks.TryGetValue(ProductLock(product.ID), out holder) || holder != _session)
+                if (!HeldBySelf(ProductLock(product.ID)))
                     return FdbReturnCode.FDB_PRODUCT_NOT_IN_EDIT_MODE;
                 if (ProductInOrders(product.ID))
                     return FdbReturnCode.FDB_SERVER_PRODUCT_EMBEDDED_IN_ORDER_CANT_UPDATE;
@@ -626,19 +657,12 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement row = product == null ? null : ProductRow(product.ID);
                 if (row == null)
                     return FdbReturnCode.FDB_PRODUCT_DOES_NOT_EXIST;
-                if (LockedByOther(ProductLock(product.ID)))
-                    return FdbReturnCode.FDB_PRODUCT_NOT_IN_EDIT_MODE;
-                Unlock(ProductLock(product.ID));
-                stored = ToProduct(row);
-                return FdbReturnCode.FDB_SUCCESS;
+                FdbReturnCode ended = EndEdit(ProductLock(product.ID), FdbReturnCode.FDB_PRODUCT_NOT_IN_EDIT_MODE);
+                if (ended == FdbReturnCode.FDB_SUCCESS)
+                    stored = ToProduct(row);
+                return ended;
             });
-            if (stored != null)
-            {
-                if (product is Product)
-                    CopyProduct(stored, (Product)product);
-                else
-                    refProduct = stored;
-            }
+            HandBack(stored, ref refProduct);
             return rc;
         }
 

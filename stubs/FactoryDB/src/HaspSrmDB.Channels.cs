@@ -141,10 +141,9 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             if (string.IsNullOrEmpty(inChannel.Name))
                 return FdbReturnCode.FDB_SERVER_PARAMETER_CANT_BE_EMPTY;
-            int vendorId = Store.Int(inRow, "VendorID");
-            if (_store.Rows("Channels").Any(c => c != inRow && Store.Int(c, "VendorID") == vendorId
-                    && string.Equals(Store.Str(c, "Name"), inChannel.Name, StringComparison.OrdinalIgnoreCase)))
+            if (NameTaken("Channels", inRow, inChannel.Name))
                 return FdbReturnCode.FDB_SERVER_DC_NAME_ALREADY_DEFINED;
+            int vendorId = Store.Int(inRow, "VendorID");
 
             List<int> products = Store.Ids(inRow, "Products");
             foreach (ActionObject action in inChannel.ProductsAction ?? new List<ActionObject>())

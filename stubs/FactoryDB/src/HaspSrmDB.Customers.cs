@@ -65,9 +65,7 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             if (string.IsNullOrEmpty(inCustomer.Name))
                 return FdbReturnCode.FDB_SERVER_PARAMETER_CANT_BE_EMPTY;
-            int vendorId = Store.Int(inRow, "VendorID");
-            if (_store.Rows("Customers").Any(c => c != inRow && Store.Int(c, "VendorID") == vendorId
-                    && string.Equals(Store.Str(c, "Name"), inCustomer.Name, StringComparison.OrdinalIgnoreCase)))
+            if (NameTaken("Customers", inRow, inCustomer.Name))
                 return FdbReturnCode.FDB_CUSTOMER_NAME_IS_NOT_UNIQUE;
             Store.Set(inRow, "Name", inCustomer.Name);
             Store.Set(inRow, "Reference", inCustomer.Reference);
@@ -101,8 +99,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     rows = rows.Where(c => Store.Enum(c, "Status", CustomerStatusType.CS_UNOBSOLETE) != CustomerStatusType.CS_OBSOLETE);
                 if (!string.IsNullOrEmpty(paging.SearchString))
                 {
-                    string[] fields = (string.IsNullOrEmpty(paging.SearchFields) ? "Name" : paging.SearchFields)
-                        .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(CustomerField).ToArray();
+                    string[] fields = SearchFields(paging, "Name").Select(CustomerField).ToArray();
                     rows = rows.Where(c => fields.Any(f => Store.Str(c, f).IndexOf(paging.SearchString, StringComparison.OrdinalIgnoreCase) >= 0));
                 }
                 string sortField = CustomerField(paging.OrderBy);
@@ -112,17 +109,8 @@ namespace Aladdin.VendorCenter.FactoryDB
                     : (paging.IsDescending != 0 ? rows.OrderByDescending(key, StringComparer.CurrentCultureIgnoreCase)
                                                 : rows.OrderBy(key, StringComparer.CurrentCultureIgnoreCase)).ToList();
 
-                paging.TotalRows = (uint)sorted.Count;
-                int pageSize = paging.PageSize > 0 ? (int)paging.PageSize : Math.Max(sorted.Count, 1);
-                int start = paging.StartRow > 0 ? (int)paging.StartRow - 1 : 0;
-                int containing = paging.ContainId > 0 ? sorted.FindIndex(c => Store.Int(c, "ID") == paging.ContainId) : -1;
-                if (containing >= 0)
-                    start = containing / pageSize * pageSize;
-                paging.StartRow = (uint)start + 1;
-                paging.CurrentPage = (uint)(start / pageSize) + 1;
-
                 _loadedCustomersVendor = inVendorId;
-                _loadedCustomers = sorted.Skip(start).Take(pageSize).Select(c => Store.Int(c, "ID")).ToList();
+                _loadedCustomers = Page(sorted, paging).Select(c => Store.Int(c, "ID")).ToList();
                 return sorted.Count > 0 ? FdbReturnCode.FDB_SUCCESS : FdbReturnCode.FDB_NO_CUSTOMERS;
             });
             refPaging = paging;
@@ -240,11 +228,10 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement row = customer == null ? null : _store.Row("Customers", customer.ID);
                 if (row == null)
                     return FdbReturnCode.FDB_CUSTOMER_DOES_NOT_EXIST;
-                if (LockedByOther(CustomerLock(customer.ID)))
-                    return FdbReturnCode.FDB_CUSTOMER_NOT_IN_EDIT_MODE;
-                Unlock(CustomerLock(customer.ID));
-                FillCustomer(customer, row);
-                return FdbReturnCode.FDB_SUCCESS;
+                FdbReturnCode rc = EndEdit(CustomerLock(customer.ID), FdbReturnCode.FDB_CUSTOMER_NOT_IN_EDIT_MODE);
+                if (rc == FdbReturnCode.FDB_SUCCESS)
+                    FillCustomer(customer, row);
+                return rc;
             });
         }
 

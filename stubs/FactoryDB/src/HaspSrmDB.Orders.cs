@@ -48,6 +48,19 @@ namespace Aladdin.VendorCenter.FactoryDB
             return _store.Row("Orders", inId);
         }
 
+        /// <summary>
+        /// The stored order a change is made to: INSUFFICIENT_PRIVILEGES without the right the change needs (asked
+        /// first), ORDER_DOES_NOT_EXIST when there is no such order (or none is given).
+        /// </summary>
+        private FdbReturnCode OrderToChange(bool inAllowed, int? inOrderId, out XElement outRow)
+        {
+            outRow = null;
+            if (!inAllowed)
+                return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
+            outRow = inOrderId.HasValue ? OrderRow(inOrderId.Value) : null;
+            return outRow == null ? FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST : FdbReturnCode.FDB_SUCCESS;
+        }
+
         private static OrderStatusType OrderStatus(XElement inRow)
         {
             return Store.Enum(inRow, "Status", OrderStatusType.kOrderStatusOpened);
@@ -195,20 +208,14 @@ namespace Aladdin.VendorCenter.FactoryDB
         public FdbReturnCode HaspGetOrders(List<OrderStatusType> inStatuses, ref IVendor refVendor, ref PagingData refPaging)
         {
             PagingData paging = refPaging ?? new PagingData();
-            Vendor vendor = null;
-            IVendor given = refVendor;
-            FdbReturnCode rc = Call(() =>
+            FdbReturnCode rc = FillVendor(ref refVendor, vendor =>
             {
-                vendor = VendorToFill(given);
-                if (vendor == null)
-                    return FdbReturnCode.FDB_VENDOR_DOES_NOT_EXIST;
                 List<int> vendors = vendor.VendorID == 0 ? VendorIdsOf(CurrentUser) : new List<int> { vendor.VendorID };
                 IEnumerable<XElement> rows = _store.Rows("Orders")
                     .Where(o => vendors.Contains(Store.Int(o, "VendorID")) && InFilter(inStatuses, OrderStatus(o)));
                 if (!string.IsNullOrEmpty(paging.SearchString))
                 {
-                    string[] fields = (string.IsNullOrEmpty(paging.SearchFields) ? "OrderID,Name,OrderExternalData" : paging.SearchFields)
-                        .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] fields = SearchFields(paging, "OrderID,Name,OrderExternalData");
                     rows = rows.Where(o => fields.Any(f => Convert.ToString(OrderField(o, f), System.Globalization.CultureInfo.InvariantCulture)
                         .IndexOf(paging.SearchString, StringComparison.OrdinalIgnoreCase) >= 0));
                 }
@@ -217,20 +224,8 @@ namespace Aladdin.VendorCenter.FactoryDB
                     ? ((int)a).CompareTo((int)b) : StringComparer.CurrentCultureIgnoreCase.Compare(Convert.ToString(a), Convert.ToString(b)));
                 List<XElement> sorted = (paging.IsDescending != 0 ? rows.OrderByDescending(key, comparer) : rows.OrderBy(key, comparer))
                     .ThenBy(o => Store.Int(o, "ID")).ToList();
-
-                paging.TotalRows = (uint)sorted.Count;
-                int pageSize = paging.PageSize > 0 ? (int)paging.PageSize : Math.Max(sorted.Count, 1);
-                int start = paging.StartRow > 0 ? (int)paging.StartRow - 1 : 0;
-                int containing = paging.ContainId > 0 ? sorted.FindIndex(o => Store.Int(o, "ID") == paging.ContainId) : -1;
-                if (containing >= 0)
-                    start = containing / pageSize * pageSize;
-                paging.StartRow = (uint)start + 1;
-                paging.CurrentPage = (uint)(start / pageSize) + 1;
-                vendor.CachedOrders = sorted.Skip(start).Take(pageSize).Select(o => (IOrder)ToOrder(o)).ToList();
-                return FdbReturnCode.FDB_SUCCESS;
+                vendor.CachedOrders = Page(sorted, paging).Select(o => (IOrder)ToOrder(o)).ToList();
             });
-            if (vendor != null)
-                refVendor = vendor;
             refPaging = paging;
             return rc;
         }
@@ -331,17 +326,15 @@ namespace Aladdin.VendorCenter.FactoryDB
             IOrder order = refOrder;
             return Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = order == null ? null : OrderRow(order.ID);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
-                Guid holder;
-                if (!_store.EditLocks.TryGetValue(OrderLock(order.ID), out holder) || holder != _session)
+                XElement row;
+                FdbReturnCode rc = OrderToChange(MayEditOrders(), order?.ID, out row);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
+                if (!HeldBySelf(OrderLock(order.ID)))
                     return FdbReturnCode.FDB_ORDER_NOT_IN_EDIT_MODE;
                 if (OrderStatus(row) != OrderStatusType.kOrderStatusOpened)
                     return FdbReturnCode.FDB_SERVER_ORDER_ALLREADY_DISTRIBUTED_CANT_UPDATE;
-                FdbReturnCode rc = WriteOrder(row, order);
+                rc = WriteOrder(row, order);
                 if (rc != FdbReturnCode.FDB_SUCCESS)
                     return rc;
                 Unlock(OrderLock(order.ID));
@@ -359,11 +352,10 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement row = order == null ? null : OrderRow(order.ID);
                 if (row == null)
                     return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
-                if (LockedByOther(OrderLock(order.ID)))
-                    return FdbReturnCode.FDB_ORDER_NOT_IN_EDIT_MODE;
-                Unlock(OrderLock(order.ID));
-                stored = ToOrder(row);
-                return FdbReturnCode.FDB_SUCCESS;
+                FdbReturnCode ended = EndEdit(OrderLock(order.ID), FdbReturnCode.FDB_ORDER_NOT_IN_EDIT_MODE);
+                if (ended == FdbReturnCode.FDB_SUCCESS)
+                    stored = ToOrder(row);
+                return ended;
             });
             if (stored != null)
                 CopyOrder(stored, order);
@@ -392,11 +384,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// <summary>Deletes an open order (the client unfinalizes first); the keys attached to it are let go.</summary>
         private FdbReturnCode DeleteOrder(int inOrderId)
         {
-            if (!MayEditOrders())
-                return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-            XElement row = OrderRow(inOrderId);
-            if (row == null)
-                return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+            XElement row;
+            FdbReturnCode rc = OrderToChange(MayEditOrders(), inOrderId, out row);
+            if (rc != FdbReturnCode.FDB_SUCCESS)
+                return rc;
             if (OrderStatus(row) != OrderStatusType.kOrderStatusOpened || row.Elements("Key").Any(k => Store.Bool(k, "Produced")))
                 return FdbReturnCode.FDB_SERVER_ORDER_ALLREADY_DISTRIBUTED_CANT_DELETE;
             if (LockedByOther(OrderLock(inOrderId)))
@@ -412,11 +403,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             return Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = OrderRow(inOrderId);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement row;
+                FdbReturnCode rc = OrderToChange(MayEditOrders(), inOrderId, out row);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
                 if (OrderStatus(row) != OrderStatusType.kOrderStatusOpened)
                     return FdbReturnCode.FDB_SERVER_ORDER_ALLREADY_DISTRIBUTED_CANT_UPDATE;
                 Store.Set(row, "CustomerID", 0);
@@ -534,11 +524,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             IOrder order = refOrder;
             return Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = order == null ? null : OrderRow(order.ID);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement row;
+                FdbReturnCode rc = OrderToChange(MayEditOrders(), order?.ID, out row);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
                 if (OrderStatus(row) != OrderStatusType.kOrderStatusOpened)
                     return FdbReturnCode.FDB_SERVER_ORDER_ALLREADY_DISTRIBUTED_CANT_UPDATE;
                 foreach (IMemorySegment deleted in inDeleted ?? new List<IMemorySegment>())
@@ -582,11 +571,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             List<int> excludedProducts = new List<int>();
             FdbReturnCode rc = Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = order == null ? null : OrderRow(order.ID);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement row;
+                FdbReturnCode result = OrderToChange(MayEditOrders(), order?.ID, out row);
+                if (result != FdbReturnCode.FDB_SUCCESS)
+                    return result;
                 if (OrderStatus(row) != OrderStatusType.kOrderStatusOpened)
                     return FdbReturnCode.FDB_SERVER_COULD_NOT_FINALIZE_ORDER_ALLREADY_FINALIZED;
                 if (LockedByOther(OrderLock(order.ID)))
@@ -633,11 +621,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             return Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = OrderRow(inOrderId);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement row;
+                FdbReturnCode rc = OrderToChange(MayEditOrders(), inOrderId, out row);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
                 OrderStatusType status = OrderStatus(row);
                 if (status == OrderStatusType.kOrderStatusOpened)
                     return FdbReturnCode.FDB_SUCCESS;
@@ -712,11 +699,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             return Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = OrderRow(inOrderId);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement row;
+                FdbReturnCode rc = OrderToChange(MayEditOrders(), inOrderId, out row);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
                 if (OrderStatus(row) != OrderStatusType.kOrderStatusOpened)
                     return FdbReturnCode.FDB_SERVER_ORDER_ALLREADY_DISTRIBUTED_CANT_UPDATE;
                 foreach (IKey key in inKeys ?? new List<IKey>())
@@ -740,11 +726,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             return Call(() =>
             {
-                if (!MayEditOrders())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement row = OrderRow(inOrderId);
-                if (row == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement row;
+                FdbReturnCode rc = OrderToChange(MayEditOrders(), inOrderId, out row);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
                 foreach (IKey key in inKeys ?? new List<IKey>())
                 {
                     XElement entry = row.Elements("Key").FirstOrDefault(k => Store.Int(k, "ID") == key.ID);

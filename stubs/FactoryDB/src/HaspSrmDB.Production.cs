@@ -34,6 +34,11 @@ namespace Aladdin.VendorCenter.FactoryDB
             return Has((int)FDBPERMISIONS.PRODUCTION | (int)Authorization.PRODUCE_KEYS);
         }
 
+        private bool MayActivate()
+        {
+            return Has((int)UserPrivileges.UP_CAN_MANUALLY_ACTIVATE_CLIENT_ID) || MayProduce();
+        }
+
         private static string Text(ulong inValue)
         {
             return inValue.ToString(CultureInfo.InvariantCulture);
@@ -86,6 +91,17 @@ namespace Aladdin.VendorCenter.FactoryDB
                 }
             }
             return FdbReturnCode.FDB_SUCCESS;
+        }
+
+        /// <summary>
+        /// Puts the order on a key's update and takes one activation, and the seats its licences count, from the
+        /// vendor's master key.
+        /// </summary>
+        private FdbReturnCode ChargedOrderContent(XElement inOrder, HaspKeyData outUpdate)
+        {
+            int seats;
+            FdbReturnCode rc = OrderContent(inOrder, outUpdate, out seats);
+            return rc == FdbReturnCode.FDB_SUCCESS ? ChargeMaster(Store.Int(inOrder, "VendorID"), 1, seats) : rc;
         }
 
         /// <summary>A product feature's licence script with the order's free parameters filled in (all must be).</summary>
@@ -282,11 +298,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             List<IPendingOrder> pending = new List<IPendingOrder>();
             FdbReturnCode rc = Call(() =>
             {
-                if (!MayProduce())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement order = OrderRow(inOrderId);
-                if (order == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement order;
+                FdbReturnCode result = OrderToChange(MayProduce(), inOrderId, out order);
+                if (result != FdbReturnCode.FDB_SUCCESS)
+                    return result;
                 if (!InProduction(order))
                     return OrderStatus(order) == OrderStatusType.kOrderStatusServed ? FdbReturnCode.NO_MORE_KEYS
                                                                                    : FdbReturnCode.FDB_SERVER_CAN_NOT_PRODUCE_NON_FINALIZED_ORDER;
@@ -296,7 +311,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     return FdbReturnCode.NO_MORE_KEYS;
                 HaspKeyData key;
                 XElement vendor;
-                FdbReturnCode result = ReadC2V(inC2V, out key, out vendor);
+                result = ReadC2V(inC2V, out key, out vendor);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result == FdbReturnCode.FDB_SERVER_VENDOR_IDENTIFIER_IN_C2V_AND_KEY_MISTMACH
                         ? FdbReturnCode.FDB_SERVER_VENDOR_MISSMATCH_IN_ORDER_AND_C2V : result;
@@ -318,10 +333,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     keyRow.Elements("Pending").Remove();
 
                 HaspKeyData update = new HaspKeyData { Id = key.Id, VendorId = key.VendorId, UpdateCounter = key.UpdateCounter + 1 };
-                int seats;
-                result = OrderContent(order, update, out seats);
-                if (result == FdbReturnCode.FDB_SUCCESS)
-                    result = ChargeMaster(Store.Int(order, "VendorID"), 1, seats);
+                result = ChargedOrderContent(order, update);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
                 keyRow = KeyRowFor(key.Id, Store.Int(order, "VendorID"), keyType);
@@ -345,11 +357,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             string v2c = string.Empty;
             FdbReturnCode rc = Call(() =>
             {
-                if (!MayProduce())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement order = OrderRow(inOrderId);
-                if (order == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement order;
+                FdbReturnCode result = OrderToChange(MayProduce(), inOrderId, out order);
+                if (result != FdbReturnCode.FDB_SUCCESS)
+                    return result;
                 if (!InProduction(order))
                     return FdbReturnCode.FDB_SERVER_CAN_NOT_PRODUCE_NON_FINALIZED_ORDER;
                 XElement keyRow = KeyRow(Text(inKeyIdentifier));
@@ -360,7 +371,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     return FdbReturnCode.FDB_SERVER_KEY_NOT_AUTHORIZED_FOR_THIS_ORDER;
                 if (Store.Bool(entry, "Produced"))
                     return FdbReturnCode.FDB_SERVER_ORDER_ALREADY_BURNED_ON_THIS_KEY;
-                FdbReturnCode result = CheckKeyType(order, Store.Int(keyRow, "KeyType"), false);
+                result = CheckKeyType(order, Store.Int(keyRow, "KeyType"), false);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
                 XElement vendor = _store.Row("Vendors", Store.Int(order, "VendorID"));
@@ -371,10 +382,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     UpdateCounter = long.Parse("0" + Store.Str(keyRow, "Counter"), CultureInfo.InvariantCulture) + 1,
                     Clear = inClearFeatures
                 };
-                int seats;
-                result = OrderContent(order, update, out seats);
-                if (result == FdbReturnCode.FDB_SUCCESS)
-                    result = ChargeMaster(Store.Int(order, "VendorID"), 1, seats);
+                result = ChargedOrderContent(order, update);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
                 Issued(keyRow, inOrderId, update.UpdateCounter, inComment);
@@ -437,11 +445,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             string v2c = string.Empty;
             FdbReturnCode rc = Call(() =>
             {
-                if (!MayProduce())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement order = OrderRow(inOrderId);
-                if (order == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement order;
+                FdbReturnCode result = OrderToChange(MayProduce(), inOrderId, out order);
+                if (result != FdbReturnCode.FDB_SUCCESS)
+                    return result;
                 if (Store.Enum(order, "Type", OrderType.kOrderProductionKeys) != OrderType.OT_PROVISIONAL)
                     return FdbReturnCode.FDB_SERVER_ORDER_IS_NOT_INITIAL;
                 if (!order.Elements("Product").Any())
@@ -454,7 +461,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement vendor = _store.Row("Vendors", Store.Int(order, "VendorID"));
                 HaspKeyData update = new HaspKeyData { Id = AnyContainer, VendorId = Store.Int(vendor, "Identifier") };
                 int seats;
-                FdbReturnCode result = OrderContent(order, update, out seats);
+                result = OrderContent(order, update, out seats);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
                 update.Features[0] = string.Empty;
@@ -560,11 +567,10 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             return Call(() =>
             {
-                if (!MayProduce())
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                XElement order = OrderRow(inOrderId);
-                if (order == null)
-                    return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
+                XElement order;
+                FdbReturnCode rc = OrderToChange(MayProduce(), inOrderId, out order);
+                if (rc != FdbReturnCode.FDB_SUCCESS)
+                    return rc;
                 OrderStatusType status = OrderStatus(order);
                 if (status != OrderStatusType.kOrderStatusFinalized && status != OrderStatusType.KeysGenerated)
                     return FdbReturnCode.FDB_SERVER_CANT_CREATE_PRODUCT_KEYS_ORDER_NOT_FINALIZED;
@@ -645,7 +651,7 @@ namespace Aladdin.VendorCenter.FactoryDB
         {
             return Call(() =>
             {
-                if (!Has((int)UserPrivileges.UP_CAN_MANUALLY_ACTIVATE_CLIENT_ID) && !MayProduce())
+                if (!MayActivate())
                     return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
                 XElement order;
                 XElement key = ProductKeyRow(inProductKey, out order);
@@ -667,7 +673,7 @@ namespace Aladdin.VendorCenter.FactoryDB
             List<IPendingOrder> pending = new List<IPendingOrder>();
             FdbReturnCode rc = Call(() =>
             {
-                if (!Has((int)UserPrivileges.UP_CAN_MANUALLY_ACTIVATE_CLIENT_ID) && !MayProduce())
+                if (!MayActivate())
                     return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
                 if (string.IsNullOrWhiteSpace(inC2V))
                     return FdbReturnCode.RC_PK_C2V_EMPTY;
@@ -695,10 +701,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
                 HaspKeyData update = new HaspKeyData { Id = key.Id, VendorId = key.VendorId, UpdateCounter = key.UpdateCounter + 1 };
-                int seats;
-                result = OrderContent(order, update, out seats);
-                if (result == FdbReturnCode.FDB_SUCCESS)
-                    result = ChargeMaster(Store.Int(order, "VendorID"), 1, seats);
+                result = ChargedOrderContent(order, update);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
                 keyRow = KeyRowFor(key.Id, Store.Int(order, "VendorID"), keyType);

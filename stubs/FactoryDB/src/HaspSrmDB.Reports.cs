@@ -164,6 +164,14 @@ namespace Aladdin.VendorCenter.FactoryDB
             return _store.Row("Schedules", inId);
         }
 
+        /// <summary>Whether a stored schedule may be changed: NO_DATA_FOUND when there is none, then the reporter right.</summary>
+        private FdbReturnCode MayChangeSchedule(XElement inRow)
+        {
+            if (inRow == null)
+                return FdbReturnCode.FDB_SERVER_NO_DATA_FOUND;
+            return Has((int)FDBPERMISIONS.REPORTER) ? FdbReturnCode.FDB_SUCCESS : FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
+        }
+
         private IScheduledReport ToSchedule(XElement inRow)
         {
             Report report = new Report { Type = Store.Enum(inRow, "Report", ReportType.ActivationInfoByDate) };
@@ -310,12 +318,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             return Call(() =>
             {
                 XElement row = ScheduleRow(inScheduleId);
-                if (row == null)
-                    return FdbReturnCode.FDB_SERVER_NO_DATA_FOUND;
-                if (!Has((int)FDBPERMISIONS.REPORTER))
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                row.Remove();
-                return FdbReturnCode.FDB_SUCCESS;
+                FdbReturnCode rc = MayChangeSchedule(row);
+                if (rc == FdbReturnCode.FDB_SUCCESS)
+                    row.Remove();
+                return rc;
             }, true);
         }
 
@@ -335,10 +341,9 @@ namespace Aladdin.VendorCenter.FactoryDB
             FdbReturnCode rc = Call(() =>
             {
                 XElement row = inSchedule == null ? null : ScheduleRow(inSchedule.ID);
-                if (row == null)
-                    return FdbReturnCode.FDB_SERVER_NO_DATA_FOUND;
-                if (!Has((int)FDBPERMISIONS.REPORTER))
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
+                FdbReturnCode result = MayChangeSchedule(row);
+                if (result != FdbReturnCode.FDB_SUCCESS)
+                    return result;
                 Store.Set(row, "Suspended", inSuspend);
                 SetNextRun(row, inSuspend);
                 return FdbReturnCode.FDB_SUCCESS;
@@ -354,11 +359,8 @@ namespace Aladdin.VendorCenter.FactoryDB
             return Call(() =>
             {
                 XElement row = ScheduleRow(inScheduleId);
-                if (row == null)
-                    return FdbReturnCode.FDB_SERVER_NO_DATA_FOUND;
-                if (!Has((int)FDBPERMISIONS.REPORTER))
-                    return FdbReturnCode.FDB_SERVER_INSUFFICIENT_PRIVILEGES;
-                return RunSchedule(row);
+                FdbReturnCode rc = MayChangeSchedule(row);
+                return rc == FdbReturnCode.FDB_SUCCESS ? RunSchedule(row) : rc;
             }, true);
         }
 

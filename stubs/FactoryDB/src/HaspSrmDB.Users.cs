@@ -225,11 +225,10 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement row = user == null ? null : _store.Row("Users", user.AccountID);
                 if (row == null)
                     return FdbReturnCode.FDB_USER_DOES_NOT_EXIST;
-                if (LockedByOther(UserLock(user.AccountID)))
-                    return FdbReturnCode.FDB_USER_NOT_IN_EDIT_MODE;
-                Unlock(UserLock(user.AccountID));
-                FillUser(user, row);
-                return FdbReturnCode.FDB_SUCCESS;
+                FdbReturnCode rc = EndEdit(UserLock(user.AccountID), FdbReturnCode.FDB_USER_NOT_IN_EDIT_MODE);
+                if (rc == FdbReturnCode.FDB_SUCCESS)
+                    FillUser(user, row);
+                return rc;
             });
         }
 

@@ -168,10 +168,25 @@ namespace Aladdin.VendorCenter.FactoryDB
             return _store.EditLocks.TryGetValue(inKey, out holder) && holder != _session;
         }
 
+        private bool HeldBySelf(string inKey)
+        {
+            Guid holder;
+            return _store.EditLocks.TryGetValue(inKey, out holder) && holder == _session;
+        }
+
         private void Unlock(string inKey)
         {
             if (!LockedByOther(inKey))
                 _store.EditLocks.Remove(inKey);
+        }
+
+        /// <summary>Ends this session's edit of one row: refused while another session holds its lock.</summary>
+        private FdbReturnCode EndEdit(string inKey, FdbReturnCode inNotInEditCode)
+        {
+            if (LockedByOther(inKey))
+                return inNotInEditCode;
+            Unlock(inKey);
+            return FdbReturnCode.FDB_SUCCESS;
         }
 
         #endregion

@@ -192,6 +192,15 @@ namespace HaspBssServer
             return Ok;
         }
 
+        /// <summary>An order that may still be changed: InvalidId when there is none, InvalidState once it is no longer NEW.</summary>
+        private HaspBssStatus EditableOrder(int orderID, out OrderRecord o)
+        {
+            o = FindOrder(orderID);
+            if (o == null)
+                return InvalidId;
+            return o.Order.Status != "NEW" ? InvalidState : Ok;
+        }
+
         /// <summary>True once a key was produced or product keys were made for the order.</summary>
         private bool Started(OrderRecord o)
         {
@@ -283,11 +292,10 @@ namespace HaspBssServer
 
         public HaspBssStatus SetOrderFreeParameters(int inOrderID, FreeParameter[] inFreeParameters)
         {
-            OrderRecord o = FindOrder(inOrderID);
-            if (o == null)
-                return InvalidId;
-            if (o.Order.Status != "NEW")
-                return InvalidState;
+            OrderRecord o;
+            HaspBssStatus status = EditableOrder(inOrderID, out o);
+            if (status != Ok)
+                return status;
             var given = inFreeParameters ?? new FreeParameter[0];
             var targets = given.Select(g => o.FreeParameters.FirstOrDefault(f => f.ProductID == g.ProductID && f.FeatureID == g.FeatureID)).ToList();
             if (targets.Contains(null))
@@ -311,11 +319,10 @@ namespace HaspBssServer
 
         public HaspBssStatus SetOrderFreeMemorySegments(int inOrderID, FreeMemorySegment[] inFreeMemorySegments)
         {
-            OrderRecord o = FindOrder(inOrderID);
-            if (o == null)
-                return InvalidId;
-            if (o.Order.Status != "NEW")
-                return InvalidState;
+            OrderRecord o;
+            HaspBssStatus status = EditableOrder(inOrderID, out o);
+            if (status != Ok)
+                return status;
             var given = inFreeMemorySegments ?? new FreeMemorySegment[0];
             var targets = given.Select(g => o.FreeMemory.FirstOrDefault(f => f.ProductID == g.ProductID && f.SegmentID == g.SegmentID)).ToList();
             if (targets.Contains(null))
@@ -342,11 +349,10 @@ namespace HaspBssServer
 
         public HaspBssStatus ExcludeFeaturesFromOrder(int inOrderID, ExcludeFeature[] inExcludeFeatures)
         {
-            OrderRecord o = FindOrder(inOrderID);
-            if (o == null)
-                return InvalidId;
-            if (o.Order.Status != "NEW")
-                return InvalidState;
+            OrderRecord o;
+            HaspBssStatus status = EditableOrder(inOrderID, out o);
+            if (status != Ok)
+                return status;
             var targets = (inExcludeFeatures ?? new ExcludeFeature[0])
                 .Select(g => o.Excludable.FirstOrDefault(f => f.ProductID == g.ProductID && f.FeatureID == g.FeatureID)).ToList();
             if (targets.Contains(null))
@@ -433,8 +439,6 @@ namespace HaspBssServer
             if (c2v == null)
                 return InvalidParameter;
             KeyRecord key = CheckIn(c2v);
-            if (!key.Enabled)
-                return HaspBssStatus.HASP_BA_SERVER_ACTION_ON_DISABLED_C2V;
             HaspBssStatus status = CanProduce(o, key);
             if (status != Ok)
                 return status;
@@ -469,8 +473,6 @@ namespace HaspBssServer
             KeyRecord key = FindKey(haspID);
             if (o == null || key == null)
                 return InvalidId;
-            if (!key.Enabled)
-                return HaspBssStatus.HASP_BA_SERVER_ACTION_ON_DISABLED_C2V;
             HaspBssStatus status = CanProduce(o, key);
             if (status == Ok)
                 v2c = Produce(o, key, clean);
@@ -495,24 +497,38 @@ namespace HaspBssServer
 
         private HaspBssStatus CanProduce(OrderRecord o, KeyRecord key)
         {
+            if (!key.Enabled)
+                return HaspBssStatus.HASP_BA_SERVER_ACTION_ON_DISABLED_C2V;
             if (o.Order.Status != "FINALIZED" || o.Order.Type == "PROVISIONAL" || o.ProducedKeys.Contains(key.ID))
                 return InvalidState;
             if (o.Order.Type == "UPDATE" && !o.Keys.Contains(key.ID))
                 return InvalidId;
-            if (key.VendorID != Vendor(o.BatchID) || o.Products.Any(id => !Suits(FindProduct(id).Product.LockType, key.HardwareType)))
+            if (!Fits(o, key))
                 return InvalidParameter;
             return Ok;
         }
 
-        /// <summary>Records the order's features on the key and returns the V2C that puts them there.</summary>
-        private string Produce(OrderRecord o, KeyRecord key, bool clean)
+        /// <summary>True when the key is of the order's vendor and every product of the order may go on it.</summary>
+        private bool Fits(OrderRecord o, KeyRecord key)
+        {
+            return key.VendorID == Vendor(o.BatchID) && o.Products.All(id => Suits(FindProduct(id).Product.LockType, key.HardwareType));
+        }
+
+        /// <summary>Records the order's features on the key (cleared first when asked) and returns the V2C that puts them there.</summary>
+        private string PutOrder(OrderRecord o, KeyRecord key, bool clean)
         {
             Dictionary<int, string> features = Features(o);
             if (clean)
                 Clear(key);
             foreach (KeyValuePair<int, string> f in features)
                 key.Features[f.Key] = f.Value;
-            string v2c = Update(key, o.Order.ID, clean, features, Memory(o));
+            return Update(key, o.Order.ID, clean, features, Memory(o));
+        }
+
+        /// <summary>Produces the order on the key: puts it there, counts the key as produced, and returns the V2C.</summary>
+        private string Produce(OrderRecord o, KeyRecord key, bool clean)
+        {
+            string v2c = PutOrder(o, key, clean);
             key.Log(o.Order.ID, clean ? "CLEANED_AND_PRODUCED" : "PRODUCED");
             o.Produced++;
             o.ProducedKeys.Add(key.ID);
@@ -815,12 +831,9 @@ namespace HaspBssServer
             KeyRecord key = CheckIn(c2v);
             if (!key.Enabled)
                 return HaspBssStatus.HASP_BA_SERVER_ACTION_ON_DISABLED_C2V;
-            if (key.VendorID != Vendor(o.BatchID) || o.Products.Any(id => !Suits(FindProduct(id).Product.LockType, key.HardwareType)))
+            if (!Fits(o, key))
                 return InvalidParameter;
-            Dictionary<int, string> features = Features(o);
-            foreach (KeyValuePair<int, string> f in features)
-                key.Features[f.Key] = f.Value;
-            outV2C = Update(key, o.Order.ID, false, features, Memory(o));
+            outV2C = PutOrder(o, key, false);
             key.Log(o.Order.ID, "ACTIVATED");
             pk.ActivationsLeft--;
             if (!pk.Keys.Contains(key.ID))
