@@ -14,7 +14,7 @@ using System.Drawing;
 
 namespace Aladdin.CustomControls
 {
-    public class PrilerenHaspKeysIndicatorBar : UserControl
+    public class AksHaspKeysIndicatorBar : UserControl
     {
         /// <summary>
         /// Created once in the constructor, before any icon is added, and holds every icon item;
@@ -52,7 +52,7 @@ namespace Aladdin.CustomControls
         /// The painter must exist before InitializeKeyIcons runs, because that method adds items
         /// only when _painter is non-null.
         /// </summary>
-        public PrilerenHaspKeysIndicatorBar()
+        public AksHaspKeysIndicatorBar()
         {
             _painter = new KeysIndicatorBarPainter();
             InitializeComponent();

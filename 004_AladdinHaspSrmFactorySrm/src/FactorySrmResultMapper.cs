@@ -501,7 +501,7 @@ namespace Aladdin.HaspSrm.FactorySrm {
 				case AksRteInstallerFormManager.RteInstallerError.RTE_INST_NO_AKSU_PACK:
 					outFactorySrmResult	= FactorySrmResult.BSAPP_RTE_INST_NO_AKSU_PACK;
 					break;
-				case AksRteInstallerFormManager.RteInstallerError.RTE_INST_NO_AKS_PACK:
+				case AksRteInstallerFormManager.RteInstallerError.RTE_INST_NO_PRILEREN_PACK:
 					outFactorySrmResult	= FactorySrmResult.BSAPP_RTE_INST_NO_AKS_PACK;
 					break;
                     case AksRteInstallerFormManager.RteInstallerError.RTE_INST_NO_CABARC:

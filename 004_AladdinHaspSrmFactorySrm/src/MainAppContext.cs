@@ -26,10 +26,10 @@ namespace Aladdin.HaspSrm.FactorySrm
 
         private readonly MainAppContextInfo _contextInfo;
         private readonly PrilerenSplashScreenManager _splashScreenManager;
-        private PrilerenCommonSettings _commonSettings;
-        private PrilerenLoginHaspSRMManager _loginManager;
-        private PrilerenMainFormManager _mainFormManager;
-        private PrilerenSettings _settings;
+        private AksCommonSettings _commonSettings;
+        private AksLoginHaspSRMManager _loginManager;
+        private AksMainFormManager _mainFormManager;
+        private AksSettings _settings;
         private string _silentFilePath = string.Empty;
         private XmlDocument _silentFile;
         private SilentModeEnum _silentMode;
@@ -48,20 +48,20 @@ namespace Aladdin.HaspSrm.FactorySrm
         {
             _contextInfo = new MainAppContextInfo();
             _splashScreenManager = new PrilerenSplashScreenManager();
-            _loginManager = new PrilerenLoginHaspSRMManager(null);
+            _loginManager = new AksLoginHaspSRMManager(null);
         }
 
         void IDisposable.Dispose()
         {
             if (_settings != null)
-                (_settings as PrilerenSettingsBase).Dispose();
+                (_settings as AksSettingsBase).Dispose();
         }
 
         #endregion
 
         #region Properties.
 
-        public PrilerenMainFormManager MainFormManager
+        public AksMainFormManager MainFormManager
         {
             get { return _mainFormManager; }
         }
@@ -103,7 +103,7 @@ namespace Aladdin.HaspSrm.FactorySrm
 
         private void InitializeStatusBar()
         {
-            string logUserName = PrilerenToolbox.GetString(HaspSrmStringID.STATUSBAR_Text);
+            string logUserName = AksToolbox.GetString(HaspSrmStringID.STATUSBAR_Text);
             string statusBarText = string.Format(logUserName, _contextInfo.LoggedUsername, _contextInfo.LoggedServer, _contextInfo.LoggedPort);
             _mainFormManager.SetStatusBarText(statusBarText);
         }
@@ -117,7 +117,7 @@ namespace Aladdin.HaspSrm.FactorySrm
         public bool ShowApp()
         {
             bool rc = true;
-            _mainFormManager = new PrilerenMainFormManager(this); 
+            _mainFormManager = new AksMainFormManager(this); 
             _mainFormManager.SetAsMainApplicationForm();
             InitializeStatusBar();
             _contextInfo.ReloginOnAppExit = false;
@@ -180,7 +180,7 @@ namespace Aladdin.HaspSrm.FactorySrm
                 SetCulture();
                 if(_silentMode == SilentModeEnum.Regular)
                 {
-                    _loginManager = new PrilerenLoginHaspSRMManager(null);
+                    _loginManager = new AksLoginHaspSRMManager(null);
                 }
                 while (_contextInfo.ReloginOnAppExit && dialogRc == DialogResult.OK)
                 {
@@ -346,7 +346,7 @@ namespace Aladdin.HaspSrm.FactorySrm
         {
             try
             {
-                _settings = PrilerenSettings.GetPrilerenSettings();
+                _settings = AksSettings.GetAksSettings();
             }
             catch
             { }
@@ -356,7 +356,7 @@ namespace Aladdin.HaspSrm.FactorySrm
         {
             try
             {
-                _commonSettings = PrilerenCommonSettings.GetPrilerenCommonSettings();
+                _commonSettings = AksCommonSettings.GetAksCommonSettings();
             }
             catch
             { }
@@ -366,7 +366,7 @@ namespace Aladdin.HaspSrm.FactorySrm
         private void ShowErrorMessage(FactorySrmResult inSrmResult)
         {
             PrilerenStartupMessageBoxOwnerForm messageBoxOwnerForm = new PrilerenStartupMessageBoxOwnerForm();
-            string appMessageBoxTitle = PrilerenToolbox.GetApplicationMessageBoxTitle(PrilerenToolbox.GetString(HaspSrmStringID.LOGIN_Title));
+            string appMessageBoxTitle = AksToolbox.GetApplicationMessageBoxTitle(AksToolbox.GetString(HaspSrmStringID.LOGIN_Title));
             string localErrorMessage = FactorySrmResultMapper.ErrorMessage(inSrmResult);
             string unparsedMessageToDisplay = FactorySrmResultMapper.ErrorMessage(FactorySrmResult.BSAPP_DATAVALIDATION_CONNECTION_TO_SERVER_ERROR);
             string messageToDisplay = string.Format(unparsedMessageToDisplay, localErrorMessage);
@@ -405,7 +405,7 @@ namespace Aladdin.HaspSrm.FactorySrm
         {
             if (_settings != null && _silentMode == SilentModeEnum.Regular)
             {
-                _splashScreenManager.StartSplashScreen(new PrilerenSplashScreen());
+                _splashScreenManager.StartSplashScreen(new AksSplashScreen());
             }
         }
 
@@ -432,8 +432,8 @@ namespace Aladdin.HaspSrm.FactorySrm
 
         public void ShowSystemSettingsForm()
         {
-            PrilerenSystemSettingsFormManager systemSettingsmanager = new PrilerenSystemSettingsFormManager(this);
-            systemSettingsmanager.ShowSystemSettings(PrilerenSystemSettingsFormManager.SystemSettingsActiveTab.General);
+            AksSystemSettingsFormManager systemSettingsmanager = new AksSystemSettingsFormManager(this);
+            systemSettingsmanager.ShowSystemSettings(AksSystemSettingsFormManager.SystemSettingsActiveTab.General);
         }
 
         public void EnableApplication(bool inEnabled)

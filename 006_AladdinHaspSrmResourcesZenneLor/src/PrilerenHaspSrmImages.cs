@@ -154,7 +154,7 @@ public class PrilerenHaspSrmImages
     };
 
     /// <summary>
-    /// Eleven entries, 0 to 10, in PrilerenAttributesIcons order. Both P-Keys files are kept: index
+    /// Fifteen entries, 0 to 14, in PrilerenAttributesIcons order. Both P-Keys files are kept: index
     /// 8 holds the one with the longer name and index 9 the plain one.
     /// </summary>
     private static readonly PrilerenImageInfo[] _arrayOfImageInfo_Attributes = 
@@ -170,6 +170,10 @@ public class PrilerenHaspSrmImages
         new PrilerenImageInfo(BaseNameAttributes + "Order type - P-Keys -- the version you did not select.png"),
         new PrilerenImageInfo(BaseNameAttributes + "Order type - P-Keys.png"),
         new PrilerenImageInfo(BaseNameAttributes + "test-1.png"),                
+        new PrilerenImageInfo(BaseNameAttributes + "Vendor.png"),
+        new PrilerenImageInfo(BaseNameAttributes + "ISV.png"),
+        new PrilerenImageInfo(BaseNameAttributes + "Feature.png"),
+        new PrilerenImageInfo(BaseNameAttributes + "Managed.png"),
     };
             
     /// <summary>
@@ -247,6 +251,7 @@ public class PrilerenHaspSrmImages
         new PrilerenImageInfo(BaseNameMisc + "key_type_express_card.png"),
         new PrilerenImageInfo(BaseNameMisc + "error_round.png"),
         new PrilerenImageInfo(BaseNameMisc + "information.png"),
+        new PrilerenImageInfo(BaseNameMisc + "unknown.png"),
     };   
     
     /// <summary>
@@ -302,7 +307,7 @@ public class PrilerenHaspSrmImages
     }
 
     /// <summary>
-    /// Test1 casts to 10 and returns test-1.png. (PrilerenAttributesIcons)11 equals the array
+    /// Test1 casts to 10 and returns test-1.png. (PrilerenAttributesIcons)15 equals the array
     /// length and so returns null.
     /// </summary>
     public static Image GetImage(PrilerenAttributesIcons inAttributesIcons)
@@ -330,7 +335,7 @@ public class PrilerenHaspSrmImages
     } 
     
     /// <summary>
-    /// KeyTypeSL casts to 25, which selects key_type_sl.png; any value from 29 upward returns null.
+    /// KeyTypeSL casts to 25, which selects key_type_sl.png; any value from 30 upward returns null.
     /// </summary>
     public static Image GetImage(PrilerenMiscIcons inMiscIcons)
     {
@@ -507,6 +512,11 @@ public class PrilerenHaspSrmImages
     /// </summary>
     public enum PrilerenAttributesIcons
     {
+        // Product-type marks of the distribution channels (vendor, ISV, feature, managed), at 11 to 14.
+        A_vendor = 11,
+        A_isv,
+        A_feature,
+        A_managed,
         BaseProduct = 0,
         Cancelling,
         IncorporatedInProduct,
@@ -592,6 +602,8 @@ public class PrilerenHaspSrmImages
         KeyTypeExpressCard,
         ErrorRound,
         Information,
+        // Mark for a product type with no picture of its own (29).
+        Unknown,
     }
     
     /// <summary>

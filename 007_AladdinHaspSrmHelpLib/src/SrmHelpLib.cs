@@ -13,6 +13,7 @@ namespace Aladdin.HaspSrm.HelpLib
 
 		public enum HelpTopicIds
 		{
+			None					= -1,	// no help page: callers skip ShowHelpSRM for it
 			UNKNOWN_TOPIC			= 0x0,
 			INTRO					= 0x1,
 			MANAGE_FEATURES			= 0x2,

@@ -25,14 +25,14 @@ namespace Aladdin.CustomControls.Tests
         [Fact]
         public void EnablingAKeyIconShowsTheConnectedKey()
         {
-            using (var bar = new PrilerenHaspKeysIndicatorBar())
+            using (var bar = new AksHaspKeysIndicatorBar())
             {
                 Bitmap before = Draw(bar);
-                bar.EnableKeyIcon(PrilerenHaspKeysIndicatorBar.HaspKeyType.Pro, true);
+                bar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Pro, true);
                 Bitmap after = Draw(bar);
 
                 Assert.False(Same(before, after));
-                bar.EnableKeyIcon(PrilerenHaspKeysIndicatorBar.HaspKeyType.Pro, false);
+                bar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Pro, false);
                 Assert.True(Same(before, Draw(bar)));
             }
         }
@@ -41,10 +41,10 @@ namespace Aladdin.CustomControls.Tests
         public void PointerMovesOverTheWholeBarAfterAPaint()
         {
             MethodInfo mouseMove = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
-            using (var bar = new PrilerenHaspKeysIndicatorBar())
+            using (var bar = new AksHaspKeysIndicatorBar())
             {
-                bar.SetKeyIconTooltip(PrilerenHaspKeysIndicatorBar.HaspKeyType.Net, "net key");
-                bar.EnableKeyIconTooltip(PrilerenHaspKeysIndicatorBar.HaspKeyType.Net, true);
+                bar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Net, "net key");
+                bar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Net, true);
                 Draw(bar).Dispose();
                 for (int x = 0; x < bar.Width; x += 3)
                     mouseMove.Invoke(bar, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, bar.Height / 2, 0) });

@@ -13,7 +13,6 @@ namespace Aladdin
     using Aladdin.HaspSrm.FactorySrm.Views;
     using Aladdin.HaspSrm.Resources.ZenneLor;
     using Aladdin.VendorCenter.FactoryDB;
-    using Hasp;
     using System.Drawing;
 
     namespace HaspSrm.FactorySrm.Managers
@@ -444,11 +443,11 @@ namespace Aladdin
                     view.ClearActionBarItems(_actionBarHandle);
 
                     // action bar icons
-                    Image newOrderIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ACTION_NEW_SRM_ORDER);
-                    Image deleteOrderIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ACTION_DELETE_SRM_ORDER);
-                    Image deviceInventoryIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ACTION_VIEW_CHECKIN_C2V);
-                    Image ezKeyIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ICON_ORDER_REWIND);
-                    Image reopenIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ACTION_REOPEN_SRM_ORDER);
+                    Image newOrderIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewProductionOrder);
+                    Image deleteOrderIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Delete);
+                    Image deviceInventoryIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.CheckIn2C2V);
+                    Image ezKeyIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OpenOrder);
+                    Image reopenIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ReopenOrder);
                     List<object> orderParamsList = view.GetSelectedOrderParamsList();
                     IOrder selectedOrder = null;
                     if (orderParamsList.Count > 0)

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FactorySrm.Resources;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
@@ -260,13 +259,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         void InitializeActionButtons()
         {
             barLargeButtonItemLeave.Glyph = 
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.SAVE_FILE_AS);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.AsIsLicense);
             barLargeButtonItemOverwrite.Glyph =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.APPLY_LICENSE_CHANGES);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.OverwriteLicense);
             barLargeButtonItemCancel.Glyph =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.RESET_EDITED_LICENSE);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.CancelLicense);
             barLargeButtonItemDefine.Glyph =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.EDIT_LICENSE);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.ModifyLicense);
         }
 
         #region Events

@@ -33,7 +33,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
     /// Represents features editor control. Allows user to show, manage and change list of 
     /// features for particular product.
     /// </summary>
-    public class AksFeaturesEditorControl : UserControl
+    public class PrilerenFeaturesEditorControl : UserControl
     {
         /// <summary>
         /// Product mode flags; when set to true, each mode setter clears the other two, so at most
@@ -80,12 +80,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         /// <summary>
         /// Custom painter for the available-features list, attached in the constructor.
         /// </summary>
-        private readonly AksFeaturesTreeListPaintHelper _featuresTreeListPaintHelper = new AksFeaturesTreeListPaintHelper();
+        private readonly PrilerenFeaturesTreeListPaintHelper _featuresTreeListPaintHelper = new PrilerenFeaturesTreeListPaintHelper();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AksFeaturesEditorControl" /> class.
         /// </summary>
-        public AksFeaturesEditorControl()
+        public PrilerenFeaturesEditorControl()
         {
             InitializeComponent();
             // Must run after InitializeComponent, because the tree list and its Painter only exist
@@ -117,7 +117,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksFeaturesEditorControl));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenFeaturesEditorControl));
             this.uxMainPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxRemoveButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxAddButton = new DevExpress.XtraEditors.SimpleButton();

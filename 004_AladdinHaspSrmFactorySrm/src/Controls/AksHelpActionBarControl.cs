@@ -27,11 +27,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             this.InitializeComponent();
 
             // Refresh icon
-            this.uxRefreshNavBarItem.SmallImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.IMAGE_REFRESH);
+            this.uxRefreshNavBarItem.SmallImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.Refresh);
 
 
             // Help icon
-            this.uxHelpNavBarItem.SmallImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.IMAGE_HELP_BOOK);
+            this.uxHelpNavBarItem.SmallImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.Help);
 
             this.uxHelpNavBarItem.Appearance.ForeColor = Color.Black;
             this.uxRefreshNavBarItem.Appearance.ForeColor = Color.Black;
@@ -114,7 +114,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         {
             if ((base.Parent != null) && (base.Parent.Parent != null))
             {
-                AksViewBase parent = (AksViewBase) base.Parent.Parent;
+                PrilerenViewBase parent = (PrilerenViewBase) base.Parent.Parent;
                 this.uxRefreshNavBarItem.Enabled = false;
                 parent.RefreshView();
                 this.uxRefreshNavBarItem.Enabled = true;

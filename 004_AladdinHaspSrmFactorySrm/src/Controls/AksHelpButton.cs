@@ -49,7 +49,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         public AksHelpButton()
         {
             InitializeComponent();
-            uxHelpSimpleButton.Image = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.MenuHelp);
+            uxHelpSimpleButton.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.HelpButton);
         }
 
         /// <summary> 

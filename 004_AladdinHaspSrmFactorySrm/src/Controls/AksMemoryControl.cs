@@ -80,7 +80,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             if (uxGotoAddressButtonEdit.Properties.Buttons[0] != null)
             {
                 uxGotoAddressButtonEdit.Properties.Buttons[0].Image = 
-                    AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.Goto);
+                    PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Go);
             }
         }
 

@@ -245,14 +245,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         /// </summary>
         private void InitializeIcons()
         {
-            this.uxBarNewSegment.Glyph = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.ADD_ITEM_TO_LIST);
-            this.uxBarEditSegment.Glyph = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.EDIT_ITEM);
-            this.uxBarDeleteSegment.Glyph = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.DELETE_ITEM);
-            this.uxBarSaveToFile.Glyph = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.SAVE_TO_LOWER_LEVEL);
-            this.uxBarLoadFromFile.Glyph = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.READ_FROM_LOWER_LEVEL);
-            this.uxBarUndo.Glyph = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.UNDO);
-            this._simpleImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.EXPAND);
-            this._advancedImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.COLLAPS);
+            this.uxBarNewSegment.Glyph = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.NewSegment);
+            this.uxBarEditSegment.Glyph = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.EditSegment);
+            this.uxBarDeleteSegment.Glyph = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.DeleteSegment);
+            this.uxBarSaveToFile.Glyph = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.GenerateFile);
+            this.uxBarLoadFromFile.Glyph = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.LoadFromFile);
+            this.uxBarUndo.Glyph = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Undo);
+            this._simpleImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Simple);
+            this._advancedImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Advanced);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
     {
         #region Private members and constructor
         private System.ComponentModel.IContainer components;
-        private AksOrderCustomersSearchControl uxAksOrderCustomersSearchControl;
+        private PrilerenOrderCustomersSearchControl uxAksOrderCustomersSearchControl;
 
         private DevExpress.XtraEditors.PopupContainerControl uxPopupControl;
         private OrderCustomerInfo _selectedCustomer;
@@ -54,7 +54,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         private void InitializeComponent()
         {
             this.uxPopupControl = new DevExpress.XtraEditors.PopupContainerControl();
-            this.uxAksOrderCustomersSearchControl = new AksOrderCustomersSearchControl();
+            this.uxAksOrderCustomersSearchControl = new PrilerenOrderCustomersSearchControl();
             ((System.ComponentModel.ISupportInitialize)(this.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uxPopupControl)).BeginInit();
             this.uxPopupControl.SuspendLayout();

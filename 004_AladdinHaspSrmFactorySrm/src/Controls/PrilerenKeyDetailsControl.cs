@@ -56,10 +56,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 		{
 			InitializeComponent();
 
-            _cloningNotAvailableText = PrilerenToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Cloning_Not_Available);
-            _cloningDetectedText = PrilerenToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Cloning_Detected);
-            _noCloningDetectedText = PrilerenToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_No_Cloning_Detected);
-            _noCloningProtectionText = PrilerenToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_No_Clone_Protection);
+            _cloningNotAvailableText = AksToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Cloning_Not_Available);
+            _cloningDetectedText = AksToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Cloning_Detected);
+            _noCloningDetectedText = AksToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_No_Cloning_Detected);
+            _noCloningProtectionText = AksToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_No_Clone_Protection);
         }
 
 		#endregion
@@ -101,7 +101,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                 {
                     string featureLicenseText = licenseScript.GetLicenseDescription(true);
                     string scopeName = feature.ScopeName;
-                    if (scopeName.Length > 12 && scopeName.Substring(0, 12).ToLower() == "unrecognized" && !PrilerenSettings.GetPrilerenSettings().AllowImports)
+                    if (scopeName.Length > 12 && scopeName.Substring(0, 12).ToLower() == "unrecognized" && !AksSettings.GetAksSettings().AllowImports)
                     {
                         scopeName = _cloningNotAvailableText;
                     }
@@ -164,8 +164,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 		{
 			if(e.Column.AbsoluteIndex == 1)
 			{
-				int value1 = Aladdin.Utilities.PrilerenUtils.PrilerenConvert.ToInt32(e.NodeValue1.ToString(), 0);
-				int value2 = Aladdin.Utilities.PrilerenUtils.PrilerenConvert.ToInt32(e.NodeValue2.ToString(), 0);
+				int value1 = Aladdin.Utilities.AksUtils.AksConvert.ToInt32(e.NodeValue1.ToString(), 0);
+				int value2 = Aladdin.Utilities.AksUtils.AksConvert.ToInt32(e.NodeValue2.ToString(), 0);
 
 				e.Result = value1 - value2;
 			}

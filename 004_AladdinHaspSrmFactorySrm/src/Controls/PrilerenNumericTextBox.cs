@@ -6,7 +6,7 @@ using Aladdin.HaspSrm.FactorySrm.Controls;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls
 {
-    internal class PrilerenNumericTextBox : DevExpress.XtraEditors.TextEdit
+    internal class AksNumericTextBox : DevExpress.XtraEditors.TextEdit
     {
         private const int CTRL_C = 3;
         private const int BACKSPACE = 8;
@@ -14,7 +14,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
         #region Constructor
 
-        public PrilerenNumericTextBox()
+        public AksNumericTextBox()
         {
         }
 

@@ -18,7 +18,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Painter;
 
-using Aladdin.HaspSrm.Resources.SrmFactoryDB;
 using Aladdin.HaspSrm.Resources.ZenneLor;
 
 
@@ -27,7 +26,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 	/// <summary>
 	/// Users control for display order products tree list
 	/// </summary>
-	public class PrilerenOrderProductsTreeListControl : XtraUserControl, Aladdin.HaspSrm.FactorySrm.Utilities.IPrilerenOrderProductsContainer
+	public class AksOrderProductsTreeListControl : XtraUserControl, Aladdin.HaspSrm.FactorySrm.Utilities.IAksOrderProductsContainer
 	{
 		#region Constants
 
@@ -48,7 +47,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 		/// The painter setup runs after InitializeComponent because the tree list whose font and
 		/// Painter it uses is created there.
 		/// </summary>
-		public PrilerenOrderProductsTreeListControl()
+		public AksOrderProductsTreeListControl()
 		{
 			InitializeComponent();
 
@@ -62,7 +61,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 			// spectator flag in UpdateAllControls.
 			uxOrderProductsTreeList.Painter.DefaultPaintHelper = _productOrderTreeListPainter;
 
-			uxEditMemoryButton.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.EditMemory);
+			uxEditMemoryButton.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.MemoryEdit);
 		}
 
 		#endregion
@@ -1090,14 +1089,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 		private void InitializeComponent()
 		{
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenOrderProductsTreeListControl));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksOrderProductsTreeListControl));
             this.uxOrderItemsButtonsPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxFeatureFreeParamsButtonPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxFeatureFreeParamsButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxEditMemoryButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxRemoveProductButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxAddProductButton = new DevExpress.XtraEditors.SimpleButton();
-            this.uxOrderProductsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            this.uxOrderProductsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxProductColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxLockTypeColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxLicensingTermsColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -1320,7 +1319,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 		/// Every node holds a PrilerenProductOrderTreeListNodeTag in its Tag, and all methods above
 		/// reach the order data only through these tags.
 		/// </summary>
-		private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList uxOrderProductsTreeList;
+		private Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList uxOrderProductsTreeList;
 		
 		private DevExpress.XtraTreeList.Columns.TreeListColumn uxProductColumn;
 		

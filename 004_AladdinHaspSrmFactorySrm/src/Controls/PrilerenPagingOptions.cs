@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Aladdin.Utilities.PrilerenUtils;
+using Aladdin.Utilities.AksUtils;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls
@@ -24,10 +24,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         public PrilerenPagingOptions()
         {
             InitializeComponent();
-            _textEmptyList = PrilerenToolbox.GetString(HaspSrmStringID.PAGING_Msg_No_Items);
-            _textOnePage = PrilerenToolbox.GetString(HaspSrmStringID.PAGING_Msg_One_Page);
-            _textOneItem = PrilerenToolbox.GetString(HaspSrmStringID.PAGING_Msg_One_Item);
-            _textFormat = PrilerenToolbox.GetString(HaspSrmStringID.PAGING_Msg);
+            _textEmptyList = AksToolbox.GetString(HaspSrmStringID.PAGING_Msg_No_Items);
+            _textOnePage = AksToolbox.GetString(HaspSrmStringID.PAGING_Msg_One_Page);
+            _textOneItem = AksToolbox.GetString(HaspSrmStringID.PAGING_Msg_One_Item);
+            _textFormat = AksToolbox.GetString(HaspSrmStringID.PAGING_Msg);
 
             ResetLablesTags();
             InitPageSizeCombo();
@@ -437,7 +437,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
         private void LableClicked(LabelControl inClickedLable, object sender, EventArgs e)
         {
-            _selectedPage = PrilerenConvert.ToUInt32(inClickedLable.Text, 1);
+            _selectedPage = AksConvert.ToUInt32(inClickedLable.Text, 1);
             inClickedLable.Appearance.Font = new Font(inClickedLable.Appearance.Font, FontStyle.Regular);
             inClickedLable.Appearance.BackColor = Color.SteelBlue;
             inClickedLable.Appearance.ForeColor = Color.White;

@@ -58,8 +58,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         public PrilerenViewFilterSearch()
         {
             InitializeComponent();
-            uxFilterViewLabel.Text = PrilerenToolbox.GetString(HaspSrmStringID.FILTER_VIEW);
-            uxSearchButton.Text = PrilerenToolbox.GetString(HaspSrmStringID.SEARCH_VIEW);
+            uxFilterViewLabel.Text = AksToolbox.GetString(HaspSrmStringID.FILTER_VIEW);
+            uxSearchButton.Text = AksToolbox.GetString(HaspSrmStringID.SEARCH_VIEW);
         }
         public void ResetTextPosition(int inBachLableWidth)
         {
@@ -84,12 +84,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             {
                 _searchableColumns.Add(item.Key);
             }
-            uxSearchViewBox.ToolTip = this.ComposeToolTip(PrilerenToolbox.GetString(HaspSrmStringID.SEARCH_VIEW_Search_by), searchableColumns);
+            uxSearchViewBox.ToolTip = this.ComposeToolTip(AksToolbox.GetString(HaspSrmStringID.SEARCH_VIEW_Search_by), searchableColumns);
         }
         private string ComposeToolTip(string inTemplate, List<KeyValuePair<string, string>> searchableColumns)
         {
             string toolTip = String.Empty;
-            string and = PrilerenToolbox.GetString(HaspSrmStringID.VIEWS_SEARCH_And);
+            string and = AksToolbox.GetString(HaspSrmStringID.VIEWS_SEARCH_And);
             string columns = string.Empty;
             switch (searchableColumns.Count)
             {
@@ -135,7 +135,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             }
         }
 
-        public void InitializeFilterViewControl(PrilerenViewBase view, List<PrilerenGenericListboxItem> options)
+        public void InitializeFilterViewControl(PrilerenViewBase view, List<AksGenericListboxItem> options)
         {
             _view = view;
             _initialization = true;
@@ -164,15 +164,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             length = this.uxFilterViewComboBoxEdit.Width;
             return length;
         }
-        private PrilerenGenericListboxItem GetFilterViewSelectionItem()
+        private AksGenericListboxItem GetFilterViewSelectionItem()
         {
-            PrilerenGenericListboxItem selection = uxFilterViewComboBoxEdit.SelectedItem as PrilerenGenericListboxItem;
+            AksGenericListboxItem selection = uxFilterViewComboBoxEdit.SelectedItem as AksGenericListboxItem;
             return selection;
         }
         public object GetFilterViewSelection()
         {
             object selectionValue = null;
-            PrilerenGenericListboxItem selectionItem = GetFilterViewSelectionItem();
+            AksGenericListboxItem selectionItem = GetFilterViewSelectionItem();
             if (selectionItem != null)
             {
                 selectionValue = selectionItem.Tag;
@@ -196,7 +196,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                     SetSelection();
                     _view.RefreshView();
                 }
-                PrilerenGenericListboxItem selection = GetFilterViewSelectionItem();
+                AksGenericListboxItem selection = GetFilterViewSelectionItem();
                 if (selection != null && selection.ToolTip != null)
                 {
                     uxFilterViewComboBoxEdit.ToolTip = selection.ToolTip;
@@ -207,7 +207,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         {
             string viewName = _view.Name;
             int selectedIndex = 0;
-            PrilerenSettings settings = PrilerenSettings.GetPrilerenSettings();
+            AksSettings settings = AksSettings.GetAksSettings();
             if (settings != null)
             {
                 selectedIndex = settings.GetFilterViewSelection(viewName);
@@ -222,7 +222,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         {
             int selection = uxFilterViewComboBoxEdit.SelectedIndex;
             string name = _view.Name;
-            PrilerenSettings settings = PrilerenSettings.GetPrilerenSettings();
+            AksSettings settings = AksSettings.GetAksSettings();
             _view.LastSelectedFilter = selection;
             settings.SetFilterViewSelection(selection.ToString(), name);
         }

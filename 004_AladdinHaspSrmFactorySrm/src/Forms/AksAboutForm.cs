@@ -33,7 +33,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 		public AksAboutForm()
 		{
 			InitializeComponent();
-			this.uxPicture.Image = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.About);
+			this.uxPicture.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.BusinessStudioAbout);
 		}
 		#endregion Constructor
 

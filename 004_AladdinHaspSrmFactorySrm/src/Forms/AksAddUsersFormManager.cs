@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Aladdin.HaspSrm.FactorySrm.Managers;
 using Aladdin.VendorCenter.FactoryDB;
-using Settings;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {

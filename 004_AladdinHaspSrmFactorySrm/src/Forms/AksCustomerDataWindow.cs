@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
-using Aks.Haspsrm.Wsapi;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms

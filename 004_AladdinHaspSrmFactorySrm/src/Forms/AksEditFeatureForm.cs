@@ -9,7 +9,7 @@ using Aladdin.HaspSrm.Resources.ZenneLor;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-  public class AksEditFeatureForm : Aladdin.HaspSrm.FactorySrm.Forms.AksForm
+  public class PrilerenEditFeatureForm : Aladdin.HaspSrm.FactorySrm.Forms.AksForm
   {
     //*** MEMBERS ***//
     //***************//
@@ -157,7 +157,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     private const decimal MAX_FEATURE_ID_VAL = 65471;
     //*** CONSTRUCTORS ***//
     //********************//
-    public AksEditFeatureForm()
+    public PrilerenEditFeatureForm()
     {
       InitializeComponent();
 
@@ -165,7 +165,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       featureNameValidator_ = new AksXtraTextEditCustomValidator(this, this.uxFeatureNameTextBox, updateDelegate);
       featureNameValidator_.Required = true;
 
-      this.uxIncoporatedpicture.Image = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.AksHaspSrmCrystalIcon);
+      this.uxIncoporatedpicture.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.IncorporatedInProduct);
     }
 
     protected override void Dispose(bool disposing)
@@ -179,7 +179,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
     private void InitializeComponent()
     {
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksEditFeatureForm));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenEditFeatureForm));
       this.uxFeatureNameLabel = new System.Windows.Forms.Label();
       this.uxFeatureDescriptionLabel = new System.Windows.Forms.Label();
       this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 namespace Aladdin.HaspSrm.FactorySrm.Forms {
-    partial class AksLicenseEditorForm {
+    partial class PrilerenLicenseEditorForm {
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -22,7 +22,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms {
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksLicenseEditorForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenLicenseEditorForm));
             this.uxMainPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxKeysPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxKeysGroupControl = new DevExpress.XtraEditors.GroupControl();
@@ -31,7 +31,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms {
             this.uxAksLicenseAccessibility = new Aladdin.HaspSrm.FactorySrm.Controls.Licensing.AksLicenseAccessibility();
             this.uxAksLicenseConcurrency = new Aladdin.HaspSrm.FactorySrm.Controls.Licensing.AksLicenseConcurrency();
             this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxAksLicenseTerms = new Aladdin.HaspSrm.FactorySrm.Controls.Licensing.AksLicenseTerms();
+            this.uxAksLicenseTerms = new Aladdin.HaspSrm.FactorySrm.Controls.Licensing.PrilerenLicenseTerms();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxOkButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxAksHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
@@ -197,7 +197,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms {
         private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxAksHelpButton;
         private DevExpress.XtraEditors.SimpleButton uxCancelButton;
         private DevExpress.XtraEditors.PanelControl uxTopPanel;
-        private Aladdin.HaspSrm.FactorySrm.Controls.Licensing.AksLicenseTerms uxAksLicenseTerms;
+        private Aladdin.HaspSrm.FactorySrm.Controls.Licensing.PrilerenLicenseTerms uxAksLicenseTerms;
         private DevExpress.XtraEditors.GroupControl uxKeysGroupControl;
         private DevExpress.XtraEditors.PanelControl uxValidTypesPanel;
         private Aladdin.CustomControls.AksHaspKeysIndicatorBar uxAksHaspKeysIndicatorBar;

@@ -9,9 +9,9 @@ using Aladdin.HaspSrm.FactorySrm.Controls.Licensing;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public partial class AksLicenseEditorForm : AksForm
+    public partial class PrilerenLicenseEditorForm : AksForm
     {
-        public AksLicenseEditorForm()
+        public PrilerenLicenseEditorForm()
         {
             InitializeComponent();
             this.uxAksLicenseTerms.LicenseTypeChanged += new System.EventHandler(this.uxAksLicenseTerms_LicenseTypeChanged);
@@ -406,107 +406,107 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void KeysIndicatorBarEnableNet(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Network, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Net, inEnable);
         }
 
         public void KeysIndicatorBarEnableTime(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Time, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Time, inEnable);
         }
 
         public void KeysIndicatorBarEnableNetTime(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inEnable);
         }
 
         public void KeysIndicatorBarEnableMax(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Max, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Max, inEnable);
         }
 
         public void KeysIndicatorBarEnableDrive(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Drive, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Drive, inEnable);
         }
 
         public void KeysIndicatorBarEnableExpressCard(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inEnable);
         }
 
         public void KeysIndicatorBarEnablePro(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Pro, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIcon(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Pro, inEnable);
         }
 
         public void KeysIndicatorBarSetTooltipNet(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Network, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Net, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipTime(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Time, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Time, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipNetTime(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipMax(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Max, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Max, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipDrive(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Drive, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Drive, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipExpressCard(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipPro(string inTooltipText)
         {
-            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Pro, inTooltipText);
+            this.uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Pro, inTooltipText);
         }
 
         public void KeysIndicatorBarEnableTooltipNet(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Network, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Net, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipTime(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Time, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Time, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipNetTime(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipMax(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Max, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Max, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipDrive(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Drive, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Drive, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipExpressCard(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipPro(bool inEnable)
         {
-            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Pro, inEnable);
+            this.uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(Aladdin.CustomControls.AksHaspKeysIndicatorBar.HaspKeyType.Pro, inEnable);
         }
     }
 }

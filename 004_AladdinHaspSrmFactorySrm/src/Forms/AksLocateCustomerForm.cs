@@ -9,7 +9,7 @@ using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public class AksLocateCustomerForm : AksForm
+    public class PrilerenLocateCustomerForm : AksForm
     {
         #region Private data
 		private const String FieldNameCustomerName		= "Name";
@@ -56,7 +56,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
 
         #region Ctr
-        public AksLocateCustomerForm()
+        public PrilerenLocateCustomerForm()
         {
             InitializeComponent();
 
@@ -121,7 +121,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksLocateCustomerForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenLocateCustomerForm));
             this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxLocateUserTabControl = new DevExpress.XtraTab.XtraTabControl();
             this.uxUserDetailsTabPage = new DevExpress.XtraTab.XtraTabPage();

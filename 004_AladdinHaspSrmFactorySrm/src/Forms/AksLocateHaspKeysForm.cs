@@ -151,19 +151,19 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
             // Initialize images for the lists.
             _haspKeyTreeListPaintHelper.ProKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Pro);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypePro);
             _haspKeyTreeListPaintHelper.MaxKeyIamge =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Max);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeMax);
             _haspKeyTreeListPaintHelper.TimeKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Time);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeTime);
             _haspKeyTreeListPaintHelper.NetKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Net);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeNet);
             _haspKeyTreeListPaintHelper.NetTimeKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.NetTime);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeNetTime);
             _haspKeyTreeListPaintHelper.SlKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Sl);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeSL);
             _haspKeyTreeListPaintHelper.DriveKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Drive);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeDrive);
 
             // Set as default paint helper for TreeList.
             uxLocateTreeList.Painter.DefaultPaintHelper = _haspKeyTreeListPaintHelper;

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Aladdin.HaspAdmin;
-using Aladdin.HaspTools;
-using Aladdin.HaspUtil;
 using Aladdin.HaspSrm.FactorySrm;
 using Aladdin.Utilities.AksUtils;
 

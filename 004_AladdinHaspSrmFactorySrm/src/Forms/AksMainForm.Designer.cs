@@ -19,7 +19,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         /// <summary>
         ///   Required designer variable.
         /// </summary>
-        private Controls.AksViewFilterSearch uxAksViewFilterSearch;
+        private Controls.PrilerenViewFilterSearch uxAksViewFilterSearch;
         private DevExpress.XtraBars.BarManager uxBarManager;
         private System.Windows.Forms.Label uxBatchCodeLabel;
         private DevExpress.XtraEditors.PanelControl uxBatchLablePanel;
@@ -37,7 +37,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private DevExpress.XtraBars.Bar uxMainBar;
         private System.Windows.Forms.ImageList uxMainBarImageList;
         private DevExpress.XtraBars.BarStaticItem uxMainStatusTextBarStaticItem;
-        private CustomControls.MissionBar uxMissionBar;
+        private Aladdin.CustomControls.MissionBar uxMissionBar;
         private DevExpress.XtraBars.BarSubItem uxOptionsBarSubItem;
         private DevExpress.XtraBars.BarEditItem uxProgressBarEditItem;
         private DevExpress.XtraEditors.PanelControl uxLeftpanel;
@@ -96,7 +96,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxCenterPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxViewPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxFilterSearchPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxAksViewFilterSearch = new Aladdin.HaspSrm.FactorySrm.Controls.AksViewFilterSearch();
+            this.uxAksViewFilterSearch = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenViewFilterSearch();
             this.uxVendorPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxBatchLablePanel = new DevExpress.XtraEditors.PanelControl();
             this.uxVendorsComboBoxEdit = new DevExpress.XtraEditors.ComboBoxEdit();

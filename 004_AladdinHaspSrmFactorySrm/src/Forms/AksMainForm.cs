@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Aladdin.CustomControls;
 using Aladdin.HaspSrm.FactorySrm.Controls;
-using Aladdin.HaspSrm.FactorySrm.Properties;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.HaspSrm.FactorySrm.Views;
 using DevExpress.LookAndFeel;
@@ -33,7 +32,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private EventHandler _helpAboutMenuClickEvent = null;
         private EventHandler _helpMainMenuClickEvent;
         private EventHandler _leftArrowClickEvent;
-        private CustomControls.MissionBar.MissionBarItemClickEventHandler _missionBarItemClick;
+        private Aladdin.CustomControls.MissionBar.MissionBarItemClickEventHandler _missionBarItemClick;
         private RefreshEventHandler _RefreshButtonClicked;
         private EventHandler _ReloginMenuClicked;
         private int _progressDirection = PROGRESS_STEP;
@@ -116,7 +115,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             set { uxTitlePictureBox.Image = value; }
         }
 
-        public AksViewFilterSearch FilterSearchInstance
+        public PrilerenViewFilterSearch FilterSearchInstance
         {
             get { return uxAksViewFilterSearch; }
         }
@@ -169,7 +168,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             remove { _helpAboutMenuClickEvent -= value; }
         }
 
-        public event CustomControls.MissionBar.MissionBarItemClickEventHandler MissionBarItemClick
+        public event Aladdin.CustomControls.MissionBar.MissionBarItemClickEventHandler MissionBarItemClick
         {
             add { _missionBarItemClick += value; }
             remove { _missionBarItemClick -= value; }
@@ -323,7 +322,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                         int viewControlIndex = uxViewPanel.Controls.IndexOf(existingView);
                         uxViewPanel.Controls.RemoveAt(viewControlIndex);
 
-                        AksViewBase existingSummaryView = existingView as AksViewBase;
+                        PrilerenViewBase existingSummaryView = existingView as PrilerenViewBase;
                         if (existingSummaryView != null)
                             existingSummaryView.UnregisterPagingMessages();
                     }

@@ -34,13 +34,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             InitializeComponent();
 
-            _haspKeyTreeListPaintHelper.ProKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.pro);
-            _haspKeyTreeListPaintHelper.MaxKeyIamge = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.max);
-            _haspKeyTreeListPaintHelper.TimeKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.time);
-            _haspKeyTreeListPaintHelper.NetKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.net);
-            _haspKeyTreeListPaintHelper.NetTimeKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.net_time);
-            _haspKeyTreeListPaintHelper.SlKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.sl);
-            _haspKeyTreeListPaintHelper.DriveKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.drive);
+            _haspKeyTreeListPaintHelper.ProKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypePro);
+            _haspKeyTreeListPaintHelper.MaxKeyIamge = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeMax);
+            _haspKeyTreeListPaintHelper.TimeKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeTime);
+            _haspKeyTreeListPaintHelper.NetKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeNet);
+            _haspKeyTreeListPaintHelper.NetTimeKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeNetTime);
+            _haspKeyTreeListPaintHelper.SlKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeSL);
+            _haspKeyTreeListPaintHelper.DriveKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeDrive);
 
             uxOrderKeysTreeList.Painter.DefaultPaintHelper = _haspKeyTreeListPaintHelper; 
         }

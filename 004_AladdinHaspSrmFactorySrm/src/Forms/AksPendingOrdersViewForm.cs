@@ -44,8 +44,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         public AksPendingOrdersViewForm()
         {
             InitializeComponent();
-            Image imgOk = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.OverwriteHasp);
-            Image imgCancel = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.AksCancel_Button);
+            Image imgOk = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Overwrite);
+            Image imgCancel = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.CloseWindow);
             this.uxOverwriteButton.Image = imgOk;
             this.uxCanelButton.Image = imgCancel;
         }

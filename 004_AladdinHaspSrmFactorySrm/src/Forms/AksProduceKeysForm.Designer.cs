@@ -33,7 +33,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxOrderedValueLabel = new System.Windows.Forms.Label();
             this.uxValidTypesLabel = new System.Windows.Forms.Label();
             this.uxAksProduceOrderInfoControl =
-                new Aladdin.HaspSrm.FactorySrm.Controls.AksProduceOrderInfoControl();
+                new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenProduceOrderInfoControl();
             this.uxBurnNowButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxProduceLaterButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxDoneButton = new DevExpress.XtraEditors.SimpleButton();
@@ -48,7 +48,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxKeyProductionPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxBurnKeyPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxBurningKeyValueLabel = new System.Windows.Forms.Label();
-            this.uxBurningProgressBar = new Aladdin.HaspSrm.FactorySrm.Controls.AksProgressBarControl();
+            this.uxBurningProgressBar = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenProgressBarControl();
             this.uxTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize) (this.uxTopPanel)).BeginInit();
             this.uxTopPanel.SuspendLayout();
@@ -376,15 +376,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.PanelControl panelControl2;
         private DevExpress.XtraEditors.PanelControl panelControl3;
-        private CustomControls.AksHaspKeysIndicatorBar uxAksHaspKeysIndicatorBar;
+        private Aladdin.CustomControls.AksHaspKeysIndicatorBar uxAksHaspKeysIndicatorBar;
         private Controls.AksHelpButton uxAksHelpButton;
-        private Controls.AksProduceOrderInfoControl uxAksProduceOrderInfoControl;
+        private Controls.PrilerenProduceOrderInfoControl uxAksProduceOrderInfoControl;
         private DevExpress.XtraEditors.PanelControl uxBottomPanel;
         private System.Windows.Forms.Label uxBurnCommentTitleLabel;
         private System.Windows.Forms.Label uxBurnedLabel;
         private System.Windows.Forms.Label uxBurnedValueLabel;
         private System.Windows.Forms.Label uxBurningKeyValueLabel;
-        private Controls.AksProgressBarControl uxBurningProgressBar;
+        private Controls.PrilerenProgressBarControl uxBurningProgressBar;
         private DevExpress.XtraEditors.PanelControl uxBurnKeyPanel;
         private DevExpress.XtraEditors.SimpleButton uxBurnNowButton;
         private DevExpress.XtraEditors.PictureEdit uxBurnStatusImage;

@@ -385,107 +385,107 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void KeysIndicatorBarEnableNet(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.NET, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Net, inEnable);
         }
 
         public void KeysIndicatorBarEnableTime(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.TIME, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Time, inEnable);
         }
 
         public void KeysIndicatorBarEnableNetTime(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.NET_TIME, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inEnable);
         }
 
         public void KeysIndicatorBarEnableMax(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.MAX, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Max, inEnable);
         }
 
         public void KeysIndicatorBarEnableDrive(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.DRIVE, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Drive, inEnable);
         }
 
         public void KeysIndicatorBarEnableExpressCard(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.EXPRESS, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inEnable);
         }
 
         public void KeysIndicatorBarEnablePro(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.PRO, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Pro, inEnable);
         }
 
         public void KeysIndicatorBarSetTooltipNet(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.NET, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Net, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipTime(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.TIME, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Time, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipNetTime(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.NET_TIME, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipMax(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.MAX, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Max, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipDrive(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.DRIVE, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Drive, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipExpressCard(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.EXPRESS, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inTooltipText);
         }
 
         public void KeysIndicatorBarSetTooltipPro(string inTooltipText)
         {
-            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.PRO, inTooltipText);
+            uxAksHaspKeysIndicatorBar.SetKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Pro, inTooltipText);
         }
 
         public void KeysIndicatorBarEnableTooltipNet(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.NET, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Net, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipTime(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.TIME, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Time, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipNetTime(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.NET_TIME, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.NetTime, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipMax(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.MAX, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Max, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipDrive(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.DRIVE, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Drive, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipExpressCard(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.EXPRESS, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.ExpressCard, inEnable);
         }
 
         public void KeysIndicatorBarEnableTooltipPro(bool inEnable)
         {
-            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.PRO, inEnable);
+            uxAksHaspKeysIndicatorBar.EnableKeyIconTooltip(AksHaspKeysIndicatorBar.HaspKeyType.Pro, inEnable);
         }
 
         #endregion

@@ -31,7 +31,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             _orderDetailsKeysControl = new AksOrderDetailsKeysControl();
             _orderDetailsProductKeysControl = new AksOrderDetailsProductKeysControl();
-            _orderDetailsHaspUpdateControl = new AksOrderDetailsHaspUpdateControl();
+            _orderDetailsHaspUpdateControl = new PrilerenOrderDetailsHaspUpdateControl();
             InitializeComponent();
 
             uxOrderDetailsPanel.BorderStyle = BorderStyles.NoBorder;
@@ -108,7 +108,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 DevExpress.XtraTreeList.Nodes.TreeListNode tempNode = inNode as DevExpress.XtraTreeList.Nodes.TreeListNode;
                 if (tempNode != null && tempNode.Tag != null)
                 {
-                    AksProductOrderTreeListNodeTag lTag = tempNode.Tag as AksProductOrderTreeListNodeTag;
+                    PrilerenProductOrderTreeListNodeTag lTag = tempNode.Tag as PrilerenProductOrderTreeListNodeTag;
                     if( lTag != null )
                         lTag.Conflicts = inConflicts;
                 }
@@ -214,14 +214,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         /// </summary>
         private void InitButtonsIcons()
         {
-            System.Drawing.Image SaveForLater = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.SaveForLater);
-            System.Drawing.Image PlaceOrder = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.PlaceOrder);
-            System.Drawing.Image Produce = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.Produce);
-            System.Drawing.Image ClearProducts = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.Close);
-            System.Drawing.Image Search = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.Search);
-            System.Drawing.Image NewCustomer = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.NewCustomer);
-            System.Drawing.Image ViewDetails = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.ViewDetails);
-            System.Drawing.Image Cancel = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionInWindowsButtonsIcons.Close);
+            System.Drawing.Image SaveForLater = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.SaveForLater);
+            System.Drawing.Image PlaceOrder = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Done);
+            System.Drawing.Image Produce = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.ProductNow);
+            System.Drawing.Image ClearProducts = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.CloseWindow);
+            System.Drawing.Image Search = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Search);
+            System.Drawing.Image NewCustomer = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.NewCustomer);
+            System.Drawing.Image ViewDetails = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.KeyDetails);
+            System.Drawing.Image Cancel = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.CloseWindow);
             
 
             uxSaveForLaterButton.Image = SaveForLater;
@@ -1977,7 +1977,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         #region Fields
 
-        private readonly AksOrderDetailsHaspUpdateControl _orderDetailsHaspUpdateControl;
+        private readonly PrilerenOrderDetailsHaspUpdateControl _orderDetailsHaspUpdateControl;
         private readonly AksOrderDetailsKeysControl _orderDetailsKeysControl;
         private readonly AksOrderDetailsProductKeysControl _orderDetailsProductKeysControl;
         private AddProductProductionOrderEventHandler _addProductClick;

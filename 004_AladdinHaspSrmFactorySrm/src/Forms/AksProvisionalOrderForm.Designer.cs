@@ -1,6 +1,6 @@
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    partial class AksProvisionalOrderForm
+    partial class PrilerenProvisionalOrderForm
     {
         /// <summary> 
         /// Required designer variable.
@@ -24,7 +24,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksProvisionalOrderForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenProvisionalOrderForm));
             this.uxUpperPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxOrderItemsGroup = new DevExpress.XtraEditors.GroupControl();
             this.uxBatchCodeComboBox = new DevExpress.XtraEditors.ComboBoxEdit();

@@ -10,7 +10,7 @@ using Aladdin.HaspSrm.FactorySrm.Controls;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public partial class AksProvisionalOrderForm : AksForm, IAksOrderProductsContainer
+    public partial class PrilerenProvisionalOrderForm : AksForm, IAksOrderProductsContainer
     {
         private bool _spectatorModeActive;
         private bool _allowProduceNowButton;
@@ -29,7 +29,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         #region Constructor
 
-        public AksProvisionalOrderForm()
+        public PrilerenProvisionalOrderForm()
         {
             InitializeComponent();
 
@@ -223,7 +223,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 TreeListNode TMP_nodeHandle = inNode as TreeListNode;
                 if (TMP_nodeHandle != null)
                 {
-                    AksProductOrderTreeListNodeTag TMP_nodeTag = TMP_nodeHandle.Tag as AksProductOrderTreeListNodeTag;
+                    PrilerenProductOrderTreeListNodeTag TMP_nodeTag = TMP_nodeHandle.Tag as PrilerenProductOrderTreeListNodeTag;
                     if (TMP_nodeTag != null)
                     {
                         TMP_nodeTag.Conflicts = inConflicts;

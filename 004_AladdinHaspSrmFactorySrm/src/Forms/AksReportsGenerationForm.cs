@@ -49,14 +49,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     private SimpleButton uxRunReportButton;
     private PanelControl uxReportDataPanel;
     private System.Windows.Forms.Timer uxTimer;
-    private AksPagingOptions uxAksPagingOptions;
+    private PrilerenPagingOptions uxAksPagingOptions;
     private PanelControl uxReportTreeListPanel;
     private ComboBoxEdit uxReportDisplayMode;
     private System.Windows.Forms.Label uxDisplayMode;
     private SimpleButton uxCancelGenerationButton;
     private GroupControl uxDataGroupControl;
     private PanelControl uxReportChartPanel;
-    private AksReportChartControl uxReportChart;
+    private PrilerenReportChartControl uxReportChart;
     private SplitContainerControl uxReportDataSplitContainer;
     private PanelControl uxDisplayTypePanel;
     private PanelControl uxButtonsPanel;
@@ -67,7 +67,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     private AksReportInputsControl uxReportInputsControl;
     private SimpleButton uxPrintButton;
     private AksTreeList uxPrintDataTreeList;
-    private AksReportChartControl uxPrintChart;
+    private PrilerenReportChartControl uxPrintChart;
     private RepositoryItemCheckEdit repositoryItemCheckEdit1;
     private RepositoryItemCheckEdit repositoryItemCheckEdit2;
 
@@ -711,13 +711,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       uxReportDataSplitContainer = new SplitContainerControl();
       uxReportTreeListPanel = new PanelControl();
       uxPrintDataTreeList = new AksTreeList();
-      uxAksPagingOptions = new AksPagingOptions();
+      uxAksPagingOptions = new PrilerenPagingOptions();
       uxReportChartPanel = new PanelControl();
-      uxReportChart = new AksReportChartControl();
+      uxReportChart = new PrilerenReportChartControl();
       uxDisplayTypePanel = new PanelControl();
       uxReportDisplayMode = new ComboBoxEdit();
       uxDisplayMode = new System.Windows.Forms.Label();
-      uxPrintChart = new AksReportChartControl();
+      uxPrintChart = new PrilerenReportChartControl();
       uxReportInputPanel = new PanelControl();
       uxPrintButton = new SimpleButton();
       uxRunReportButton = new SimpleButton();

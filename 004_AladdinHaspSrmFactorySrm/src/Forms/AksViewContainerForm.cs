@@ -8,7 +8,6 @@ using Aladdin.HaspSrm.FactorySrm.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using HaspSrm.FactorySrm.Skins;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
@@ -213,7 +212,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxKeyCheckEdit = new DevExpress.XtraEditors.CheckEdit();
             this.uxFileLocationButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
             this.uxCenterPanel = new DevExpress.XtraEditors.PanelControl();
-            this.aksKeyDetailsControl = new Aladdin.HaspSrm.FactorySrm.Controls.AksKeyDetailsControl();
+            this.aksKeyDetailsControl = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenKeyDetailsControl();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxAksHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxDetailsCheckEdit = new DevExpress.XtraEditors.CheckEdit();
@@ -703,7 +702,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 		/// <summary>
 		/// Das aksKeyDetailControl
 		/// </summary>
-        public AksKeyDetailsControl KeyDetailsControl
+        public PrilerenKeyDetailsControl KeyDetailsControl
         {
             get { return aksKeyDetailsControl; }
         }
@@ -731,7 +730,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 		private AksHelpButton uxAksHelpButton;
 		private System.Windows.Forms.Label uxLabelNoKeysError;
 		private Bitmap _spacer;
-		private AksKeyDetailsControl aksKeyDetailsControl;
+		private PrilerenKeyDetailsControl aksKeyDetailsControl;
 		private GroupControl uxIntroduceGroupControl;
 		private AksC2VStatusLogViewerControl uxAksC2VStatusLogViewer;
 		private GroupControl uxFormatGroupControl;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
-using Aks.Haspsrm.Wsapi;
 using Aladdin.HaspSrm.FactorySrm.Managers;
-using Aladdin.HaspSrm.ZenneLor.Hardware.Model;
 using DevExpress.XtraEditors.Controls;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms

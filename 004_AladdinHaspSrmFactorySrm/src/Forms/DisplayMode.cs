@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
-using Aks.Haspsrm.Wsapi;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {

@@ -7,7 +7,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public class PrilerenAddUserForm : PrilerenForm
+    public class AksAddUserForm : AksForm
     {
         const int CHECKBOX_COLUMN = 0;
         const int USER_NAME_COLUMN = 1;
@@ -17,16 +17,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.PanelControl uxAddUserMainPanel;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton prilerenHelpButton1;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton prilerenHelpButton1;
         private DevExpress.XtraEditors.SimpleButton uxCancelButton;
         private DevExpress.XtraEditors.SimpleButton uxSelectButton;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList uxUsersTreeList;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList uxUsersTreeList;
         private DevExpress.XtraTreeList.Columns.TreeListColumn SelectUserCheckBox;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit uxSelectUserCheckEdit;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxUserName;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxEMail;
 
-        public PrilerenAddUserForm()
+        public AksAddUserForm()
         {
             InitializeComponent();
         }
@@ -165,14 +165,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void InitializeComponent()
         {
-            var resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenAddUserForm));
+            var resources = new System.ComponentModel.ComponentResourceManager(typeof(AksAddUserForm));
             uxAddUserMainPanel = new DevExpress.XtraEditors.PanelControl();
-            uxUsersTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            uxUsersTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             SelectUserCheckBox = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             uxSelectUserCheckEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             uxUserName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             uxEMail = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            prilerenHelpButton1 = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            prilerenHelpButton1 = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             uxCancelButton = new DevExpress.XtraEditors.SimpleButton();
             uxSelectButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)uxAddUserMainPanel).BeginInit();
@@ -253,7 +253,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(prilerenHelpButton1, "prilerenHelpButton1");
             prilerenHelpButton1.Name = "prilerenHelpButton1";
-            prilerenHelpButton1.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.SelectUser;
+            prilerenHelpButton1.TopicID = AksHelpTopicIDMapper.HelpTopicID.SelectUser;
             // 
             // uxCancelButton
             // 

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-	public class PrilerenChangePasswordForm : PrilerenForm
+	public class PrilerenChangePasswordForm : AksForm
 	{
         private DevExpress.XtraEditors.SimpleButton uxCancelButton;
         private DevExpress.XtraEditors.SimpleButton uxOKButton;
@@ -21,7 +21,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private TextEdit uxOldPasswordBox;
         private bool _isAdmin;
         private IContainer components = null;
-        private PrilerenHelpButton uxPrilerenHelpButton;
+        private AksHelpButton uxPrilerenHelpButton;
         private PanelControl uxTopPanel;
         private PanelControl uxBottomPanel;
 
@@ -36,7 +36,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxConfirmNewPasswordBox = new DevExpress.XtraEditors.TextEdit();
             this.ConfirmNewPWLable = new System.Windows.Forms.Label();
             this.uxOldPasswordBox = new DevExpress.XtraEditors.TextEdit();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.uxNewPasswordBox.Properties)).BeginInit();
@@ -97,7 +97,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.UserPassword;
+            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.UserPassword;
             // 
             // uxTopPanel
             // 

@@ -8,7 +8,7 @@ using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public class PrilerenEditProductForm : PrilerenForm
+    public class AksEditProductForm : AksForm
     {
         #region Declarations
 
@@ -17,11 +17,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private const bool PRODUCT_NAME_TEXTBOX_ENABLED = true;
         private const bool PRODUCT_REF_TEXTBOX_ENABLED = true;
 
-        private readonly PrilerenXtraTextEditCustomValidator _baseProductNameValidator;
+        private readonly AksXtraTextEditCustomValidator _baseProductNameValidator;
 
         private readonly IContainer _components;
 
-        private readonly PrilerenXtraTextEditCustomValidator _productNameValidator;
+        private readonly AksXtraTextEditCustomValidator _productNameValidator;
 
         private readonly ValidationUpdatedDelegate _validationUpdateDelegate;
 
@@ -88,10 +88,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private bool _spectatorModeAuto;
         private DevExpress.XtraEditors.CheckEdit uxAdvancedCheckEdit;
 
-        private PrilerenHelpButton uxPrilerenHelpButton;
+        private AksHelpButton uxPrilerenHelpButton;
 
         private DevExpress.XtraEditors.GroupControl uxAttributesGroup;
-        private PrilerenBaseProductPopupControl uxBaseProductPopupControl;
+        private AksBaseProductPopupControl uxBaseProductPopupControl;
         private DevExpress.XtraEditors.PanelControl uxBottomPanel;
 
         private DevExpress.XtraEditors.SimpleButton uxCancelButton;
@@ -126,7 +126,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private DevExpress.XtraEditors.PanelControl uxLockingTypePanelControl;
 
-        private PrilerenMemoryControl uxMemoryControl;
+        private AksMemoryControl uxMemoryControl;
 
         private DevExpress.XtraEditors.PanelControl uxMemoryEditorPanel;
 
@@ -534,16 +534,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         #endregion
 
-        public PrilerenEditProductForm()
+        public AksEditProductForm()
         {
             InitializeComponent();
 
             _validationUpdateDelegate = UpdateAllControls;
 
             _productNameValidator =
-                new PrilerenXtraTextEditCustomValidator(this, uxProductNameTextBox, _validationUpdateDelegate);
+                new AksXtraTextEditCustomValidator(this, uxProductNameTextBox, _validationUpdateDelegate);
             _baseProductNameValidator =
-                new PrilerenXtraTextEditCustomValidator(this, uxScopeTextEdit, _validationUpdateDelegate);
+                new AksXtraTextEditCustomValidator(this, uxScopeTextEdit, _validationUpdateDelegate);
 
             _productNameValidator.Required = true;
 
@@ -660,7 +660,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void AddProtectionType(string inType, object inParam)
         {
-            var newItem = new PrilerenGenericListboxItem(inType, inParam);
+            var newItem = new AksGenericListboxItem(inType, inParam);
             uxProtectionComboBox.Properties.Items.Add(newItem);
         }
 
@@ -671,10 +671,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void SelectProtectionType(string inType)
         {
-            PrilerenGenericListboxItem item;
+            AksGenericListboxItem item;
             foreach (object obj in uxProtectionComboBox.Properties.Items)
             {
-                item = (obj as PrilerenGenericListboxItem);
+                item = (obj as AksGenericListboxItem);
                 if (item != null)
                 {
                     if (item.Text == inType)
@@ -688,10 +688,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void SelectProtectionTypeByParam(object inParam)
         {
-            PrilerenGenericListboxItem item;
+            AksGenericListboxItem item;
             foreach (object obj in uxProtectionComboBox.Properties.Items)
             {
-                item = (obj as PrilerenGenericListboxItem);
+                item = (obj as AksGenericListboxItem);
                 if (item != null)
                 {
                     if ((int) item.Tag == (int) inParam)
@@ -722,7 +722,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         public object GetSelectedProtectionTypeParam()
         {
             object tag = null;
-            PrilerenGenericListboxItem selectedItem = uxProtectionComboBox.SelectedItem as PrilerenGenericListboxItem;
+            AksGenericListboxItem selectedItem = uxProtectionComboBox.SelectedItem as AksGenericListboxItem;
             if (selectedItem != null)
             {
                 tag = selectedItem.Tag;
@@ -1011,7 +1011,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void ResetProductModes()
         {
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProductProperties;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProductProperties;
             uxFeaturesEditorControl.SetCancelationMode(false);
             uxFeaturesEditorControl.SetModificationMode(false);
             uxFeaturesEditorControl.SetProvisionalMode(false);
@@ -1025,7 +1025,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             uxCloneProtectionCheckEdit.Checked = false;
             UnSetFormForBaseProduct();
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProvisionalProductProperties;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProvisionalProductProperties;
 
             _initialProduct = true;
             _protectionComboboxEnabled = false;
@@ -1079,14 +1079,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             SubstituteAttributesGroup(true);
             UnSetFormForBaseProduct();
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProductCancellation;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProductCancellation;
             uxFeaturesEditorControl.SetCancelationMode(true);
             uxProductNameTextBox.ToolTip = _cancelationTooltip;
         }
 
         public void UnSetCancelProductMode()
         {
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProductProperties;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProductProperties;
             uxFeaturesEditorControl.SetCancelationMode(false);
             uxProductNameTextBox.ToolTip = string.Empty;
         }
@@ -1099,14 +1099,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             SubstituteAttributesGroup(true);
             UnSetFormForBaseProduct();
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ModificationProduct;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ModificationProduct;
             uxFeaturesEditorControl.SetModificationMode(true);
             uxProductNameTextBox.ToolTip = _modificationTooltip;
         }
 
         public void UnSetModificationProductMode()
         {
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProductProperties;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProductProperties;
             uxFeaturesEditorControl.SetModificationMode(false);
             uxProductNameTextBox.ToolTip = string.Empty;
         }
@@ -1117,12 +1117,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void SetDuplicateProductMode()
         {
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.DuplicateProduct;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.DuplicateProduct;
         }
 
         public void UnSetDuplicateProductMode()
         {
-            uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProductProperties;
+            uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProductProperties;
         }
 
         #endregion Product Duplication
@@ -1392,7 +1392,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenEditProductForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksEditProductForm));
             this.uxNamePanelControl = new DevExpress.XtraEditors.PanelControl();
             this.uxScopeTextEdit = new DevExpress.XtraEditors.TextEdit();
             this.uxScopeLabel = new System.Windows.Forms.Label();
@@ -1400,7 +1400,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxProductNameLabel = new System.Windows.Forms.Label();
             this.uxProductNameTextBox = new DevExpress.XtraEditors.TextEdit();
             this.uxMiscPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxBaseProductPopupControl = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenBaseProductPopupControl();
+            this.uxBaseProductPopupControl = new Aladdin.HaspSrm.FactorySrm.Controls.AksBaseProductPopupControl();
             this.uxScopeIDLabel = new System.Windows.Forms.Label();
             this.uxProductIdAvailableButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxProductRefLabel = new System.Windows.Forms.Label();
@@ -1434,12 +1434,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxFeaturesEditorControl = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenFeaturesEditorControl();
             this.uxMemoryTabPage = new DevExpress.XtraTab.XtraTabPage();
             this.uxMemoryEditorPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxMemoryControl = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenMemoryControl();
+            this.uxMemoryControl = new Aladdin.HaspSrm.FactorySrm.Controls.AksMemoryControl();
             this.uxOkButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxCancelButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxAdvancedCheckEdit = new DevExpress.XtraEditors.CheckEdit();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             ((System.ComponentModel.ISupportInitialize)(this.uxNamePanelControl)).BeginInit();
             this.uxNamePanelControl.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uxScopeTextEdit.Properties)).BeginInit();
@@ -1835,7 +1835,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // uxMemoryControl
             // 
             resources.ApplyResources(this.uxMemoryControl, "uxMemoryControl");
-            this.uxMemoryControl.MemoryType = PrilerenMemoryControl.MemoryViewType.Product;
+            this.uxMemoryControl.MemoryType = AksMemoryControl.MemoryViewType.Product;
             this.uxMemoryControl.Name = "uxMemoryControl";
             // 
             // uxOkButton
@@ -1882,7 +1882,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxPrilerenHelpButton.CausesValidation = false;
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.ProductProperties;
+            this.uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.ProductProperties;
             // 
             // PrilerenEditProductForm
             // 

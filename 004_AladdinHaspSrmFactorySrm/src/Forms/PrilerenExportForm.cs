@@ -12,13 +12,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 
 
-using Aladdin.HaspSrm.FactorySrm.Constants;
 using Aladdin.HaspSrm.FactorySrm.Controls;
 
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public class PrilerenExportForm : PrilerenForm
+    public class PrilerenExportForm : AksForm
     {
         #region Constructors and Destructor
 
@@ -38,7 +37,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private DevExpress.XtraEditors.ComboBoxEdit uxComboBoxExportType;
         private DevExpress.Utils.DefaultToolTipController defaultToolTipController1;
         private DevExpress.XtraEditors.PanelControl uxBottomPanel;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton uxPrilerenHelpButton;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxPrilerenHelpButton;
         private DevExpress.XtraEditors.PanelControl uxTopPanel;
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxTextBoxFindFile = new DevExpress.XtraEditors.ButtonEdit();
             this.defaultToolTipController1 = new DevExpress.Utils.DefaultToolTipController(this.components);
             this.uxLocateFileLable = new System.Windows.Forms.Label();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxComboBoxExportType = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -115,7 +114,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.ExportFeatures;
+            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.ExportFeatures;
             // 
             // uxBottomPanel
             // 

@@ -13,10 +13,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
 
     //----------------------------------------------------------------------------
-    public class PrilerenForm : XtraForm
+    public class AksForm : XtraForm
     {
         //----------------------------------------------------------------------------
-        public PrilerenForm()
+        public AksForm()
             : base()
         {
             InitializeComponent();
@@ -32,11 +32,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         
 
         //----------------------------------------------------------------------------
-        public PrilerenWindowProperties WindowProperties
+        public AksWindowProperties WindowProperties
         {
             get
             {
-                return new PrilerenWindowProperties
+                return new AksWindowProperties
                 {
                     Bounds = base.Bounds,
                     WindowState = base.WindowState,
@@ -63,12 +63,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             {
                 try
                 {
-                    PrilerenHelpButton b = (PrilerenHelpButton) c[0];
+                    AksHelpButton b = (AksHelpButton) c[0];
                     b.PerformClick();
                 }
                 catch
                 {
-                    SrmHelpLib.ShowHelpSRM(SrmHelpLib.HelpTopicIds.HELP_TOPIC_ID_All, thiscontrol);
+                    SrmHelpLib.ShowHelpSRM(SrmHelpLib.HelpTopicIds.UNKNOWN_TOPIC, thiscontrol);
                 }
             }
             hlpevent.Handled = true;
@@ -89,12 +89,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         }
 
         //----------------------------------------------------------------------------
-        public void SetHelpTopicID(PrilerenHelpTopicIDMapper.HelpTopicID helpTopicID)
+        public void SetHelpTopicID(AksHelpTopicIDMapper.HelpTopicID helpTopicID)
         {
             Control[] c = Controls.Find("uxPrilerenHelpButton", true);
             if (c.Length == 1)
             {
-                PrilerenHelpButton b = (PrilerenHelpButton)c[0];
+                AksHelpButton b = (AksHelpButton)c[0];
                 if (null != b)
                 {
                     b.TopicID = helpTopicID;
@@ -109,7 +109,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         //
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksForm));
             this.SuspendLayout();
             // 
             // PrilerenForm

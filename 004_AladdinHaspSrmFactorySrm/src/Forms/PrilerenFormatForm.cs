@@ -16,7 +16,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
     #region PrilerenFormatForm
 
-    public class PrilerenFormatForm : PrilerenForm
+    public class PrilerenFormatForm : AksForm
     {
         #region Constants
 
@@ -73,10 +73,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             this.InitializeComponent();
 
-            Image uxGetStatusImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.RefreshFormatStatus);
-            Image uxCancelImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Cancel);
-            Image uxFormatImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.FormatKey);
-            Image uxBlinkImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Refresh);
+            Image uxGetStatusImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.Refresh);
+            Image uxCancelImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.CloseWindow);
+            Image uxFormatImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Format);
+            Image uxBlinkImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Blink);
 
             this.uxRefreshButton.Image = uxGetStatusImage;
             this.uxCanelButton.Image = uxCancelImage;
@@ -84,13 +84,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxBlinkButton.Image = uxBlinkImage;
 
             //init HaspFormatListPaintHelper
-            this._haspFormatListPaintHelper.ProKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.ProKeyFormatList);
-            this._haspFormatListPaintHelper.MaxKeyIamge = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.MaxKeyFormatList);
-            this._haspFormatListPaintHelper.TimeKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.TimeKeyFormatList);
-            this._haspFormatListPaintHelper.NetKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.NetKeyFormatList);
-            this._haspFormatListPaintHelper.NetTimeKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.NetTimeKeyFormatList);
-            this._haspFormatListPaintHelper.SlKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.SlKeyFormatList);
-            this._haspFormatListPaintHelper.DriveKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.DriveKeyFormatList);
+            this._haspFormatListPaintHelper.ProKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypePro);
+            this._haspFormatListPaintHelper.MaxKeyIamge = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeMax);
+            this._haspFormatListPaintHelper.TimeKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeTime);
+            this._haspFormatListPaintHelper.NetKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeNet);
+            this._haspFormatListPaintHelper.NetTimeKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeNetTime);
+            this._haspFormatListPaintHelper.SlKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeSL);
+            this._haspFormatListPaintHelper.DriveKeyImage = Resources.ZenneLor.PrilerenHaspSrmImages.GetImage(Resources.ZenneLor.PrilerenHaspSrmImages.PrilerenMiscIcons.KeyTypeDrive);
 
             //reassign paint helper
             this.uxKeysTreeList.Painter.DefaultPaintHelper = this._haspFormatListPaintHelper;
@@ -104,10 +104,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         PrilerenFormatTreeListPaintHelper _haspFormatListPaintHelper = new PrilerenFormatTreeListPaintHelper();
 
         private System.ComponentModel.IContainer components;
-        private Controls.PrilerenHelpButton uxPrilerenHelpButton;
+        private Controls.AksHelpButton uxPrilerenHelpButton;
         private SimpleButton uxCanelButton;
         private SimpleButton uxFormatButton;
-        private PrilerenTreeList uxKeysTreeList;
+        private AksTreeList uxKeysTreeList;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxKeyId;
         private LabelControl uxFormatWarning;
         private PictureEdit uxStatusImage;
@@ -184,10 +184,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.repositoryItemCheckEdit4 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.repositoryItemCheckEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxCanelButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxFormatButton = new DevExpress.XtraEditors.SimpleButton();
-            this.uxKeysTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            this.uxKeysTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxCheckEditColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxSelectKeyCheckEditRepositoryItem = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.uxKeyId = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -309,7 +309,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.RecycleKeys;
+            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.RecycleKeys;
             // 
             // uxCanelButton
             // 

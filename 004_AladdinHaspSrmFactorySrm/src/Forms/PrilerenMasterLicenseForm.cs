@@ -13,7 +13,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
   /// <summary>
   /// Shows the details of a master license.
   /// </summary>
-  public class PrilerenMasterLicenseForm : PrilerenForm
+  public class AksMasterLicenseForm : AksForm
   {
     /// <summary>
     /// Required designer variable.
@@ -30,11 +30,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     private const int PROVISIONAL_LICENSE_NODE_INDEX = 5;
     private const int PROVISIONAL_LINIT_NODE_INDEX = 6;
     private System.Windows.Forms.Label uxHaspIdLable;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList uxLicenseTreeList;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList uxLicenseTreeList;
     private DevExpress.XtraTreeList.Columns.TreeListColumn uxLicenseTypeColumn;
     private DevExpress.XtraTreeList.Columns.TreeListColumn uxLicenseValueColumn;
     private DevExpress.XtraEditors.PanelControl uxButtonsPanel;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton uxHelpButton;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxHelpButton;
     private DevExpress.XtraEditors.SimpleButton uxOKButton;
     private DevExpress.XtraEditors.PanelControl uxDataPanel;
     private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
@@ -60,18 +60,18 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// </summary>
     private void InitializeComponent()
     {
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenMasterLicenseForm));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksMasterLicenseForm));
       DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
       this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
       this.uxMasterLicenseMainPanel = new DevExpress.XtraEditors.PanelControl();
       this.uxDataPanel = new DevExpress.XtraEditors.PanelControl();
-      this.uxLicenseTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+      this.uxLicenseTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
       this.uxLicenseTypeColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
       this.uxLicenseValueColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
       this.uxHaspIdLable = new System.Windows.Forms.Label();
       this.uxHaspIdTitleLabel = new System.Windows.Forms.Label();
       this.uxButtonsPanel = new DevExpress.XtraEditors.PanelControl();
-      this.uxHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+      this.uxHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
       this.uxOKButton = new DevExpress.XtraEditors.SimpleButton();
       ((System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEdit1)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.uxMasterLicenseMainPanel)).BeginInit();
@@ -194,7 +194,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       // 
       resources.ApplyResources(this.uxHelpButton, "uxHelpButton");
       this.uxHelpButton.Name = "uxHelpButton";
-      this.uxHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.MasterLicense;
+      this.uxHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.MasterLicense;
       // 
       // uxOKButton
       // 
@@ -236,7 +236,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// <summary>
     /// Constructor
     /// </summary>
-    public PrilerenMasterLicenseForm()
+    public AksMasterLicenseForm()
     {
       InitializeComponent();
     }

@@ -6,11 +6,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     using System.Windows.Forms;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Mask;
-    using Settings;
-    using Skins;
-    using Utilities.PrilerenUtils;
+    using Aladdin.Utilities.AksUtils;
 
-    public class PrilerenMemorySegmentEditForm : PrilerenForm
+    public class PrilerenMemorySegmentEditForm : AksForm
     {
         public delegate void SegmentEditFormDataValidateDelegate(object sender, SegmentEditFormDataValidateArgs e);
         private readonly int _formHight;
@@ -237,7 +235,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 }
                 else
                 {
-                    gotoAddressValue = PrilerenConvert.ToInt32(addr, 0);
+                    gotoAddressValue = AksConvert.ToInt32(addr, 0);
                 }
             }
             return gotoAddressValue;
@@ -250,7 +248,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private int GetLengthValue()
         {
-            return PrilerenConvert.ToInt32(this.uxLengthTextEdit.Text, 0);
+            return AksConvert.ToInt32(this.uxLengthTextEdit.Text, 0);
         }
 
         private void SetSegmentNameValue(string inValue)

@@ -4,9 +4,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
   using System.ComponentModel;
   using DevExpress.XtraEditors;
 
-  using Aladdin.Utilities.PrilerenUtils.Rtf;
+  using Aladdin.Utilities.AksUtils.Rtf;
   using Aladdin.HaspSrm.FactorySrm.Utilities;
-  using Aladdin.HaspSrm.FactorySrm.Utilities.ErrorHint;
 
   using DevExpress.XtraEditors.Controls;
 
@@ -14,7 +13,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
   /// <summary>
   /// Implements the view produce HASP update form.
   /// </summary>
-  public class PrilerenProduceHASPUpdateForm : PrilerenForm
+  public class AksProduceHASPUpdateForm : AksForm
   {
     #region Members
     /// <summary>
@@ -92,7 +91,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// <summary>
     /// Gets or sets the order help button topic id.
     /// </summary>
-    public PrilerenHelpTopicIDMapper.HelpTopicID HelpTopicID
+    public AksHelpTopicIDMapper.HelpTopicID HelpTopicID
     {
       get { return uxPrilerenHelpButton.TopicID; }
       set { uxPrilerenHelpButton.TopicID = value; }
@@ -232,7 +231,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// Initializes a new instance of the
     /// PrilerenProduceHASPUpdateForm class.
     /// </summary>
-    public PrilerenProduceHASPUpdateForm()
+    public AksProduceHASPUpdateForm()
     {
       InitializeComponent();
       uxFileLocationButtonEdit.Text = string.Empty;
@@ -266,7 +265,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     private System.Windows.Forms.Label uxFileTypeLabel;
     private DevExpress.XtraEditors.CheckEdit uxV2CCheckEdit;
     private DevExpress.XtraEditors.CheckEdit uxExeCheckEdit;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton uxPrilerenHelpButton;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxPrilerenHelpButton;
     private DevExpress.XtraEditors.SimpleButton uxCloseButton;
     private DevExpress.XtraEditors.TextEdit uxProductionComment;
     private System.Windows.Forms.Label uxProductionCommentTitle;
@@ -278,12 +277,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// </summary>
     private void InitializeComponent()
     {
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenProduceHASPUpdateForm));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksProduceHASPUpdateForm));
       this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
       this.uxClearKeyCheckEdit = new DevExpress.XtraEditors.CheckEdit();
       this.uxCloseButton = new DevExpress.XtraEditors.SimpleButton();
       this.uxProductionCommentTitle = new System.Windows.Forms.Label();
-      this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+      this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
       this.uxProductionComment = new DevExpress.XtraEditors.TextEdit();
       this.uxGenerateFileButton = new DevExpress.XtraEditors.SimpleButton();
       this.uxExeCheckEdit = new DevExpress.XtraEditors.CheckEdit();
@@ -342,7 +341,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       // 
       resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
       this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-      this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.ProduceHaspUpdate;
+      this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.ProduceHaspUpdate;
       // 
       // uxProductionComment
       // 

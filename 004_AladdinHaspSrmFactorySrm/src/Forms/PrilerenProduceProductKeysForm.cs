@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-	public class PrilerenProduceProductKeysForm: PrilerenForm
+	public class AksProduceProductKeysForm: AksForm
 	{
 		#region Private members
 
@@ -24,7 +24,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 		private DevExpress.XtraEditors.TextEdit uxFilenameTextEdit;
 		private DevExpress.XtraEditors.SimpleButton uxGenerateFileButton;
 		private DevExpress.XtraEditors.PanelControl uxTopPanel;
-		private PrilerenHelpButton uxPrilerenHelpButton;
+		private AksHelpButton uxPrilerenHelpButton;
 		private DevExpress.XtraEditors.SimpleButton uxCloseButton;
 		private System.ComponentModel.IContainer components;
 
@@ -34,7 +34,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 		#endregion
 		#region Constructor
 
-		public PrilerenProduceProductKeysForm()
+		public AksProduceProductKeysForm()
 		{
 			InitializeComponent();
 
@@ -162,7 +162,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenProduceProductKeysForm));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksProduceProductKeysForm));
 			this.uxPrilerenProduceOrderInfoControl = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenProduceOrderInfoControl();
 			this.uxFileLocationLabel = new System.Windows.Forms.Label();
 			this.uxFileLocationButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
@@ -171,7 +171,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 			this.uxGenerateFileButton = new DevExpress.XtraEditors.SimpleButton();
 			this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
 			this.uxCloseButton = new DevExpress.XtraEditors.SimpleButton();
-			this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+			this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
 			((System.ComponentModel.ISupportInitialize)(this.uxFileLocationButtonEdit.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.uxFilenameTextEdit.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.uxTopPanel)).BeginInit();
@@ -249,7 +249,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 			// 
 			resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
 			this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-			this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.ProduceProductKeys;
+			this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.ProduceProductKeys;
 			// 
 			// PrilerenProduceProductKeysForm
 			// 

@@ -14,7 +14,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-   public  class PrilerenReportSchedulerForm:PrilerenForm
+   public  class PrilerenReportSchedulerForm:AksForm
    {
        private EventHandler _addUserButtonClickEvent;
        private EventHandler _addMailButtonClickEvent;
@@ -135,7 +135,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
           uxReportScheduling.SetScheduledTime(dateTime);
       }
 
-      public PrilerenReportInputsControl InputsControl
+      public AksReportInputsControl InputsControl
       {
          get { return uxReportInputsControl; }
       }
@@ -344,13 +344,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
        {
          System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenReportSchedulerForm));
          this.uxReportSchedulerMainPanel = new DevExpress.XtraEditors.PanelControl();
-         this.uxHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+         this.uxHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
          this.uxCancelButton = new DevExpress.XtraEditors.SimpleButton();
          this.uxOkButton = new DevExpress.XtraEditors.SimpleButton();
          this.uxReportScheduleGroup = new DevExpress.XtraEditors.GroupControl();
-         this.uxReportScheduling = new Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule.PrilerenSchedulingControl();
+         this.uxReportScheduling = new Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule.AksSchedulingControl();
          this.uxReportParametersGroup = new DevExpress.XtraEditors.GroupControl();
-         this.uxReportInputsControl = new Aladdin.HaspSrm.FactorySrm.Controls.Reports.PrilerenReportInputsControl();
+         this.uxReportInputsControl = new Aladdin.HaspSrm.FactorySrm.Controls.Reports.AksReportInputsControl();
          this.uxReportInformationGroup = new DevExpress.XtraEditors.GroupControl();
          this.uxMailingListSelection = new Aladdin.HaspSrm.FactorySrm.Controls.General.PrilerenMailingListSelectionControl();
          this.uxReportFormatComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -385,7 +385,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
          // 
          resources.ApplyResources(this.uxHelpButton, "uxHelpButton");
          this.uxHelpButton.Name = "uxHelpButton";
-         this.uxHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.SchedulePage;
+         this.uxHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.SchedulePage;
          // 
          // uxCancelButton
          // 
@@ -522,14 +522,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
        private GroupControl uxReportParametersGroup;
        private SimpleButton uxCancelButton;
        private SimpleButton uxOkButton;
-       private PrilerenHelpButton uxHelpButton;
+       private AksHelpButton uxHelpButton;
        private System.Windows.Forms.Label uxMailToLabel;
        private System.Windows.Forms.Label uxReportTypeLabel;
        private System.Windows.Forms.Label uxReportFormatLabel;
        private ComboBoxEdit uxReportTypeCombobox;
        private ComboBoxEdit uxReportFormatComboBox;
-       private PrilerenSchedulingControl uxReportScheduling;
-       private PrilerenReportInputsControl uxReportInputsControl;
+       private AksSchedulingControl uxReportScheduling;
+       private AksReportInputsControl uxReportInputsControl;
        private PrilerenMailingListSelectionControl uxMailingListSelection;
 
        #endregion

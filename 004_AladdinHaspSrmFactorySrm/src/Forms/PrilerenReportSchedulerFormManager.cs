@@ -10,7 +10,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    internal class PrilerenReportSchedulerFormManager : PrilerenFormManager
+    internal class AksReportSchedulerFormManager : AksFormManager
     {
         private readonly PrilerenReportSchedulerForm _form;
         private IScheduledReport _editedScheduledReport;
@@ -25,7 +25,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         #endregion
 
-        public PrilerenReportSchedulerFormManager(MainAppContext inApplicationContext) : base (inApplicationContext, new PrilerenReportSchedulerForm())
+        public AksReportSchedulerFormManager(MainAppContext inApplicationContext) : base (inApplicationContext, new PrilerenReportSchedulerForm())
         {
             _form = _managedForm as PrilerenReportSchedulerForm;
 
@@ -119,7 +119,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             return res;
         }
 
-        private void IsInputsReady(PrilerenReportInputsControl.IsReadyEventArgs e)
+        private void IsInputsReady(AksReportInputsControl.IsReadyEventArgs e)
         {
             UpdateFormButtonsState(e.IsReady);
         }
@@ -379,7 +379,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void AddUsers()
         {
-            var addForm = new PrilerenAddUserFormManager(_appContext);
+            var addForm = new AksAddUserFormManager(_appContext);
             DialogResult res = addForm.SelectUsers(_appContext.ContextInfo.CurrentVendor.VendorID, ref _selectedUsers);
             if (res == DialogResult.OK && _selectedUsers != null)
             {
@@ -389,7 +389,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void AddMail()
         {
-            var recipientForm = new PrilerenMailRecipientEditForm();
+            var recipientForm = new AksMailRecipientEditForm();
             recipientForm.Text = GetResourcesString(HaspSrmStringID.MAIL_Title_Add_Recipient);
             recipientForm.RecipientMailAddress = string.Empty;
             DialogResult res = recipientForm.ShowDialog();
@@ -758,7 +758,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             _reportType = inReport.Type;
             _report = inReport;
-            _reportName = PrilerenToolbox.GetString(HaspSrmStringsMapper.TranslateReportNames(inReport.Type));
+            _reportName = AksToolbox.GetString(HaspSrmStringsMapper.TranslateReportNames(inReport.Type));
         }
 
         #endregion

@@ -21,7 +21,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxCheckEditDll = new DevExpress.XtraEditors.CheckEdit();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxCloseButton = new DevExpress.XtraEditors.SimpleButton();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxGenerateFileButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.uxTopPanel)).BeginInit();
             this.uxTopPanel.SuspendLayout();
@@ -152,7 +152,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.RteInstaller;
+            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.RteInstaller;
             // 
             // uxGenerateFileButton
             // 
@@ -212,7 +212,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private DevExpress.XtraEditors.PanelControl uxBottomPanel;
         private DevExpress.XtraEditors.SimpleButton uxCloseButton;
         private DevExpress.XtraEditors.SimpleButton uxGenerateFileButton;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton uxPrilerenHelpButton;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxPrilerenHelpButton;
 
     }
 }

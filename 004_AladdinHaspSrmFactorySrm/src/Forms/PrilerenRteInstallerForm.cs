@@ -9,7 +9,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// <summary>
     /// Class to Show PrilerenRteInstallerForm
     /// </summary>
-    public partial class PrilerenRteInstallerForm : PrilerenForm
+    public partial class PrilerenRteInstallerForm : AksForm
     {
         #region Private Declaration
 

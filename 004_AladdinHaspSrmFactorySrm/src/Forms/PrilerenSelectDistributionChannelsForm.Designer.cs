@@ -19,11 +19,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxSelectDCCheckEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.uxSelectDistributionChannelCheckEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.uxAddUserMainPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxDistributionChannelsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            this.uxDistributionChannelsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.SelectDistributionChannelCheckBox = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxDistributionChannelName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxSelectDistributionChannelsLabel = new DevExpress.XtraEditors.LabelControl();
-            this.prilerenHelpButton1 = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.prilerenHelpButton1 = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxCancelButton = new DevExpress.XtraEditors.SimpleButton();
             this.uxSelectButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.uxSelectDCCheckEdit)).BeginInit();
@@ -104,7 +104,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.prilerenHelpButton1, "prilerenHelpButton1");
             this.prilerenHelpButton1.Name = "prilerenHelpButton1";
-            this.prilerenHelpButton1.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.DcAssociatedInProducts;
+            this.prilerenHelpButton1.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.DcAssociatedInProducts;
             // 
             // uxCancelButton
             // 
@@ -143,12 +143,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         }
 
         private DevExpress.XtraEditors.PanelControl uxAddUserMainPanel;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton prilerenHelpButton1;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton prilerenHelpButton1;
         private DevExpress.XtraEditors.SimpleButton uxCancelButton;
         private DevExpress.XtraEditors.SimpleButton uxSelectButton;
         private DevExpress.XtraEditors.LabelControl uxSelectDistributionChannelsLabel;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit uxSelectDistributionChannelCheckEdit;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList uxDistributionChannelsTreeList;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList uxDistributionChannelsTreeList;
         private DevExpress.XtraTreeList.Columns.TreeListColumn SelectDistributionChannelCheckBox;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxDistributionChannelName;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit uxSelectDCCheckEdit;

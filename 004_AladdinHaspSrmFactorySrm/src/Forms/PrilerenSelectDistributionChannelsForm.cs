@@ -4,18 +4,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using Aladdin.HaspSrm.FactorySrm.Controls;
-using Aladdin.HaspSrm.FactorySrm.Resources;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Aladdin.HaspSrm.FactorySrm.DBAccessors;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public partial class PrilerenSelectDistributionChannelsForm : PrilerenForm
+    public partial class PrilerenSelectDistributionChannelsForm : AksForm
     {
 
         private const int CHECKBOX_COLUMN = 0;

@@ -6,7 +6,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    internal class PrilerenSelectDistributionChannelsFormManager : PrilerenFormManager
+    internal class PrilerenSelectDistributionChannelsFormManager : AksFormManager
     {
         private readonly PrilerenSelectDistributionChannelsForm _form;
         private readonly string _caption = string.Empty;

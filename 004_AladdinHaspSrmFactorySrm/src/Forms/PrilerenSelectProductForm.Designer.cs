@@ -7,7 +7,7 @@ using Aladdin.HaspSrm.Resources.ZenneLor;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public class PrilerenSelectProductForm : PrilerenForm
+    public class PrilerenSelectProductForm : AksForm
     {
         #region Constructor
 
@@ -15,7 +15,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             this.InitializeComponent();
             // Аллоцировать ресурсы для картинок.
-            uxSearchPictureBox.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.SearchProducts);
+            uxSearchPictureBox.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionInWindowsButtonsIcons.Search);
         }
         #endregion //Constructor
 
@@ -360,7 +360,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenSelectProductForm));
-            this.uxProductsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            this.uxProductsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxNameColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxDescriptionColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxLockTypeColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -372,7 +372,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxSearhLabelControl = new DevExpress.XtraEditors.LabelControl();
             this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxButtonsGroupControl = new DevExpress.XtraEditors.GroupControl();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             ((System.ComponentModel.ISupportInitialize)(this.uxProductsTreeList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uxTopPanel)).BeginInit();
             this.uxTopPanel.SuspendLayout();
@@ -494,7 +494,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = PrilerenHelpTopicIDMapper.HelpTopicID.AddProducts;
+            this.uxPrilerenHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.AddProducts;
             // 
             // PrilerenSelectProductForm
             // 
@@ -530,14 +530,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         #endregion
 
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton uxPrilerenHelpButton;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxPrilerenHelpButton;
         private DevExpress.XtraEditors.PanelControl uxBottomPanel;
         private DevExpress.XtraEditors.GroupControl uxButtonsGroupControl;
         private DevExpress.XtraEditors.SimpleButton uxCancelButton;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxDescriptionColumn;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxLockTypeColumn;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxNameColumn;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList uxProductsTreeList;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList uxProductsTreeList;
         private System.Windows.Forms.PictureBox uxSearchPictureBox;
         private DevExpress.XtraEditors.TextEdit uxSearchTextEdit;
         private DevExpress.XtraEditors.LabelControl uxSearhLabelControl;

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-    public class PrilerenTerminateContainerForm : PrilerenForm
+    public class PrilerenTerminateContainerForm : AksForm
     {
         #region Designer generated code
 
@@ -26,11 +26,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private DevExpress.XtraEditors.PanelControl       uxButtomPanel;
         private DevExpress.XtraEditors.SimpleButton       uxCancelButton;
         private DevExpress.XtraEditors.SimpleButton       uxGenerateButton;
-        private PrilerenHelpButton                             uxPrilerenHelpButton;
+        private AksHelpButton                             uxPrilerenHelpButton;
         private Label                                     uxOutputDirectoryLabel;
         private DevExpress.XtraEditors.ButtonEdit         uxOutputDirectoryButtonEdit;
         private DevExpress.XtraEditors.LabelControl       uxErrorMsgLabel;
-        private readonly PrilerenXtraTextEditCustomValidator  _outputDirectoryValidator;
+        private readonly AksXtraTextEditCustomValidator  _outputDirectoryValidator;
         private CancelEventHandler                        _generateButtonClickEvent;
         private ButtonPressedEventHandler                 _outputDirectoryButtonClickEvent;
 
@@ -61,7 +61,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             this.uxOutputDirectoryButtonEdit = new DevExpress.XtraEditors.ButtonEdit();
             this.uxPicture = new System.Windows.Forms.PictureBox();
             this.uxButtomPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+            this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
             this.uxCancelButton = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.uxUpperPanel)).BeginInit();
             this.uxUpperPanel.SuspendLayout();
@@ -132,7 +132,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
             this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.ClearKey;
+            this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.ClearKey;
             // 
             // uxCancelButton
             // 
@@ -192,10 +192,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         public PrilerenTerminateContainerForm()
         {
             InitializeComponent();
-            _outputDirectoryValidator = new PrilerenXtraTextEditCustomValidator(this, uxOutputDirectoryButtonEdit,
+            _outputDirectoryValidator = new AksXtraTextEditCustomValidator(this, uxOutputDirectoryButtonEdit,
                                                                            UpdateAllControls);
             _outputDirectoryValidator.Required = true;
-            uxPicture.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.HaspKey_48x);
+            uxPicture.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.NetKey);
         }
 
         #endregion

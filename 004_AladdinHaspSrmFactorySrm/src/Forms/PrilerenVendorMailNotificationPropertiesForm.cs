@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Aladdin.HaspSrm.FactorySrm.Forms
 {
-	public class PrilerenVendorMailNotificationPropertiesForm : PrilerenForm
+	public class AksVendorMailNotificationPropertiesForm : AksForm
 	{
         #region Events
 
@@ -294,25 +294,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     private System.ComponentModel.IContainer components = null;
     private DevExpress.XtraEditors.PanelControl uxTopPanel;
     private DevExpress.XtraEditors.PanelControl uxBottomPanel;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton uxPrilerenHelpButton;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton uxPrilerenHelpButton;
     private DevExpress.XtraEditors.SimpleButton uxButtonCancel;
     private DevExpress.XtraEditors.SimpleButton uxButtonSave;
     private System.Windows.Forms.Label uxListOfRecipientsLabel;
     private DevExpress.XtraEditors.PanelControl uxAdvancedSectionPanel;
     private System.Windows.Forms.Label uxNotifyDaysLabel;
     private System.Windows.Forms.Label uxNotifyActivationsLabel;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenSpinEdit uxDaysAlertSpinEdit;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenSpinEdit uxActivationsAlertSpinEdit;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit uxDaysAlertSpinEdit;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit uxActivationsAlertSpinEdit;
     private DevExpress.XtraEditors.GroupControl uxAdvancedGroupControl;
     private DevExpress.XtraEditors.GroupControl uxMailPropertiesGroupControl;
     private System.Windows.Forms.Label uxDaysAlertLabel;
     private System.Windows.Forms.Label uxActivationsAlertLabel;
     private System.Windows.Forms.Label uxSeatsAlertLabel;
     private System.Windows.Forms.Label uxNotifySeatsLabel;
-    private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenSpinEdit uxSeatsAlertSpinEdit;
+    private Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit uxSeatsAlertSpinEdit;
     private Aladdin.HaspSrm.FactorySrm.Controls.General.PrilerenMailingListSelectionControl uxMailingListSelection;
 
-		public PrilerenVendorMailNotificationPropertiesForm()
+		public AksVendorMailNotificationPropertiesForm()
 		{
 			InitializeComponent();
             UpdateAllControls(); 
@@ -340,25 +340,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// </summary>
     private void InitializeComponent()
     {
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenVendorMailNotificationPropertiesForm));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksVendorMailNotificationPropertiesForm));
       this.uxTopPanel = new DevExpress.XtraEditors.PanelControl();
       this.uxMailPropertiesGroupControl = new DevExpress.XtraEditors.GroupControl();
       this.uxMailingListSelection = new Aladdin.HaspSrm.FactorySrm.Controls.General.PrilerenMailingListSelectionControl();
       this.uxListOfRecipientsLabel = new System.Windows.Forms.Label();
       this.uxBottomPanel = new DevExpress.XtraEditors.PanelControl();
-      this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpButton();
+      this.uxPrilerenHelpButton = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpButton();
       this.uxButtonCancel = new DevExpress.XtraEditors.SimpleButton();
       this.uxButtonSave = new DevExpress.XtraEditors.SimpleButton();
       this.uxAdvancedSectionPanel = new DevExpress.XtraEditors.PanelControl();
       this.uxAdvancedGroupControl = new DevExpress.XtraEditors.GroupControl();
       this.uxSeatsAlertLabel = new System.Windows.Forms.Label();
       this.uxNotifySeatsLabel = new System.Windows.Forms.Label();
-      this.uxSeatsAlertSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenSpinEdit();
+      this.uxSeatsAlertSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit();
       this.uxDaysAlertLabel = new System.Windows.Forms.Label();
       this.uxActivationsAlertLabel = new System.Windows.Forms.Label();
-      this.uxDaysAlertSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenSpinEdit();
+      this.uxDaysAlertSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit();
       this.uxNotifyDaysLabel = new System.Windows.Forms.Label();
-      this.uxActivationsAlertSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenSpinEdit();
+      this.uxActivationsAlertSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit();
       this.uxNotifyActivationsLabel = new System.Windows.Forms.Label();
       ((System.ComponentModel.ISupportInitialize)(this.uxTopPanel)).BeginInit();
       this.uxTopPanel.SuspendLayout();
@@ -418,7 +418,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       // 
       resources.ApplyResources(this.uxPrilerenHelpButton, "uxPrilerenHelpButton");
       this.uxPrilerenHelpButton.Name = "uxPrilerenHelpButton";
-      this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.MailNotificationProperties;
+      this.uxPrilerenHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.MailNotificationProperties;
       // 
       // uxButtonCancel
       // 

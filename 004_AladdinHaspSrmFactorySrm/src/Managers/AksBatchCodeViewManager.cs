@@ -203,12 +203,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         IMasterLicense master = batchCodesView.GetSelectedMasterTag() as IMasterLicense;
 
-        Image introduceBatchCodeIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.IntroduceBatch);
-        Image editBatchCodeIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Edit);
-        Image getMasterC2VIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.GetBatchC2V);
-        Image ApplyMasterV2CIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ApplyBatchV2C);
-        Image setMailIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.SetMailNotification);
-        Image viewLicenseIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Batch);
+        Image introduceBatchCodeIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ReIntroduceMasterKey);
+        Image editBatchCodeIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.EditBatchCode);
+        Image getMasterC2VIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.GetC2V);
+        Image ApplyMasterV2CIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.UpdateLicense);
+        Image setMailIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.EditMailProperties);
+        Image viewLicenseIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ViewMasterLicense);
 
         ActionBarItem aButton = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.MSNB_IntroduceVendorKeys), introduceBatchCodeIcon, (int) NotifyFade.fmb_IntroduceVendorKey);
         aButton.ItemEnabled = IsLocalServerRun();

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Aladdin.CustomControls;
-using Aladdin.CustomControls.ActionBar;
+using static Aladdin.CustomControls.ActionBar;
 using Aladdin.HaspSrm.FactorySrm.Views;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.HaspSrm.Resources.ZenneLor;
@@ -190,12 +190,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 customersView.ClearActionBarItems();
 
                 #region Images
-                Image imgNew = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.LeftMenuItemNew);
-                Image imgOpen = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.LeftMenuItemOpen);
-                Image imgActivate = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.LeftMenuItemActivate);
+                Image imgNew = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewCustomer);
+                Image imgOpen = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OpenCustomers);
+                Image imgActivate = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ActivateProduct);
 
-                Image imgObsolete = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.LeftMenuItemMakeObsolete);
-                Image imgUnobsolete = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.LeftMenuItemMakeUnObsolete);
+                Image imgObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Obsolete);
+                Image imgUnobsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Unobsolete);
                 #endregion Images
 
                 bool canManuallyActivateClientID =

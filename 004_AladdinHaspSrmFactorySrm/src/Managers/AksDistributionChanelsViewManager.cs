@@ -4,7 +4,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Aladdin.CustomControls;
-using Aladdin.CustomControls.ActionBar;
+using static Aladdin.CustomControls.ActionBar;
 using Aladdin.VendorCenter.FactoryDB;
 using Aladdin.HaspSrm.FactorySrm.Views;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
@@ -130,11 +130,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 ActionBarItem toolItem = null;
                 view.ClearActionBarItems();
                 //New
-                Image newImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.NEW_PARTITION);
-                Image editImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.EDIT_PARTITION);
-                Image dupImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.DUP_PARTITION);
-                Image obsImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.OBSOLETE);
-                Image unobsImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.UNOBSOLETE);
+                Image newImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewChanel);
+                Image editImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.EditChanel);
+                Image dupImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.DuplicateChanel);
+                Image obsImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Obsolete);
+                Image unobsImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Unobsolete);
 
 
                 toolItem = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.CHANNEL_ACTION_New), newImage, 0);

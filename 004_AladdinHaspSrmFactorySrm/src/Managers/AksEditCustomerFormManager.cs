@@ -11,8 +11,6 @@ using Aladdin.HaspSrm.FactorySrm.Forms;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Aladdin.VendorCenter.FactoryDB;
-using Aladdin.SuggestiveHaspKeysControl;
-using Aladdin.HaspSrm.FactorySrm.Dialogs;
 using DevExpress.XtraEditors;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers

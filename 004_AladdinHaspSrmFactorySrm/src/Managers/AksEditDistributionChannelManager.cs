@@ -402,20 +402,20 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private Image GetProductTypeIcon(IProduct product)
         {
-            Image img = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Unknown);
+            Image img = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.Unknown);
             switch (product.Type)
             {
                 case ProductType.Vendor:
-                    img = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.A_vendor);
+                    img = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.A_vendor);
                     break;
                 case ProductType.Master:
-                    img = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.A_isv);
+                    img = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.A_isv);
                     break;
                 case ProductType.Enabling:
-                    img = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.A_feature);
+                    img = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.A_feature);
                     break;
                 case ProductType.Managed:
-                    img = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.A_managed);
+                    img = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.A_managed);
                     break;
             }
             return img;

@@ -44,7 +44,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// Created once in the constructor and shared by every session. The license button handlers
         /// open it to edit a single feature's license or a shared license for a batch of features.
         /// </summary>
-        private readonly AksLicenseEditorFormManager _licensingEditorFormManager;
+        private readonly PrilerenLicenseEditorFormManager _licensingEditorFormManager;
         /// <summary>
         /// Tracks the hexadecimal check box on the form. Form_HexadecimalCheckEditValueChangedEvent
         /// updates it, and it survives between dialogs, so the next InitializeFormDataByProduct
@@ -259,7 +259,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             AksEditProductFormManager(MainAppContext inApplicationContext)
             : base(inApplicationContext, new AksEditProductForm())
         {
-            _licensingEditorFormManager = new AksLicenseEditorFormManager(_appContext, _managedForm);
+            _licensingEditorFormManager = new PrilerenLicenseEditorFormManager(_appContext, _managedForm);
             _licensingEditorFormManager.IsCallerOrderForm = false;
 
             _unlicensed = GetResourcesString(HaspSrmStringID.PRODUCTS_Cancel_License);
@@ -1240,7 +1240,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// </summary>
         private void FormDistributionChannelClicked(object sender, EventArgs e)
         {
-            var form = new AksSelectDistributionChannelsFormManager(_appContext);
+            var form = new PrilerenSelectDistributionChannelsFormManager(_appContext);
             List<IDistributionChanel> selectedDistributionChanels = null;
             if (_editedProduct != null && _editedProduct.DistributionChannels != null)
             {
@@ -3220,7 +3220,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                     if (arrayOfMemorySegments != null)
                     {
-                        var formSegment = new AksMemorySegmentEditForm();
+                        var formSegment = new PrilerenMemorySegmentEditForm();
                         formSegment.SegmentDataValidate += MemorySegmentEditorForSegmentDataValidate;
                         formSegment.Text = GetResourcesString(HaspSrmStringID.PRODUCTS_Titel_New_Segment);
                         formSegment.SetSegmentColorByIndex(arrayOfMemorySegments.Count);
@@ -3307,7 +3307,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                     if (arrayOfMemorySegments != null)
                     {
-                        var formSegment = new AksMemorySegmentEditForm();
+                        var formSegment = new PrilerenMemorySegmentEditForm();
                         object itemTag = productForm.SegmentEditorGetSelectedSegmentItemTag();
 
                         if (itemTag != null)

@@ -128,11 +128,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers {
 
                 workView.ClearActionBarItems();
 
-                Image imageCreateFeature = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.AddFeature);
-                Image imageMarkAsObsolete = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.MarkAsObsolete);
-                Image imageOpenEditNewFeature = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.OpenEditNewFeature);
-                Image imageRemoveFeatureFromVendor = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.RemoveFeatureFromVendor);
-                Image imageUnObsolete = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.UnObsolete);
+                Image imageCreateFeature = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewFeature);
+                Image imageMarkAsObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Obsolete);
+                Image imageOpenEditNewFeature = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OpenFeature);
+                Image imageRemoveFeatureFromVendor = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Delete);
+                Image imageUnObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Unobsolete);
 
                 ActionBarItem item = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.AXNB_CreateFeature),
                     imageCreateFeature, ActionFeatures.New);

@@ -220,27 +220,27 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 AksToolbox.GetString(HaspSrmStringID.MSNB_Reports));
 
             _licensedFeaturesIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksLicensedFeaturesView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.LicensedFeatures);
             _sellableProductsIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksSellableProductsView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.SellableProducts);
             _orderTakingIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksOrderTakingView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.OrderTaking);
             _productionQueueIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksProductionQueueView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.ProductionQueue);
             _rndActivitiesIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksRnDActivitiesView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.RnDActivities);
             _usersItemIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksUsersView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.Users);
             _customersIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksCustomersView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.Customers);
             _batchcodesIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksBatchCodesView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.Vendors);
             _reportsIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksReportsView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.Reports);
             _schedulesIcon =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksSchedulesView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.Schedules);
             _chanelsViewIcon = 
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksViewsIcons.AksDistributionChanelsView);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenViewsIcons.Chanels);
 
             bool hasPubRight = ((_currentUserAuthorizations & (int)FDBPERMISIONS.PUBLISHER) != 0);
             bool hasPollRight = ((_currentUserAuthorizations & (int)FDBPERMISIONS.POLLER) != 0);
@@ -739,12 +739,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private void MainFormHelpMainMenuClick(object sender, System.EventArgs e)
         {
-            HelpLib.SrmHelpLib.ShowHelpSRM(SrmHelpLib.HelpTopicIds.MAIN_WINDOW, _mainForm);
+            HelpLib.SrmHelpLib.ShowHelpSRM(SrmHelpLib.HelpTopicIds.INTRO, _mainForm);
         }
 
         private void MainFormHelpAboutMenuClick(object sender, System.EventArgs e)
         {
-            AksAboutManager manager = new AksAboutManager(_appContext);
+            PrilerenAboutManager manager = new PrilerenAboutManager(_appContext);
             manager.ShowAbout();
         }
 
@@ -924,40 +924,40 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
           switch (_currentViewID)
             {
                 case (ViewId.Splash):       //splash screen,main window
-                    return SrmHelpLib.HelpTopicIds.MAIN_WINDOW;
+                    return SrmHelpLib.HelpTopicIds.INTRO;
 
                 case (ViewId.Features):      //Feature Info window
-                    return SrmHelpLib.HelpTopicIds.LICENSED_FEATURES;
+                    return SrmHelpLib.HelpTopicIds.MANAGE_FEATURES;
 
                 case (ViewId.Products):       //Product Info window
-                    return SrmHelpLib.HelpTopicIds.SELLABLE_PRODUCTS;
+                    return SrmHelpLib.HelpTopicIds.MANAGE_PRODUCTS;
 
                 case (ViewId.Orders):      //Order taking,
-                    return SrmHelpLib.HelpTopicIds.ORDER_TAKING;
+                    return SrmHelpLib.HelpTopicIds.MANAGE_ORDERS;
 
                 case (ViewId.ProductionOrders):                                //Production queue window
-                    return SrmHelpLib.HelpTopicIds.PRODUCTION_QUEUE;
+                    return SrmHelpLib.HelpTopicIds.PRODUCE_ORDERS;
 
                 case (ViewId.Rnd):                                                  // R&D
-                    return SrmHelpLib.HelpTopicIds.RnD;
+                    return SrmHelpLib.HelpTopicIds.RND_ACTIVITIES;
 
                 case (ViewId.Customers):                                        // Customer list
                     return SrmHelpLib.HelpTopicIds.CUSTOMERS;
 
                 case (ViewId.Masters):  // Master Batches list
-                    return SrmHelpLib.HelpTopicIds.MASTER_BATCH_CODES;
+                    return SrmHelpLib.HelpTopicIds.BATCH_CODES;
 
                 case (ViewId.Users):                                     //Users List
                     return SrmHelpLib.HelpTopicIds.USERS ;
 
                 case ViewId.SystemSettings:
-                    return SrmHelpLib.HelpTopicIds.HELP_SYSTEM_SETTINGS;
+                    return SrmHelpLib.HelpTopicIds.SYSTEM_SETTINGS;
 
                 case ViewId.UserPreferences:
-                    return SrmHelpLib.HelpTopicIds.HELP_USER_PREFERENCES;
+                    return SrmHelpLib.HelpTopicIds.USER_PREFERENCES;
 
                 default:
-                    return SrmHelpLib.HelpTopicIds.MAIN_WINDOW;
+                    return SrmHelpLib.HelpTopicIds.INTRO;
 
             }      
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.VendorCenter.FactoryDB;
-using Aladdin.UIHelpers;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Aks.Common;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {

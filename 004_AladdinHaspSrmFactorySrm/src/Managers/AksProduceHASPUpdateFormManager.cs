@@ -215,7 +215,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 AksProduceHASPUpdateForm.OrderTypeText =
                     GetResourcesString(HaspSrmStringID.PRODUCTION_Title_Update_Order);
                 AksProduceHASPUpdateForm.OrderTypeImage =
-                    AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.UpdateImage16x16);
+                    PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeExtension);
                 if (_producedOrder != null)
                 {
                     if (_producedOrder.Type == OrderType.OT_PROVISIONAL)

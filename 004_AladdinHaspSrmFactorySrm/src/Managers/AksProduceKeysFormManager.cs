@@ -134,7 +134,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				if (managedProduceKeysForm != null)
 				{
 					managedProduceKeysForm.PreventOrderOpen(!inEnableOpenOrderButton);
-                    managedProduceKeysForm.BurnStatusImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.AttributeKey);
+                    managedProduceKeysForm.BurnStatusImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeDongles);
 					managedProduceKeysForm.InsertKeyIDLabel1 = string.Empty;
 					managedProduceKeysForm.InsertKeyIDLabel2 = string.Empty;
 					managedProduceKeysForm.InsertKeyIDLabel3 = string.Empty;
@@ -186,7 +186,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				managedProduceKeysForm.BurnedKeys = _burnedKeysCount.ToString();
 				managedProduceKeysForm.RemainingKeys = _remainingKeysToBurn.ToString();
                 managedProduceKeysForm.OrderTypeText = GetResourcesString(HaspSrmStringID.PRODUCTION_Title_HL_Keys);
-                managedProduceKeysForm.OrderTypeImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.AttributeKey);
+                managedProduceKeysForm.OrderTypeImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeDongles);
                 
 				if (_remainingKeysToBurn > 0)
 				{
@@ -212,7 +212,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				string insertKeyIDLabel1 = GetResourcesString(HaspSrmStringID.PRODUCTION_Burning_Key_Prefix);
 				if (inStatus)
 				{
-					managedProduceKeysForm.BurnStatusImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.OK); 
+					managedProduceKeysForm.BurnStatusImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.CheckMarkGreen); 
 
 					actionStatusMessage = GetResourcesString(HaspSrmStringID.PRODUCTION_Burning_Key_Succeed_Text);
 					keyID = string.Format(@"{0}", containerId);
@@ -231,7 +231,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				}
 				else
 				{
-					managedProduceKeysForm.BurnStatusImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.Error);
+					managedProduceKeysForm.BurnStatusImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.ErrorRound);
 					
 					actionStatusMessage = GetResourcesString(HaspSrmStringID.PRODUCTION_Burning_Key_Failed_Text);
 					keyID = string.Format(@"{0}", containerId);

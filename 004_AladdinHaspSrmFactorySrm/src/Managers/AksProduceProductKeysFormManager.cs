@@ -159,7 +159,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 (inVendor != null) && (inOrder != null))
             {              
                 form.OrderTypeText = GetResourcesString(HaspSrmStringID.PRODUCTION_Title_Product_Keys);
-                form.OrderTypeImage  = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.ProductKeys);
+                form.OrderTypeImage  = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeProductKeys);
                 form.OrderComment    = inOrder.Description;
                 form.OrderRef        = inOrder.OrderRef;
             }

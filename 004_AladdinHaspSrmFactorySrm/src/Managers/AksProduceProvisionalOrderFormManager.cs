@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
-using Aladdin.UIHelpers;
 using Aladdin.Utilities.Settings;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.VendorCenter.FactoryDB;

@@ -18,7 +18,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
 		private readonly AksEditCustomerFormManager _editCustomerFormManager;
 
-		private readonly AksOrderProductsContainerManager _orderProductsContainerManager;
+		private readonly PrilerenOrderProductsContainerManager _orderProductsContainerManager;
 
 		private IVendor _currentVendor;
 
@@ -28,7 +28,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
 		private IOrder _insertedOrder;
 
-		private AksLocateCustomerFormManager _locateCustomerFormManager;
+		private PrilerenLocateCustomerFormManager _locateCustomerFormManager;
 
 		private AksLocateHaspKeysFormManager _locateHaspKeysFormManager;
 
@@ -49,7 +49,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		{
 			AksProductionOrderForm productionOrderForm = _managedForm as AksProductionOrderForm;
 
-			_orderProductsContainerManager = new AksOrderProductsContainerManager(_appContext, productionOrderForm);
+			_orderProductsContainerManager = new PrilerenOrderProductsContainerManager(_appContext, productionOrderForm);
 			if (_orderProductsContainerManager != null)
 			{
 				_orderProductsContainerManager.ContainerInitialize += _orderProductsContainerManager_ContainerInitialize;
@@ -1342,7 +1342,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		{
 			if (_locateCustomerFormManager == null)
 			{
-				_locateCustomerFormManager = new AksLocateCustomerFormManager(_appContext);
+				_locateCustomerFormManager = new PrilerenLocateCustomerFormManager(_appContext);
 			}
 			if (_locateCustomerFormManager != null && _currentVendor != null)
 			{

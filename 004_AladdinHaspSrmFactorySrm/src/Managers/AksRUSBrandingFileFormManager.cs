@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Aladdin.HaspSrm.FactorySrm.Cb;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.Utilities.AksUtils.Rtf;

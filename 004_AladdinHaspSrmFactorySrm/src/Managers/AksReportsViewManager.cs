@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Aladdin.CustomControls;
-using Aladdin.CustomControls.ActionBar;
+using static Aladdin.CustomControls.ActionBar;
 using Aladdin.HaspSrm.FactorySrm.Forms;
-using Aladdin.HaspSrm.FactorySrm.Resources;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.HaspSrm.FactorySrm.Views;
 using Aladdin.HaspSrm.Resources.ZenneLor;
@@ -206,8 +205,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         view.ClearActionBarItems();
 
-        Image imgRun = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ReportGenerate);
-        Image imgSchedule = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.SchedulerGenerate);
+        Image imgRun = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.RunReport);
+        Image imgSchedule = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewScheduleReport);
 
         ActionBarItem itemRun = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.AXNB_RunReport), imgRun, AksReportsActionBarItemType.ReportRun);
         itemRun.ItemEnabled = (params1 != null) && (params1.Tag != null);

@@ -13,7 +13,7 @@ using Aladdin.HaspSrm.Resources.ZenneLor;
 using Aladdin.Utilities.AksUtils.Rtf;
 
 using Aladdin.CustomControls;
-using Aladdin.CustomControls.ActionBar;
+using static Aladdin.CustomControls.ActionBar;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
@@ -123,10 +123,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 //Clear
                 view.ClearActionBarItems();
                 //Create
-                Image image = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ProvisionalOrder);
-                Image exportImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ExportFeature);
-                Image rusImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.RusBranding);
-                Image generateInstallerImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.RteInstallerGeneration);
+                Image image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.BundleProvisionalProducts);
+                Image exportImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Export);
+                Image rusImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.RUSBranding);
+                Image generateInstallerImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.GenerateRteInstaller);
                 //Add
                 ActionBarItem item = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.AXNB_BundleProvisional), image, 0);
                 item.ItemEnabled = true;
@@ -168,7 +168,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private void CreateNewProvisionalOrder()
         {
-            AksProvisionalOrderFormManager mgr = new AksProvisionalOrderFormManager(_appContext);
+            PrilerenProvisionalOrderFormManager mgr = new PrilerenProvisionalOrderFormManager(_appContext);
             DialogResult result = mgr.CreateNewProvisionalOrder();
             if (result == DialogResult.OK)
             {
@@ -207,7 +207,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                             filteredProducts.Add(prod);
                         }
                     }
-                    AksExportFormManager mgr = new AksExportFormManager(_appContext);
+                    PrilerenExportFormManager mgr = new PrilerenExportFormManager(_appContext);
                     DialogResult result = mgr.ShowExport(filteredFeatures, filteredProducts, currentVendor);
                     if (result == DialogResult.OK)
                     {

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Aladdin.HaspSrm.FactorySrm.Forms;
-using Aladdin.HaspSrm.FactorySrm.Resources;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.HaspSrm.FactorySrm.Views;
-using Aladdin.Utils.AksPopupMessageForm;
 using Aladdin.VendorCenter.FactoryDB;
 using Aladdin.HaspSrm.Resources.ZenneLor;
 using Aladdin.CustomControls;
@@ -343,12 +341,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 schedulesView.ClearActionBarItems();
 
-                Image newScheduleIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.New);
-                Image openScheduleIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Open);
-                Image deleteScheduleIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Delete);
-                Image suspendScheduleIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Reset);
-                Image reactivateScheduleIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Refresh);
-                Image runNowScheduleIcon = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.Run);
+                Image newScheduleIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewScheduleReport);
+                Image openScheduleIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OpenScheduleReport);
+                Image deleteScheduleIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Delete);
+                Image suspendScheduleIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.SuspendScheduleReport);
+                Image reactivateScheduleIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ReactivateScheduleReport);
+                Image runNowScheduleIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.RunReport);
 
                 ActionBarItem newScheduleAction = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.SCHEDULE_ACTION_New), newScheduleIcon, 0);
                 newScheduleAction.ItemEnabled = true;

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Aladdin.CustomControls;
-using Aladdin.CustomControls.ActionBar;
-using Aladdin.HaspSrm.FactorySrm.Localization;
+using static Aladdin.CustomControls.ActionBar;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.HaspSrm.FactorySrm.Views;
-using Aladdin.HaspSrm.READER;
 using Aladdin.HaspSrm.Resources.ZenneLor;
 using Aladdin.Utilities.Settings;
 using Aladdin.VendorCenter.FactoryDB;
@@ -162,16 +160,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 var product = view.GetSelectedProductTag() as IProduct;
                 view.ClearActionBarItems();
 
-                Image newImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ADD_NEW);
-                Image newCancelImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ADD_CANCEL);
-                Image newModImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ADD_MOD);
+                Image newImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewProduct);
+                Image newCancelImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewCancallationProduct);
+                Image newModImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewModificationProduct);
                 Image newProvisionalImage =
-                    AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ADD_PROVISIONAL);
-                Image openImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.OPEN);
-                Image duplicateImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.DUPLICATE);
-                Image obsoleteImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.ADD_OBSOLETE);
-                Image unObsoleteImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.UN_OBSOLETE);
-                Image deleteImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksActionsInViewsIcons.DELETE);
+                    PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewProvisionalProduct);
+                Image openImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OpenProduct);
+                Image duplicateImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.DuplicateProduct);
+                Image obsoleteImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Obsolete);
+                Image unObsoleteImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Unobsolete);
+                Image deleteImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Delete);
 
                 //New base product command
                 var item = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.AXNB_CreateProduct),

@@ -12,14 +12,14 @@ using Aladdin.HaspSrm.FactorySrm.Forms;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    public class PrilerenAboutManager : PrilerenFormManager
+    public class PrilerenAboutManager : AksFormManager
     {
         /// <summary>
         /// A new PrilerenAboutForm is created once per manager and passed to the base class along
         /// with the application context.
         /// </summary>
         public PrilerenAboutManager(MainAppContext inApplicationContext)
-            : base(inApplicationContext, new PrilerenAboutForm())
+            : base(inApplicationContext, new AksAboutForm())
         {
 
         }
@@ -28,15 +28,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         {
             // The as-cast gives null when the managed form is not a PrilerenAboutForm, and then
             // nothing is filled or shown.
-            PrilerenAboutForm form = _managedForm as PrilerenAboutForm;
+            AksAboutForm form = _managedForm as AksAboutForm;
             
             if (form != null)
             {
-                string version		= PrilerenFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Version);
-                string user		= PrilerenFormManager.GetResourcesString(HaspSrmStringID.ABOUT_User);
-                string server		= PrilerenFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Server);
-                string port 		= PrilerenFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Port);
-                string serverVersion	= PrilerenFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Server_Version);
+                string version		= AksFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Version);
+                string user		= AksFormManager.GetResourcesString(HaspSrmStringID.ABOUT_User);
+                string server		= AksFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Server);
+                string port 		= AksFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Port);
+                string serverVersion	= AksFormManager.GetResourcesString(HaspSrmStringID.ABOUT_Server_Version);
 
                 // GetCallingAssembly reports the version of the assembly whose code called
                 // ShowAbout.
@@ -47,10 +47,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 form.Server			= string.Format("{0} {1} {2} {3}", server, _appContext.ContextInfo.LoggedServer, port, _appContext.ContextInfo.LoggedPort);
                 form.ServerVersion		= string.Format("{0} {1}", serverVersion, this._appContext.ContextInfo.HaspSrmDB.ServerVersionDB);
 
-                string leagalTextFormat = PrilerenToolbox.GetString(HaspSrmStringID.STGF_LeagalNote);
+                string leagalTextFormat = AksToolbox.GetString(HaspSrmStringID.STGF_LeagalNote);
                 // The legal-note resource is a format string whose {0} receives the year, itself a
                 // resource string looked up by ID rather than read from the clock.
-                form.Leagal = string.Format(leagalTextFormat, PrilerenToolbox.GetString (HaspSrmStringID.CURRENT_YEAR)); 
+                form.Leagal = string.Format(leagalTextFormat, AksToolbox.GetString (HaspSrmStringID.CURRENT_YEAR)); 
                             
                 // ShowDialog blocks the caller until the dialog is closed.
                 form.ShowDialog();

@@ -8,7 +8,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-  public class PrilerenChangePasswordFormManager : PrilerenFormManager
+  public class PrilerenChangePasswordFormManager : AksFormManager
   {
     int _userId = -1;
     string _userName = String.Empty;
@@ -89,7 +89,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
           {
             // Show success message
             string message = GetResourcesString(HaspSrmStringID.PASSWORD_Change_Password_Success);
-            string success_title = PrilerenToolbox.GetApplicationMessageBoxTitle(title);
+            string success_title = AksToolbox.GetApplicationMessageBoxTitle(title);
             MessageBox.Show(message, success_title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             e.Cancel = false;
           }

@@ -17,7 +17,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
 	
 	
-	public class PrilerenEditBatchCodeManager : PrilerenFormManager
+	public class AksEditBatchCodeManager : AksFormManager
 	{
 		
 		/// <summary>
@@ -30,8 +30,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		/// Конструктор класса
 		/// </summary>
 
-        public PrilerenEditBatchCodeManager(MainAppContext inApplicationContext)
-            : base(inApplicationContext, new PrilerenEditBatchCodeForm())
+        public AksEditBatchCodeManager(MainAppContext inApplicationContext)
+            : base(inApplicationContext, new AksEditBatchCodeForm())
 		{
 		}
 		
@@ -40,7 +40,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		    // Stays None when the managed form is not a PrilerenEditBatchCodeForm, and then no
 		    // dialog is shown.
 		    DialogResult result = DialogResult.None;
-			PrilerenEditBatchCodeForm form = _managedForm as PrilerenEditBatchCodeForm;
+			AksEditBatchCodeForm form = _managedForm as AksEditBatchCodeForm;
 
 		    if (form != null)
 		    {
@@ -69,7 +69,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 			string caption = GetResourcesString(HaspSrmStringID.BATCHES_Title_Edit_Batch);
 			string errMsg = GetResourcesString(HaspSrmStringID.BATCHES_Edit_Batch_Error);
 
-		    PrilerenEditBatchCodeForm form = _managedForm as PrilerenEditBatchCodeForm;
+		    AksEditBatchCodeForm form = _managedForm as AksEditBatchCodeForm;
 
 		    if (form != null)
 		    {
@@ -91,7 +91,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		{
 			bool enableOKButton = false;
 
-		    PrilerenEditBatchCodeForm form = _managedForm as PrilerenEditBatchCodeForm;
+		    AksEditBatchCodeForm form = _managedForm as AksEditBatchCodeForm;
 
 		    // Only an exactly empty name disables OK here; a name of spaces passes this check.
 		    if ( form != null && (form.BatchName != String.Empty) ) 

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using Aladdin.VendorCenter.FactoryDB;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 
-using PrilerenUtils = Aladdin.Utilities.PrilerenUtils;
+using PrilerenUtils = Aladdin.Utilities.AksUtils;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
@@ -14,7 +14,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     /// <summary>
     /// This class handles FactorySrm PrilerenEditFeatureForm, insert, updating or showing feature properties
     /// </summary>
-    public class PrilerenEditFeatureFormManager : PrilerenFormManager
+    public class AksEditFeatureFormManager : AksFormManager
     {
         #region Constant privates declarations
 
@@ -43,7 +43,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// PrilerenEditFeatureManager's default constructor
         /// </summary>
         /// <param name="inApplicationContext">Main application context</param>
-        public PrilerenEditFeatureFormManager(MainAppContext inApplicationContext) :
+        public AksEditFeatureFormManager(MainAppContext inApplicationContext) :
             base(inApplicationContext, new Aladdin.HaspSrm.FactorySrm.Forms.PrilerenEditFeatureForm())
 		{
             _lastTypedFeatureNumber = new Hashtable();
@@ -281,7 +281,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     {
                         if (_thisManagedForm.SpecifyFeatureNumberChecked == true)
                         {
-                            UInt32 feat = PrilerenUtils.PrilerenConvert.ToUInt32(_lastTypedFeatureNumber[_iVendor.VendorID] as string, FirstFeatureNumber);
+                            UInt32 feat = PrilerenUtils.AksConvert.ToUInt32(_lastTypedFeatureNumber[_iVendor.VendorID] as string, FirstFeatureNumber);
                             UInt32 _suggestedFeatureNumber = GetSuggestedFeatureNumber(iniVendor, feat);
                             _thisManagedForm.FeatureNumber = _suggestedFeatureNumber.ToString();
                         }
@@ -306,7 +306,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 refiFeature.Description = _thisManagedForm.FeatureDescription;
                 refiFeature.Version = FeatureVersions.NorriTor;
                 
-                refiFeature.Identifier = PrilerenUtils.PrilerenConvert.ToUInt32(PrilerenUtils.Rtf.Helpers.FilterNonNumberCharactersInText(_thisManagedForm.FeatureNumber),0);
+                refiFeature.Identifier = PrilerenUtils.AksConvert.ToUInt32(PrilerenUtils.Rtf.Helpers.FilterNonNumberCharactersInText(_thisManagedForm.FeatureNumber),0);
                 
                 refiFeature.Test = _thisManagedForm.ForTestingPurposes;
 
@@ -394,7 +394,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 string _Title = GetResourcesString(HaspSrmStringID.FEATURES_Title_Edit);
                 string _ShowMsg = string.Empty;
 
-                uint _featureNumber = PrilerenUtils.PrilerenConvert.ToUInt32(_thisManagedForm.FeatureNumber, 0);
+                uint _featureNumber = PrilerenUtils.AksConvert.ToUInt32(_thisManagedForm.FeatureNumber, 0);
                 if(_thisManagedForm.HASPLicenseType == true) // SRM UDP ?
                 {
                     _featureNumber |= 0xFFFF0000; // turn on Classic Flag
@@ -448,7 +448,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     }
                     else
                     {
-                        _ShowMsg = PrilerenToolbox.GetString(HaspSrmStringID.SESSION_TIMOUT_Operation_Not_Possible);
+                        _ShowMsg = AksToolbox.GetString(HaspSrmStringID.SESSION_TIMOUT_Operation_Not_Possible);
                         ShowErrorMsg(_result, _Title, _ShowMsg);
                     }
                 }

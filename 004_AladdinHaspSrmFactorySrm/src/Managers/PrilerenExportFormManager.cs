@@ -4,14 +4,14 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
-using Aladdin.Utilities.PrilerenUtils.Rtf;
+using Aladdin.Utilities.AksUtils.Rtf;
 using Aladdin.Utilities.Settings;
 using Aladdin.VendorCenter.FactoryDB;
-using Settings = Aladdin.Utilities.Settings.PrilerenSettings;
+using Settings = Aladdin.Utilities.Settings.AksSettings;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    public class PrilerenExportFormManager : PrilerenFormManager
+    public class PrilerenExportFormManager : AksFormManager
     {
         #region ExportType
 
@@ -65,7 +65,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         {
             _prilerenExport = new PrilerenExport();
 
-            _settings = Settings.GetPrilerenSettings();
+            _settings = Settings.GetAksSettings();
             if (_settings != null)
             {
                 _defaultPath = Helpers.BuildAbsoluteAppDataPath(Helpers.DataFoldersType.SETTINGS);
@@ -136,7 +136,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
             _filePath = _exportForm.FilePath;
 
-            string title = PrilerenToolbox.GetApplicationMessageBoxTitle(GetResourcesString(HaspSrmStringID.EXPORTS_Title));
+            string title = AksToolbox.GetApplicationMessageBoxTitle(GetResourcesString(HaspSrmStringID.EXPORTS_Title));
 
             switch (_exportForm.SelectedFileType)
             {
@@ -235,7 +235,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         {
             if (System.IO.File.Exists(inFilePath))
             {
-                string title = PrilerenToolbox.GetApplicationMessageBoxTitle(GetResourcesString(HaspSrmStringID.EXPORTS_Title_Override));
+                string title = AksToolbox.GetApplicationMessageBoxTitle(GetResourcesString(HaspSrmStringID.EXPORTS_Title_Override));
                 string message = string.Format(GetResourcesString(HaspSrmStringID.EXPORTS_Question_Override), inFilePath);
                 DialogResult dialogResult = MessageBox.Show(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (dialogResult == DialogResult.No)
@@ -316,7 +316,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 _exportForm.FilePath = newFilePath;
 
                 _defaultPath = Helpers.GetDirectoryFromFileName(newFilePath);
-                Settings.GetPrilerenSettings().ExportSessionLocation = _defaultPath;
+                Settings.GetAksSettings().ExportSessionLocation = _defaultPath;
             }
         }
 

@@ -14,7 +14,7 @@ using Aladdin.HaspSrm.Resources.ZenneLor;
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
     #region class PrilerenFormatFormManager
-    public class PrilerenFormatFormManager : PrilerenFormManager
+    public class PrilerenFormatFormManager : AksFormManager
     {
         #region Fields and properties
         #region Private
@@ -91,14 +91,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 FormatForm.ChangeStatusImage(null);
 
-                _chackMark = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.RecycleSmall);
-                _informationIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.ImportantIcon);
-                _errorIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.WarningIcon);
+                _chackMark = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.CheckMark);
+                _informationIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.Information);
+                _errorIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.Warning);
                 FormatForm.Text = _caption;
 
-                FormatForm.BlinkButtonTooltip = PrilerenFormManager.GetResourcesString(Aladdin.HaspSrm.FactorySrm.HaspSrmStringID.FORMAT_Blink_Button_Tooltip);
-                FormatForm.FormatButtonTooltip = PrilerenFormManager.GetResourcesString(Aladdin.HaspSrm.FactorySrm.HaspSrmStringID.FORMAT_Format_Button_Tooltip);
-                FormatForm.RefreshButtonTooltip = PrilerenFormManager.GetResourcesString(Aladdin.HaspSrm.FactorySrm.HaspSrmStringID.FORMAT_Refresh_Button_Tooltip);
+                FormatForm.BlinkButtonTooltip = AksFormManager.GetResourcesString(Aladdin.HaspSrm.FactorySrm.HaspSrmStringID.FORMAT_Blink_Button_Tooltip);
+                FormatForm.FormatButtonTooltip = AksFormManager.GetResourcesString(Aladdin.HaspSrm.FactorySrm.HaspSrmStringID.FORMAT_Format_Button_Tooltip);
+                FormatForm.RefreshButtonTooltip = AksFormManager.GetResourcesString(Aladdin.HaspSrm.FactorySrm.HaspSrmStringID.FORMAT_Refresh_Button_Tooltip);
 
                 HaspError hlError = GetConnectedKeys();
                 if (hlError == HaspError.SUCCESS || hlError == HaspError.HASP_UPDATE_NO_KEY_FEATURE)
@@ -421,7 +421,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             _connectedKeys = new List<FormatKeyData>();
 
             //Find connected keys
-            PrilerenConnectedKeysCollection connectedKeysCollection = new PrilerenConnectedKeysCollection(_vendorsList, _appContext);
+            AksConnectedKeysCollection connectedKeysCollection = new AksConnectedKeysCollection(_vendorsList, _appContext);
             haspError = connectedKeysCollection.HaspError;
             if (haspError == HaspError.SUCCESS)
             {

@@ -8,7 +8,7 @@ using Aladdin.HaspSrm.RenmeRel;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    internal class PrilerenLicenseEditorFormManager : PrilerenFormManager
+    internal class PrilerenLicenseEditorFormManager : AksFormManager
     {
         #region Comstants
 
@@ -337,7 +337,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     switch (inLicenseScript.MultiUserOption)
                     {
                         //Concurrency License
-                        case MultiUserOptions.Concurrent:
+                        case MultiUserOptions.DefinedNumber:
                             isConcurrencyTypeAtOrderTime = inLicenseScript.SeatsIsFreeParam && (!_isOrderMode);
                             isConcurrencyTypeChecked = (!inLicenseScript.SeatsIsFreeParam) && (!inLicenseScript.SeatsUnlimited);
 
@@ -348,7 +348,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                             break;
 
                         //Network HL/SL License
-                        case MultiUserOptions.Network:
+                        case MultiUserOptions.SingleUser:
 
                             //fixed at one
                             isConcurrencyTypeChecked = true;
@@ -425,7 +425,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     isDetachableCheckBox = inLicenseScript.ConcurrencyHasDetachableExport;
 
                     //IsConcurrencyUnlimited
-                    _isConcurrencyUnlimited = (inLicenseScript.ConcurrencyCount == LicenseScript.prilerenUnlimitedCountValue);
+                    _isConcurrencyUnlimited = (inLicenseScript.ConcurrencyCount == LicenseStrings.ValueUnlimited);
                 }
                 
                 //ExecutionsOrTime/Expiration defaults & freeParams
@@ -472,7 +472,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             }
 
             if (!inLicenseScript.ExpirationDateIsFreeParam
-                && inLicenseScript.LicensingType == LicensingTypes.ExpirationDate)
+                && inLicenseScript.LicensingType == LicensingTypes.Expiration)
             {
                 _dateTimeValue = inLicenseScript.ExpirationDate;
             }
@@ -484,7 +484,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             }
 
             if (((Decimal)inLicenseScript.TimeSpan != DEFAULT_VALUE)
-                && (inLicenseScript.LicensingType == LicensingTypes.Time))
+                && (inLicenseScript.LicensingType == LicensingTypes.TimeSpan))
             {
                 _executionsOrTimeCountValue = (Decimal)inLicenseScript.TimeSpan;
             }
@@ -501,33 +501,33 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 {
                     #region Read Preset Values
 
-                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseScript.prilerenMaxActivationsKey) && _inputLicenseScript.ExecutionsIsFreeParam)
+                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseStrings.AttributeMaxActivations) && _inputLicenseScript.ExecutionsIsFreeParam)
                     {
-                        string maxActivationsString = currentFixedFreeParametersCollection.ValueForKey(LicenseScript.prilerenMaxActivationsKey);
+                        string maxActivationsString = currentFixedFreeParametersCollection.ValueForKey(LicenseStrings.AttributeMaxActivations);
                         Decimal.TryParse(maxActivationsString, out _executionsOrTimeCountValue);
                     }
 
-                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseScript.prilerenDateKey) && _inputLicenseScript.ExpirationDateIsFreeParam)
+                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseStrings.AttributeDate) && _inputLicenseScript.ExpirationDateIsFreeParam)
                     {
-                        string dateString = currentFixedFreeParametersCollection.ValueForKey(LicenseScript.prilerenDateKey);
+                        string dateString = currentFixedFreeParametersCollection.ValueForKey(LicenseStrings.AttributeDate);
                         DateTime.TryParse(dateString, out _dateTimeValue);
                     }
 
-                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseScript.prilerenDaysKey) && _inputLicenseScript.TimeSpanIsFreeParam)
+                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseStrings.AttributeDays) && _inputLicenseScript.TimeSpanIsFreeParam)
                     {
-                        string daysString = currentFixedFreeParametersCollection.ValueForKey(LicenseScript.prilerenDaysKey);
+                        string daysString = currentFixedFreeParametersCollection.ValueForKey(LicenseStrings.AttributeDays);
                         Decimal.TryParse(daysString, out _executionsOrTimeCountValue);
                     }
 
-                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseScript.prilerenSeatsKey) && _inputLicenseScript.SeatsIsFreeParam)
+                    if (currentFixedFreeParametersCollection.HasPairWithKey(LicenseStrings.AttributeSeats) && _inputLicenseScript.SeatsIsFreeParam)
                     {
                         //default value
                         _concurrencyCount = DEFAULT_VALUE;
 
                         //read value
-                        string seatsString = currentFixedFreeParametersCollection.ValueForKey(LicenseScript.prilerenSeatsKey);
+                        string seatsString = currentFixedFreeParametersCollection.ValueForKey(LicenseStrings.AttributeSeats);
 
-                        if (seatsString == LicenseScript.prilerenUnlimitedCountValue || seatsString == LicenseScript.prilerenFreeParameterValue)
+                        if (seatsString == LicenseStrings.ValueUnlimited || seatsString == LicenseStrings.ValueFree)
                         {
                             managedForm.ConcurrencySetUnlimitedChecked = true;
                         }
@@ -564,7 +564,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         UpdateExecutionsLicenseByForm();
                         break;
 
-                    case LicensingTypes.ExpirationDate:
+                    case LicensingTypes.Expiration:
                         UpdateExpirationDateLicenseByForm();
                         break;
 
@@ -572,11 +572,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         UpdatePerpetualLicenseByForm();
                         break;
 
-                    case LicensingTypes.Time:
+                    case LicensingTypes.TimeSpan:
                         UpdateTimeLicenseByForm();
                         break;
 
-                    case LicensingTypes.FullFree:
+                    case LicensingTypes.FullFreeParams:
                         UpdateFullFreeParamsLicenseByForm();
                         break;
                 }
@@ -590,8 +590,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
          */
         private void UpdateConcurrencySeatsTypeByForm(ref KeyValuePairCollection refKeyValuePairCollection, string inConcurrencyType)
         {
-            var concurrencyValue = LicenseScript.prilerenUnlimitedCountValue;
-            var actionKeyString = LicenseScript.prilerenSetAction;
+            var concurrencyValue = LicenseStrings.ValueUnlimited;
+            var actionKeyString = LicenseStrings.TagSet;
 
             PrilerenLicenseEditorForm managedForm = _managedForm as PrilerenLicenseEditorForm;
             if (managedForm != null)
@@ -600,7 +600,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 {
                     if (managedForm.ConcurrencySetAtOrderTimeChecked)
                     {
-                        concurrencyValue = LicenseScript.prilerenFreeParameterValue;
+                        concurrencyValue = LicenseStrings.ValueFree;
                     }
                     else if (managedForm.ConcurrencySetAddSubstractChecked)
                     {
@@ -609,17 +609,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 }
                 
                 if (_isSetMode || (!_isSetMode && concurrencyValue != "0"))
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenSeatsKey, concurrencyValue);//xml order is important - keep it on second place
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.AttributeSeats, concurrencyValue);//xml order is important - keep it on second place
 
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenCtypeKey, inConcurrencyType);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyCType, inConcurrencyType);
 
                 if (!_isSetMode && !managedForm.ConcurrencySetUnlimitedChecked)
                 {
-                    actionKeyString = LicenseScript.prilerenAddAction;//Add license should have CAction = "Add", so no need to change unlimited license
+                    actionKeyString = LicenseStrings.TagAdd;//Add license should have CAction = "Add", so no need to change unlimited license
                 }
 
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenCActionKey, actionKeyString);
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenExportKey, LicenseScript.prilerenLocalValue);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyCAction, actionKeyString);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.TagExport, LicenseStrings.TagLocal);
             }
         }
 
@@ -635,28 +635,28 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 if (managedForm.NetworkChecked && managedForm.ConcurrencyChecked)
                 {
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenExportKey, LicenseScript.prilerenNetworkValue);
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.TagExport, LicenseStrings.TagNetwork);
                 }
 
                 if (managedForm.RemoteDesktopsChecked)
                 {
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenExportKey, LicenseScript.prilerenRemoteDesktopValue);
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.TagExport, LicenseStrings.TagRemoteDesktop);
                 }
 
                 if (managedForm.VirtualMachineChecked)
                 {
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenExportKey, LicenseScript.prilerenVirtualMachineValue);
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.TagExport, LicenseStrings.TagVirtualMachine);
                 }
 
-                if (inConcurrencyType == LicenseScript.prilerenConcurrencyValue)
+                if (inConcurrencyType == LicenseStrings.TagConcurrency)
                 {
                     if (managedForm.DetachingChecked && managedForm.ConcurrencyChecked)
                     {
-                        refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenExportKey, LicenseScript.prilerenDetachableValue);
+                        refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.TagExport, LicenseStrings.TagDetachable);
                     }
 
                     CountOptions selectedCountOption = (CountOptions)managedForm.GetSelectedCountType();
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenCountKey, selectedCountOption.ToString());
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.TagCount, selectedCountOption.ToString());
                 }
             }
         }
@@ -668,7 +668,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         {
             //Necessary settings.
             KeyValuePairCollection refKeyValuePairCollection = new KeyValuePairCollection();
-            refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenTypeKey, LicenseScript.prilerenFullFreeParamsValue);
+            refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyType, LicenseStrings.TypeFullFree);
 
             _inputLicenseScript.ScriptKeyValuePairCollection = refKeyValuePairCollection;
         }
@@ -687,7 +687,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 GetLicenseAndConcurrencyType(out inLicenseType, out inConcurrencyType);
 
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenTypeKey, inLicenseType);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyType, inLicenseType);
 
                 SetActionKeyByForm(ref refKeyValuePairCollection);
                 UpdateConcurrencySeatsTypeByForm(ref refKeyValuePairCollection, inConcurrencyType);
@@ -713,17 +713,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 if (_isSetMode)
                 {
-                    inLicenseType = LicenseScript.prilerenSecureTrialValue;
+                    inLicenseType = LicenseStrings.TypeSecureTrial;
                 }
 
-                inConcurrencyType = LicenseScript.prilerenConcurrencyValue;
-                daysValue = managedForm.ExecutionsOrTimeSpecifyAtOrderTime ? LicenseScript.prilerenFreeParameterValue : managedForm.ExecutionsOrTimeValue.ToString();
+                inConcurrencyType = LicenseStrings.TagConcurrency;
+                daysValue = managedForm.ExecutionsOrTimeSpecifyAtOrderTime ? LicenseStrings.ValueFree : managedForm.ExecutionsOrTimeValue.ToString();
                 if (_isSetMode || (!_isSetMode && daysValue != "0"))
                 {
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenDaysKey, daysValue);
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.AttributeDays, daysValue);
                 }
 
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenTypeKey, inLicenseType);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyType, inLicenseType);
 
                 SetActionKeyByForm(ref refKeyValuePairCollection);
                 UpdateConcurrencySeatsTypeByForm(ref refKeyValuePairCollection, inConcurrencyType);
@@ -748,31 +748,31 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 KeyValuePairCollection refKeyValuePairCollection = new KeyValuePairCollection();
 
-                inDateString = LicenseScript.prilerenFreeParameterValue;
-                string inActionKey = LicenseScript.prilerenSetAction;
+                inDateString = LicenseStrings.ValueFree;
+                string inActionKey = LicenseStrings.TagSet;
 
-                inConcurrencyType = LicenseScript.prilerenConcurrencyValue;
+                inConcurrencyType = LicenseStrings.TagConcurrency;
 
                 if (_isSetMode)
                 {
-                    inLicenseType = LicenseScript.prilerenSecureTimerValue;
+                    inLicenseType = LicenseStrings.TypeSecureTimer;
                     if (!managedForm.ExpirationSpecifyAtOrderTime)
                     {
                         DateTime value = managedForm.ExpirationValue;
                         inDateString = string.Format("{0}-{1}-{2}", value.Year.ToString("D4"), value.Month.ToString("D2"), value.Day.ToString("D2"));
                     }
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenDateKey, inDateString);
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.AttributeDate, inDateString);
                 }
                 else
                 {
-                    inActionKey = LicenseScript.prilerenAddAction;
-                    daysString = managedForm.ExecutionsOrTimeSpecifyAtOrderTime ? LicenseScript.prilerenFreeParameterValue : managedForm.ExecutionsOrTimeValue.ToString();                    
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenDaysKey, daysString);
+                    inActionKey = LicenseStrings.TagAdd;
+                    daysString = managedForm.ExecutionsOrTimeSpecifyAtOrderTime ? LicenseStrings.ValueFree : managedForm.ExecutionsOrTimeValue.ToString();                    
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.AttributeDays, daysString);
                 }
 
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenTypeKey, inLicenseType);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyType, inLicenseType);
 
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenActionKey, inActionKey);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyAction, inActionKey);
                 UpdateConcurrencySeatsTypeByForm(ref refKeyValuePairCollection, inConcurrencyType);
                 UpdateExportsByForm(ref refKeyValuePairCollection, inConcurrencyType);
 
@@ -796,16 +796,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 if (_isSetMode)
                 {
-                    inLicenseType = LicenseScript.prilerenSecureCounterValue;
+                    inLicenseType = LicenseStrings.TypeSecureCounter;
                 }
-                inConcurrencyType = LicenseScript.prilerenConcurrencyValue;
-                count = managedForm.ExecutionsOrTimeSpecifyAtOrderTime ? LicenseScript.prilerenFreeParameterValue : managedForm.ExecutionsOrTimeValue.ToString();
+                inConcurrencyType = LicenseStrings.TagConcurrency;
+                count = managedForm.ExecutionsOrTimeSpecifyAtOrderTime ? LicenseStrings.ValueFree : managedForm.ExecutionsOrTimeValue.ToString();
                 if (_isSetMode || (!_isSetMode && count != "0"))
                 {
-                    refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenMaxActivationsKey, count);
+                    refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.AttributeMaxActivations, count);
                 }
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenCurrentActivationsKey, 0.ToString());
-                refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenTypeKey, inLicenseType);
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.AttributeCurrentActivations, 0.ToString());
+                refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyType, inLicenseType);
 
                 SetActionKeyByForm(ref refKeyValuePairCollection);
                 UpdateConcurrencySeatsTypeByForm(ref refKeyValuePairCollection, inConcurrencyType);
@@ -837,8 +837,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
          */
         private void SetActionKeyByForm(ref KeyValuePairCollection refKeyValuePairCollection)
         {
-            string inActionKey = _isSetMode ? LicenseScript.prilerenSetAction : LicenseScript.prilerenAddAction;
-            refKeyValuePairCollection.AddPairFromStrings(LicenseScript.prilerenActionKey, inActionKey);
+            string inActionKey = _isSetMode ? LicenseStrings.TagSet : LicenseStrings.TagAdd;
+            refKeyValuePairCollection.AddPairFromStrings(LicenseStrings.KeyAction, inActionKey);
         }
 
         /**
@@ -964,8 +964,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private void GetLicenseAndConcurrencyType(out string outLicenseType, out string outConcurrencyType)
         {
-            outLicenseType = LicenseScript.prilerenSecurePerpetualValue;
-            outConcurrencyType = LicenseScript.prilerenConcurrencyValue;
+            outLicenseType = LicenseStrings.TypeSecurePerpetual;
+            outConcurrencyType = LicenseStrings.TagConcurrency;
         }
 
         #endregion
@@ -982,12 +982,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 managedForm.AddLicenseType(_typePerpetual, (int)LicensingTypes.Perpetual);
                 managedForm.AddLicenseType(_typeExecutions, (int)LicensingTypes.Executions);
-                managedForm.AddLicenseType(_typeExpirationDate, (int)LicensingTypes.ExpirationDate);
-                managedForm.AddLicenseType(_typeTime, (int)LicensingTypes.Time);
+                managedForm.AddLicenseType(_typeExpirationDate, (int)LicensingTypes.Expiration);
+                managedForm.AddLicenseType(_typeTime, (int)LicensingTypes.TimeSpan);
 
                 var isHideFullFree = _isOrderMode || _isCallerOrderForm;
                 if (!isHideFullFree)
-                    managedForm.AddLicenseType(_typeOrderTime, (int)LicensingTypes.FullFree);
+                    managedForm.AddLicenseType(_typeOrderTime, (int)LicensingTypes.FullFreeParams);
 
                 //Checkbox state
                 managedForm.SelectLicenseType((int)LicensingTypes.Perpetual,
@@ -1060,7 +1060,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         _timeNeeded = false;
                         break;
 
-                    case LicensingTypes.Time:
+                    case LicensingTypes.TimeSpan:
                         if (changed)
                         {
                             _executionsOrTimeCountValue = DEFAULT_VALUE;
@@ -1073,7 +1073,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         _timeNeeded = true;
                         break;
 
-                    case LicensingTypes.ExpirationDate:
+                    case LicensingTypes.Expiration:
                         if (isAddLicense)
                         {
                             managedForm.SetExpirationAddMode(_viewOnlyMode);
@@ -1087,7 +1087,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         _timeNeeded = true;
                         break;
 
-                    case LicensingTypes.FullFree:
+                    case LicensingTypes.FullFreeParams:
                         managedForm.SetFullFreeLicensingType();
 
                         selectedLicenseTypeStr = _typeOrderTime;

@@ -11,19 +11,19 @@ using Aladdin.VendorCenter.FactoryDB;
 using Aladdin.HaspSrm.FactorySrm.Controls;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.HaspSrm.FactorySrm.Managers;
-using Aladdin.Utilities.PrilerenUtils;
-using Aladdin.Utilities.PrilerenUtils.Rtf;
+using Aladdin.Utilities.AksUtils;
+using Aladdin.Utilities.AksUtils.Rtf;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
     /// <summary>
     /// LocateCustomer Form Manager
     /// </summary>
-    public class PrilerenLocateCustomerFormManager : PrilerenFormManager
+    public class PrilerenLocateCustomerFormManager : AksFormManager
     {
         private IVendor _vendor;
         private ICustomer _currentCustomer;
-        private PrilerenEditCustomerFormManager _editCustomerFormManager;
+        private AksEditCustomerFormManager _editCustomerFormManager;
 
 
 
@@ -215,7 +215,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             if (inVendor != null) {
                 PrilerenLocateCustomerForm form = _managedForm as PrilerenLocateCustomerForm;
                 if (form != null) {
-                    int productCustomerId = PrilerenConvert.ToInt32(inCustomerID, 0);
+                    int productCustomerId = AksConvert.ToInt32(inCustomerID, 0);
                     if (InitCustomersList(productCustomerId, string.Empty, 1, "Name"))
                     {
                         SetCustomerDetailsInForm(_currentCustomer);
@@ -229,7 +229,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                             }
                             else
                             {
-                                outLocatedCustomerId = PrilerenConvert.ToInt32(form.CustomerID, 0);
+                                outLocatedCustomerId = AksConvert.ToInt32(form.CustomerID, 0);
                             }
                         }
                     }
@@ -252,7 +252,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 if (_editCustomerFormManager == null)
                 {
-                    _editCustomerFormManager = new PrilerenEditCustomerFormManager(_appContext);
+                    _editCustomerFormManager = new AksEditCustomerFormManager(_appContext);
                 }
 
                 if (_editCustomerFormManager != null)
@@ -269,7 +269,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     }
                     else
                     {
-                        editCustomer = GetCustomerById(PrilerenConvert.ToInt32(form.CustomerID, 0));
+                        editCustomer = GetCustomerById(AksConvert.ToInt32(form.CustomerID, 0));
                     }
 
                     if ((editCustomer != null) && (_vendor != null))

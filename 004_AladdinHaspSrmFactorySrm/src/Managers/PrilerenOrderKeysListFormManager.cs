@@ -6,11 +6,11 @@ using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-	internal class PrilerenOrderKeysListFormManager : PrilerenFormManager
+	internal class AksOrderKeysListFormManager : AksFormManager
 	{
 		#region Private members
 
-		private PrilerenHelpTopicIDMapper.HelpTopicID	_helpTopicID	= PrilerenHelpTopicIDMapper.HelpTopicID.Empty;
+		private AksHelpTopicIDMapper.HelpTopicID	_helpTopicID	= AksHelpTopicIDMapper.HelpTopicID.Empty;
 
 		// temporary variables
 		private IOrder								_order			= null;
@@ -20,7 +20,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
 		#endregion
 		#region Constructor
-		public PrilerenOrderKeysListFormManager(MainAppContext inApplicationContext, PrilerenHelpTopicIDMapper.HelpTopicID helpTopicID) : base(inApplicationContext, new PrilerenOrderKeysListForm())
+		public AksOrderKeysListFormManager(MainAppContext inApplicationContext, AksHelpTopicIDMapper.HelpTopicID helpTopicID) : base(inApplicationContext, new AksOrderKeysListForm())
 		{
 			_helpTopicID = helpTopicID;
 		}
@@ -31,9 +31,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		{
 			_order = inOrder;
 
-			_caption = PrilerenFormManager.GetResourcesString(HaspSrmStringID.ORDER_KEYS_Order_Keys);
+			_caption = AksFormManager.GetResourcesString(HaspSrmStringID.ORDER_KEYS_Order_Keys);
 			
-			PrilerenOrderKeysListForm vm_PrilerenOrderKeysListForm = _managedForm as PrilerenOrderKeysListForm;
+			AksOrderKeysListForm vm_PrilerenOrderKeysListForm = _managedForm as AksOrderKeysListForm;
 			if (vm_PrilerenOrderKeysListForm != null)
 			{
 				vm_PrilerenOrderKeysListForm.Text = _caption;
@@ -59,7 +59,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 			bool result = false;
 			
 			// Try to collect the relevant keys
-			PrilerenOrderKeysListForm vm_PrilerenOrderKeysListForm = _managedForm as PrilerenOrderKeysListForm;
+			AksOrderKeysListForm vm_PrilerenOrderKeysListForm = _managedForm as AksOrderKeysListForm;
 			if (vm_PrilerenOrderKeysListForm != null && _order != null)
 			{
 				vm_PrilerenOrderKeysListForm.SetHelpTopicID(_helpTopicID);

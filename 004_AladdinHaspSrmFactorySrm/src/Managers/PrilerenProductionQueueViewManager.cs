@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Aladdin.CustomControls;
-using Aladdin.CustomControls.ActionBar;
+using static Aladdin.CustomControls.ActionBar;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.VendorCenter.FactoryDB;
@@ -14,27 +14,27 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     /// <summary>
     /// Production queue view manager.
     /// </summary>
-    public class PrilerenProductionQueueViewManager : PrilerenViewManagerBase
+    public class AksProductionQueueViewManager : AksViewManagerBase
     {
         private readonly PrilerenFormatFormManager _formatFormManager;
 
-        private readonly PrilerenProduceHASPUpdateFormManager _produceHASPUpdateFormManager;
+        private readonly AksProduceHASPUpdateFormManager _produceHASPUpdateFormManager;
 
-        private readonly PrilerenProduceKeysFormManager _produceKeysFormManager;
+        private readonly AksProduceKeysFormManager _produceKeysFormManager;
 
-        private readonly PrilerenProduceProductKeysFormManager _produceProductKeysFormManager;
+        private readonly AksProduceProductKeysFormManager _produceProductKeysFormManager;
 
-        private readonly PrilerenProductionOrderFormManager _productionOrderFormManager;
+        private readonly AksProductionOrderFormManager _productionOrderFormManager;
 
         #region C'Tors
 
-        public PrilerenProductionQueueViewManager(MainAppContext inApplicationContext)
+        public AksProductionQueueViewManager(MainAppContext inApplicationContext)
             : base(inApplicationContext, new PrilerenProductionQueueView())
         {
-            _produceKeysFormManager = new PrilerenProduceKeysFormManager(inApplicationContext, true);
-            _produceProductKeysFormManager = new PrilerenProduceProductKeysFormManager(inApplicationContext, true);
-            _produceHASPUpdateFormManager = new PrilerenProduceHASPUpdateFormManager(inApplicationContext, true);
-            _productionOrderFormManager = new PrilerenProductionOrderFormManager(inApplicationContext);
+            _produceKeysFormManager = new AksProduceKeysFormManager(inApplicationContext, true);
+            _produceProductKeysFormManager = new AksProduceProductKeysFormManager(inApplicationContext, true);
+            _produceHASPUpdateFormManager = new AksProduceHASPUpdateFormManager(inApplicationContext, true);
+            _productionOrderFormManager = new AksProductionOrderFormManager(inApplicationContext);
             _formatFormManager = new PrilerenFormatFormManager(inApplicationContext);
 
             _produceKeysFormManager.OpenOrderButtonClick += _produceKeysFormManager_OpenOrderButtonClick;
@@ -50,10 +50,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 view.SortRequested += view_SortRequested;
                 view.SearchChangedEvent += view_SearchChangedEvent;
 
-                view.OrderTypeStringKeys = PrilerenToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_Dongles);
-                view.OrderTypeStringProductKey = PrilerenToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_ProductKeys);
-                view.OrderTypeHaspUpdate = PrilerenToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_HaspUpdate);
-                view.InitialOrderString = PrilerenToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_Initial);
+                view.OrderTypeStringKeys = AksToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_Dongles);
+                view.OrderTypeStringProductKey = AksToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_ProductKeys);
+                view.OrderTypeHaspUpdate = AksToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_HaspUpdate);
+                view.InitialOrderString = AksToolbox.GetString(HaspSrmStringID.TTIPS_OrderType_Initial);
             }
 
             _pagingData.OrderBy = "CreationDate";
@@ -67,7 +67,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// </summary>
         protected override void InitializeFilterViewControl()
         {
-            List<PrilerenGenericListboxItem> orderList = new List<PrilerenGenericListboxItem>();
+            List<AksGenericListboxItem> orderList = new List<AksGenericListboxItem>();
 
             string allOrdersString = GetResourcesString(HaspSrmStringID.PRODUCTION_View_Filter_All);
             string awaitingProductionString = GetResourcesString(HaspSrmStringID.PRODUCTION_View_Filter_Awaiting_Production);
@@ -75,7 +75,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             string allOrdersTooltip = GetResourcesString(HaspSrmStringID.PRODUCTION_View_Filter_All_Tooltip);
             string awaitingProductionTooltip = GetResourcesString(HaspSrmStringID.PRODUCTION_View_Filter_Awaiting_Production_Tooltip);
 
-            orderList.Add(new PrilerenGenericListboxItem(allOrdersString, allOrdersTooltip,
+            orderList.Add(new AksGenericListboxItem(allOrdersString, allOrdersTooltip,
                                                     GetStatusList(OrderStatusType.FDB_ORDER_ACCOMPLISHED,
                                                                   OrderStatusType.FDB_ORDER_QUEUED,
                                                                   OrderStatusType.FDB_ORDER_FRIENDLY_REJECTED,
@@ -83,7 +83,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                                                                   OrderStatusType.FDB_ORDER_REJECT_OTHER,
                                                                   OrderStatusType.FDB_ORDER_FRIENDLY_ACCEPTED)));
 
-            orderList.Add(new PrilerenGenericListboxItem(awaitingProductionString, awaitingProductionTooltip,
+            orderList.Add(new AksGenericListboxItem(awaitingProductionString, awaitingProductionTooltip,
                                                     GetStatusList(OrderStatusType.FDB_ORDER_FRIENDLY_REJECTED,
                                                                   OrderStatusType.FDB_ORDER_FRIENDLY_ACCEPTED)));
 
@@ -171,22 +171,22 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 productionQueueView.ClearActionBarItems();
 
                 var produceImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Produce);
-                var orderImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OrderProperties);
+                var orderImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.EditOrder);
                 var formatImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Format);
 
-                ActionBarItem abi = new ActionBarItem(PrilerenToolbox.GetString(HaspSrmStringID.AXNB_ProduceOrder), produceImage, PrilerenProductionQueueView.ActionType.Produce);
+                ActionBarItem abi = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.AXNB_ProduceOrder), produceImage, PrilerenProductionQueueView.ActionType.Produce);
                 abi.ItemEnabled = (order != null && !(order.Status == OrderStatusType.FDB_ORDER_ACCOMPLISHED));
-                abi.ToolTip = PrilerenToolbox.GetString(HaspSrmStringID.AXNB_ProduceOrder_Tooltip);
+                abi.ToolTip = AksToolbox.GetString(HaspSrmStringID.AXNB_ProduceOrder_Tooltip);
                 productionQueueView.AddActionBarItem(abi);
 
-                abi = new ActionBarItem(PrilerenToolbox.GetString(HaspSrmStringID.AXNB_ViewOrder), orderImage, PrilerenProductionQueueView.ActionType.View);
+                abi = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.AXNB_ViewOrder), orderImage, PrilerenProductionQueueView.ActionType.View);
                 abi.ItemEnabled = (order != null);
-                abi.ToolTip = PrilerenToolbox.GetString(HaspSrmStringID.AXNB_ViewOrder_Tooltip);
+                abi.ToolTip = AksToolbox.GetString(HaspSrmStringID.AXNB_ViewOrder_Tooltip);
                 productionQueueView.AddActionBarItem(abi);
 
-                abi = new ActionBarItem(PrilerenToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Title_Recycle_Key), formatImage, PrilerenProductionQueueView.ActionType.Format);
+                abi = new ActionBarItem(AksToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Title_Recycle_Key), formatImage, PrilerenProductionQueueView.ActionType.Format);
                 abi.ItemEnabled = (true);
-                abi.ToolTip = PrilerenToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Title_Recycle_Key_Tooltip);
+                abi.ToolTip = AksToolbox.GetString(HaspSrmStringID.VIEW_CONTAINER_Title_Recycle_Key_Tooltip);
                 productionQueueView.AddActionBarItem(abi);
 
                 productionQueueView.UpdateActionBarItems();
@@ -425,7 +425,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             ProduceSelectedOrder();
         }
 
-        private void _produceProductKeysFormManager_OpenOrderButtonClick(object sender, PrilerenOpenOrderButtonClickEventArgs e)
+        private void _produceProductKeysFormManager_OpenOrderButtonClick(object sender, AksOpenOrderButtonClickEventArgs e)
         {
             IVendor vendor = e.Vendor;
             IOrder order = e.Order;
@@ -436,7 +436,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             }
         }
 
-        private void _produceKeysFormManager_OpenOrderButtonClick(object sender, PrilerenOpenOrderButtonClickEventArgs e)
+        private void _produceKeysFormManager_OpenOrderButtonClick(object sender, AksOpenOrderButtonClickEventArgs e)
         {
             IVendor vendor = e.Vendor;
             IOrder order = e.Order;
@@ -447,7 +447,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             }
         }
 
-        private void _produceHASPUpdateFormManager_OpenOrderButtonClick(object sender, PrilerenOpenOrderButtonClickEventArgs e)
+        private void _produceHASPUpdateFormManager_OpenOrderButtonClick(object sender, AksOpenOrderButtonClickEventArgs e)
         {
             IVendor vendor = e.Vendor;
             IOrder order = e.Order;

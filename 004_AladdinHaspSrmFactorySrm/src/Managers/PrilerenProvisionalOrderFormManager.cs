@@ -7,7 +7,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-	class PrilerenProvisionalOrderFormManager : PrilerenFormManager
+	class PrilerenProvisionalOrderFormManager : AksFormManager
 	{
 		#region variables
 		private IVendor _currentVendor;
@@ -136,7 +136,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		{
 			DialogResult returnRes = DialogResult.None;
 
-			PrilerenProduceProvisionalOrderFormManager produceOrderForm = new PrilerenProduceProvisionalOrderFormManager(_appContext);
+			AksProduceProvisionalOrderFormManager produceOrderForm = new AksProduceProvisionalOrderFormManager(_appContext);
 			if (produceOrderForm != null)
 			{
 				returnRes = produceOrderForm.Produce(_currentVendor, _editedOrder, false);

@@ -7,19 +7,19 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using Aladdin.VendorCenter.FactoryDB;
 using Aladdin.HaspSrm.FactorySrm.Forms;
-using Aladdin.Utilities.PrilerenUtils.Rtf;
+using Aladdin.Utilities.AksUtils.Rtf;
 using Aladdin.Utilities.Settings;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-  public class PrilerenRteInstallerFormManager : PrilerenFormManager
+  public class AksRteInstallerFormManager : AksFormManager
   {
     #region Constructor
-    public PrilerenRteInstallerFormManager(MainAppContext inApplicationContext)
+    public AksRteInstallerFormManager(MainAppContext inApplicationContext)
       : base(inApplicationContext, new PrilerenRteInstallerForm())
     {
       Helpers.SetBasePath();
-      _settings = PrilerenSettings.GetPrilerenSettings();
+      _settings = AksSettings.GetAksSettings();
       if (_settings != null)
       {
         _defaultPath = Helpers.BuildAbsoluteAppDataPath(Helpers.DataFoldersType.Packages);
@@ -77,7 +77,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     private const string _pkgTemplate = @"HASP SRM RTE Installer.tar";
     const string SRMINST_DLL = "srminst.dll";
 
-    private readonly PrilerenSettings _settings;
+    private readonly AksSettings _settings;
 
     private string _defaultPath = string.Empty;
     private string _pathToTemplate = String.Empty;
@@ -91,7 +91,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     private static extern int srminst_build_w ([MarshalAs (UnmanagedType.LPTStr)] string input_installer, [MarshalAs (UnmanagedType.LPTStr)] string dest_dir, [MarshalAs (UnmanagedType.LPTStr)] string v2c_file, [MarshalAs (UnmanagedType.LPTStr)] string vendor_file);
     #endregion
     #region Common Stuff for all platforms
-    private static PrilerenRteInstallerForm.RteFileType GetExePreferredFileType (PrilerenSettings settings, Control form)
+    private static PrilerenRteInstallerForm.RteFileType GetExePreferredFileType (AksSettings settings, Control form)
     {
       // Default
       string preferredFileType = PrilerenRteInstallerForm.RteFileType.Exe.ToString();
@@ -201,7 +201,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
       {
         _defaultPath = Helpers.GetDirectoryFromFileName (openDialog.FileName);
         // save in common settings
-        PrilerenSettings.GetPrilerenSettings ().V2CSessionLocation = Helpers.GetDirectoryFromFileName (openDialog.FileName);
+        AksSettings.GetAksSettings ().V2CSessionLocation = Helpers.GetDirectoryFromFileName (openDialog.FileName);
         RteInstallerError isV2CValid = ValidateV2C (openDialog.FileName);
         if (isV2CValid == RteInstallerError.RTE_INST_OK)
         {
@@ -254,7 +254,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
           rteForm.OutPath = openDialog.FileName;
           _defaultPath = Helpers.GetDirectoryFromFileName (openDialog.FileName);
           // save in common settings
-          PrilerenSettings.GetPrilerenSettings ().V2CSessionLocation = Helpers.GetDirectoryFromFileName (openDialog.FileName);
+          AksSettings.GetAksSettings ().V2CSessionLocation = Helpers.GetDirectoryFromFileName (openDialog.FileName);
         }
       }
     }

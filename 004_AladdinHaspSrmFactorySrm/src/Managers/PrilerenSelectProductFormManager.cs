@@ -8,15 +8,15 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    public class PrilerenSelectProductFormManager : PrilerenFormManager
+    public class PrilerenSelectProductFormManager : AksFormManager
     {
-        private readonly PrilerenSettings _settings;
+        private readonly AksSettings _settings;
         public PrilerenSelectProductFormManager(MainAppContext inApplicationContext)
             : base(inApplicationContext, new PrilerenSelectProductForm())
         {
             try
             {
-                _settings = PrilerenSettings.GetPrilerenSettings();
+                _settings = AksSettings.GetAksSettings();
             }
             catch { }
             var form = _managedForm as PrilerenSelectProductForm;
@@ -30,7 +30,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             List<ProductInfo> inArrayOfProductInfo,
             bool inOnlyInitialProducts,
             IOrder inOrder,
-            PrilerenHelpTopicIDMapper.HelpTopicID helpTopicID)
+            AksHelpTopicIDMapper.HelpTopicID helpTopicID)
         {
             var dialogResult = DialogResult.Cancel;
 

@@ -6,14 +6,14 @@ using DevExpress.XtraEditors.Controls;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    class PrilerenTerminateContainerFormManager : PrilerenFormManager
+    class AksTerminateContainerFormManager : AksFormManager
     {
         private string _pathToV2C = string.Empty;
 
         private CancelEventHandler _generateButtonClickEvent;
         private EventHandler _outputDirectoryButtonClickEvent;
 
-        public PrilerenTerminateContainerFormManager(MainAppContext inApplicationContext)
+        public AksTerminateContainerFormManager(MainAppContext inApplicationContext)
             : base(inApplicationContext, new PrilerenTerminateContainerForm())
         {
             PrilerenTerminateContainerForm form = _managedForm as PrilerenTerminateContainerForm;

@@ -5,12 +5,12 @@ using Aladdin.Utilities.Settings;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    public class PrilerenUserPreferencesFormManager : PrilerenFormManager
+    public class PrilerenUserPreferencesFormManager : AksFormManager
     {
         #region Fields
-        private readonly PrilerenSettings _settings;
+        private readonly AksSettings _settings;
 
-        private readonly PrilerenUserPreferencesForm _userPreferencesForm;
+        private readonly AksUserPreferencesForm _userPreferencesForm;
         #endregion
 
         #region Constructors
@@ -19,14 +19,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// </summary>
         /// <param name="inMainAppContext">MainAppContext handle</param>
         public PrilerenUserPreferencesFormManager(MainAppContext inMainAppContext)
-            : base(inMainAppContext, new PrilerenUserPreferencesForm())
+            : base(inMainAppContext, new AksUserPreferencesForm())
         {
-            if (_managedForm is PrilerenUserPreferencesForm)
+            if (_managedForm is AksUserPreferencesForm)
             {
-                _userPreferencesForm = _managedForm as PrilerenUserPreferencesForm;
+                _userPreferencesForm = _managedForm as AksUserPreferencesForm;
             }
 
-            _settings = PrilerenSettings.GetPrilerenSettings();
+            _settings = AksSettings.GetAksSettings();
 
             RegisterToFormEvents();
             

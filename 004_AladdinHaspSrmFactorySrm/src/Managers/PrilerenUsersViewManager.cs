@@ -11,7 +11,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    public class PrilerenUsersViewManager : PrilerenViewManagerBase
+    public class AksUsersViewManager : AksViewManagerBase
     {
         private enum Action_Users
         {
@@ -23,13 +23,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         }
 
         #region Fields
-        private readonly PrilerenEditUserFormManager _editUserFormManager;
+        private readonly AksEditUserFormManager _editUserFormManager;
         private object _actionBarHandle;
         #endregion
 
 
         #region C'Tor
-        public PrilerenUsersViewManager(MainAppContext inApplicationContext)
+        public AksUsersViewManager(MainAppContext inApplicationContext)
             : base(inApplicationContext, new PrilerenUsersView())
         {
             PrilerenUsersView myView = _view as PrilerenUsersView;
@@ -40,7 +40,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 myView.UserListItemAfterFocus += ViewUserListItemAfterFocus;
             }
 
-            _editUserFormManager = new PrilerenEditUserFormManager(_appContext);
+            _editUserFormManager = new AksEditUserFormManager(_appContext);
         }
         #endregion
 
@@ -48,7 +48,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         #region Drawing
         protected override void InitializeFilterViewControl()
         {
-            var items = new List<PrilerenGenericListboxItem>();
+            var items = new List<AksGenericListboxItem>();
 
             string allItem = GetResourcesString(HaspSrmStringID.USERS_View_Filter_All);
             string activeItem = GetResourcesString(HaspSrmStringID.USERS_View_Filter_Active);
@@ -56,8 +56,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             string allTooltipItem = GetResourcesString(HaspSrmStringID.USERS_View_Filter_All_Tooltip);
             string activeTooltipItem = GetResourcesString(HaspSrmStringID.USERS_View_Filter_Active_Tooltip);
 
-            items.Add(new PrilerenGenericListboxItem(allItem, allTooltipItem, false));
-            items.Add(new PrilerenGenericListboxItem(activeItem, activeTooltipItem, true));
+            items.Add(new AksGenericListboxItem(allItem, allTooltipItem, false));
+            items.Add(new AksGenericListboxItem(activeItem, activeTooltipItem, true));
 
             _view.InitializeFilterViewControl(items);
         }
@@ -114,9 +114,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 // ActionBar images.
                 Image imageNew = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.NewUser);
                 Image imageEdit = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.EditUser);
-                Image imageChangePassword = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ChangePassword);
-                Image imageObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.ObsoleteUser);
-                Image imageUnObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.RestoreUser);
+                Image imageChangePassword = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.UserPassword);
+                Image imageObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Obsolete);
+                Image imageUnObsolete = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Unobsolete);
 
                 bool userIsAdmin = ((_appContext.ContextInfo.UserAuthorizations & 1) != 0);
 

@@ -10,7 +10,7 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Managers
 {
-    public abstract class PrilerenViewManagerBase
+    public abstract class AksViewManagerBase
     {
         protected const int NO_ID = 0;
         private const uint PAGING_INIT_SIZE = 20;
@@ -27,7 +27,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         protected abstract string GetSortingOrderString(int columnId);
 
-        protected PrilerenViewManagerBase(MainAppContext inApplicationContext, PrilerenViewBase inView)
+        protected AksViewManagerBase(MainAppContext inApplicationContext, PrilerenViewBase inView)
         {
             _appContext = inApplicationContext;
             inView.SetFilterSearch(GetFilterSearchControl());
@@ -114,9 +114,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         {
             PrilerenViewFilterSearch filter = null;
 
-            if (_appContext.MainForm is PrilerenMainForm)
+            if (_appContext.MainForm is AksMainForm)
             {
-                PrilerenMainForm mainForm = (PrilerenMainForm) _appContext.MainForm;
+                AksMainForm mainForm = (AksMainForm) _appContext.MainForm;
                 filter = mainForm.FilterSearchInstance;
             }
             return filter;
@@ -172,7 +172,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private DialogResult ShowMsg(FactorySrmResult inRc, string inTitle, string inMsg, MessageBoxIcon icon, MessageBoxButtons inButtons)
         {
-            string caption = PrilerenToolbox.GetApplicationMessageBoxTitle(inTitle);
+            string caption = AksToolbox.GetApplicationMessageBoxTitle(inTitle);
             string errMessage = FactorySrmResultMapper.ErrorMessage(inRc);
 
             string msgToShow = string.Format(inMsg, errMessage);
@@ -208,7 +208,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private DialogResult ShowMsg(string inTitle, string inMsg, MessageBoxIcon icon, MessageBoxButtons inButtons)
         {
-            string caption = PrilerenToolbox.GetApplicationMessageBoxTitle(inTitle);
+            string caption = AksToolbox.GetApplicationMessageBoxTitle(inTitle);
             inMsg = inMsg.Replace("[NL]", "\r\n");
 
             switch (icon)
@@ -295,10 +295,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         protected static string GetResourcesString(HaspSrmStringID inHaspSrmString)
         {
-            return PrilerenToolbox.GetString(inHaspSrmString);
+            return AksToolbox.GetString(inHaspSrmString);
         }
 
-        protected void view_SortRequested(object sender, PrilerenTreeListSortRequestEventArgs e)
+        protected void view_SortRequested(object sender, AksTreeListSortRequestEventArgs e)
         {
             _pagingData.StartRow = 1;
             _pagingData.CurrentPage = 1;
@@ -335,8 +335,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 // The session has timed-out while the operation was requested for execution, thus the operation shall NEVER be executed.
                 rVal = true;
-                string caption = PrilerenToolbox.GetString(HaspSrmStringID.RELOGIN_Title);
-                string message = PrilerenToolbox.GetString(HaspSrmStringID.SESSION_TIMOUT_Operation_Not_Possible);
+                string caption = AksToolbox.GetString(HaspSrmStringID.RELOGIN_Title);
+                string message = AksToolbox.GetString(HaspSrmStringID.SESSION_TIMOUT_Operation_Not_Possible);
                 ShowErrorMsg(FactorySrmResult.BSAPP_FDB_SERVER_SESSION_TIME_RUN_OUT, caption, message);
             }
 

@@ -4,9 +4,7 @@ using System.Net.NetworkInformation;
 using static System.Net.WebRequestMethods;
 using Microsoft.VisualBasic;
 using System.Security.Cryptography;
-using Aladdin.Hasp;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
-using Aladdin.HaspSrm.ZenneLor.Hardware.Model;
 using System.Windows.Forms;
 using static System.Windows.Forms.DataFormats;
 using System.Security;
@@ -15,5 +13,5 @@ using System.Security.Principal;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-    public delegate void AksKeyHandlerEventHandler(object sender, AksKeyHandlerEventArgs e);
+    public delegate void PrilerenKeyHandlerEventHandler(object sender, PrilerenKeyHandlerEventArgs e);
 }

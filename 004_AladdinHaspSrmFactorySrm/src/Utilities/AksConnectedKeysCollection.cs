@@ -14,8 +14,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         private HaspError     _haspError;
         public HaspError HaspError { get{ return _haspError; } }
 
-		private Dictionary<long, AksKeyHandler> _connectedKeys = 
-            new Dictionary<long, AksKeyHandler>();
+		private Dictionary<long, PrilerenKeyHandler> _connectedKeys = 
+            new Dictionary<long, PrilerenKeyHandler>();
         #endregion Members
 
         #region Constructors
@@ -26,7 +26,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         {
             _appContext = inAppContext;
             _vendorsList = inVendorsList;
-            _connectedKeys = new Dictionary<long, AksKeyHandler>();
+            _connectedKeys = new Dictionary<long, PrilerenKeyHandler>();
             GetConnectedKeysList();
         }
 
@@ -39,21 +39,21 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             _haspError = GetConnectedKeysList();
             return _haspError;            
         }
-        public AksKeyHandler GetKeyHandler(long inKeyIdentifier)
+        public PrilerenKeyHandler GetKeyHandler(long inKeyIdentifier)
         {
-            AksKeyHandler oKeyHandler = null;
+            PrilerenKeyHandler oKeyHandler = null;
             if (_connectedKeys.ContainsKey(inKeyIdentifier))
             {
                 oKeyHandler = _connectedKeys[inKeyIdentifier];
             }
             return oKeyHandler;
         }
-        public AksKeyHandler GetKeyByIndex(int inIndex)
+        public PrilerenKeyHandler GetKeyByIndex(int inIndex)
         {
             int nCount = 0;
-            AksKeyHandler oKeyHandler = null;
+            PrilerenKeyHandler oKeyHandler = null;
 
-            foreach (AksKeyHandler keyHandler in _connectedKeys.Values)
+            foreach (PrilerenKeyHandler keyHandler in _connectedKeys.Values)
             {
                 if (nCount == inIndex)
                 {
@@ -100,8 +100,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                                 {
                                     if (hasp.Id != 0)
                                     {
-                                        AksKeyHandler aksKeyHandler =
-                                            new AksKeyHandler(hasp.Id,
+                                        PrilerenKeyHandler aksKeyHandler =
+                                            new PrilerenKeyHandler(hasp.Id,
                                                               vendor,
                                                               _appContext);
                                         _connectedKeys.Add(

@@ -9,7 +9,7 @@ using Aladdin.Utilities.AksUtils.Rtf;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-	class AksExport
+	class PrilerenExport
 	{
 		private enum NodeType
 		{

@@ -9,7 +9,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
     /// <summary>
     /// A simple class used to store the nod's information. 
     /// </summary>
-    class AksFormatTreeListNodeTag
+    class PrilerenFormatTreeListNodeTag
     {
         /// <summary>
         /// Caller-supplied payload of any type, stored and returned through Param exactly as given.
@@ -24,7 +24,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         /// Each argument is copied straight into its field without validation, so a null ID or
         /// param is stored as is.
         /// </summary>
-        public AksFormatTreeListNodeTag(string inKeyID, int inKeyType, bool inIsFormated, bool inFormatStatus, object inParam) {
+        public PrilerenFormatTreeListNodeTag(string inKeyID, int inKeyType, bool inIsFormated, bool inFormatStatus, object inParam) {
             this._itemParam = inParam;
             this._keyID = inKeyID;
             this._keyType = inKeyType;

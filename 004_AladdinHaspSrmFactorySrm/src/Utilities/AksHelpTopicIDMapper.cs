@@ -1,5 +1,4 @@
 using Aladdin.HaspSrm.HelpLib;
-using Aladdin.HaspSrm.Localizer;
 
 using Aladdin.HaspSrm;
 
@@ -94,197 +93,197 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             AksHelpTopicIDMapper.HelpTopicID inHelpTopicID
         )
         {
-            HelpTopicIds helpTopicID = HelpTopicIds.UnknownTopic;
+            HelpTopicIds helpTopicID = HelpTopicIds.UNKNOWN_TOPIC;
 
             switch (inHelpTopicID)
             {
                 case HelpTopicID.Intro:
-                    helpTopicID = HelpTopicIds.Intro;
+                    helpTopicID = HelpTopicIds.INTRO;
                     break;
                 // Features
                 case HelpTopicID.ManageFeatures:
-                    helpTopicID = HelpTopicIds.ManageFeatures;
+                    helpTopicID = HelpTopicIds.MANAGE_FEATURES;
                     break;
                 case HelpTopicID.NewFeature:
-                    helpTopicID = HelpTopicIds.NewFeature;
+                    helpTopicID = HelpTopicIds.NEW_FEATURE;
                     break;
                 case HelpTopicID.FeatureProperties:
-                    helpTopicID = HelpTopicIds.FeatureProperties;
+                    helpTopicID = HelpTopicIds.FEATURE_PROPERTIES;
                     break;
                 case HelpTopicID.ExportFeatures:
-                    helpTopicID = HelpTopicIds.ExportFeatures;
+                    helpTopicID = HelpTopicIds.EXPORT_FEATURES;
                     break;
                 // Prototypes
                 case HelpTopicID.ManageProducts:
-                    helpTopicID = HelpTopicIds.ManageProducts;
+                    helpTopicID = HelpTopicIds.MANAGE_PRODUCTS;
                     break;
                 case HelpTopicID.ProductProperties:
-                    helpTopicID = HelpTopicIds.ProductProperties;
+                    helpTopicID = HelpTopicIds.PRODUCT_PROPERTIES;
                     break;
                 case HelpTopicID.ProvisionalProductProperties:
-                    helpTopicID = HelpTopicIds.ProvisionalProductProperties;
+                    helpTopicID = HelpTopicIds.PROVISIONAL_PRODUCT;
                     break;
                 case HelpTopicID.EditLicense:
-                    helpTopicID = HelpTopicIds.EditLicense;
+                    helpTopicID = HelpTopicIds.EDIT_LICENSE;
                     break;
                 // Cancel License Dialog
 				case HelpTopicID.RecycleKeys:
-                    helpTopicID = HelpTopicIds.RecycleKeys;
+                    helpTopicID = HelpTopicIds.RECYCLE_KEYS;
                     break;
                 case HelpTopicID.ProductCancellation:
-                    helpTopicID = HelpTopicIds.ProductCancellation;
+                    helpTopicID = HelpTopicIds.PRODUCT_CANCELLATION;
                     break;
                 case HelpTopicID.DuplicateProduct:
-                    helpTopicID = HelpTopicIds.DuplicateProduct;
+                    helpTopicID = HelpTopicIds.DUPLICATE_PRODUCT;
                     break;
                 case HelpTopicID.ModificationProduct:
-                    helpTopicID = HelpTopicIds.ModificationProduct;
+                    helpTopicID = HelpTopicIds.MODIFICATION_PRODUCT;
                     break;
                 // Orders
                 case HelpTopicID.ManageOrders:
-                    helpTopicID = HelpTopicIds.ManageOrders;
+                    helpTopicID = HelpTopicIds.MANAGE_ORDERS;
                     break;
                 case HelpTopicID.AddProducts:
-                    helpTopicID = HelpTopicIds.AddProducts;
+                    helpTopicID = HelpTopicIds.ADD_PRODUCTS;
                     break;
                 // Locate
                 case HelpTopicID.LocateHaspKeys:
-                    helpTopicID = HelpTopicIds.LocateHaspKeys;
+                    helpTopicID = HelpTopicIds.LOCATE_HASP_KEYS;
                     break;
                 case HelpTopicID.LocateCustomer:
-                    helpTopicID = HelpTopicIds.LocateCustomer;
+                    helpTopicID = HelpTopicIds.LOCATE_CUSTOMER;
                     break;
                 case HelpTopicID.CheckInC2V:
-                    helpTopicID = HelpTopicIds.CheckInC2V;
+                    helpTopicID = HelpTopicIds.CHECK_IN_C2V;
                     break;
                 // Customers
                 case HelpTopicID.CustomerProperties:
-                    helpTopicID = HelpTopicIds.CustomerProperties;
+                    helpTopicID = HelpTopicIds.CUSTOMER_PROPERTIES;
                     break;
                 case HelpTopicID.NewCustomer:
-                    helpTopicID = HelpTopicIds.NewCustomer;
+                    helpTopicID = HelpTopicIds.NEW_CUSTOMER;
                     break;
                 // Production orders
                 case HelpTopicID.ProductionOrderProperties:
-                    helpTopicID = HelpTopicIds.ProductionOrderProperties;
+                    helpTopicID = HelpTopicIds.PRODUCTION_ORDER_PROPERTIES;
                     break;
                 // Produce
                 case HelpTopicID.ProduceOrders:
-                    helpTopicID = HelpTopicIds.ProduceOrders;
+                    helpTopicID = HelpTopicIds.PRODUCE_ORDERS;
                     break;
                 case HelpTopicID.ProduceHLKeys:
-                    helpTopicID = HelpTopicIds.ProduceHLKeys;
+                    helpTopicID = HelpTopicIds.PRODUCE_HL_KEYS;
                     break;
 				case HelpTopicID.ProduceProductKeys:
-					helpTopicID = HelpTopicIds.ProduceProductKeys;
+					helpTopicID = HelpTopicIds.PRODUCE_PRODUCT_KEYS;
 					break;
                 case HelpTopicID.ProduceHaspUpdate:
-                    helpTopicID = HelpTopicIds.ProduceHaspUpdate;
+                    helpTopicID = HelpTopicIds.PRODUCE_HASP_UPDATE;
                     break;
 				// RND Activities and Provisional methods
 				case HelpTopicID.RndActivities:
-					helpTopicID = HelpTopicIds.RndActivities;
+					helpTopicID = HelpTopicIds.RND_ACTIVITIES;
 					break;
 				case HelpTopicID.BundleProvisional:
-					helpTopicID = HelpTopicIds.BundleProvisional;
+					helpTopicID = HelpTopicIds.BUNDLE_PROVISIONAL;
 					break;
 				case HelpTopicID.ProduceProvisional:
-					helpTopicID = HelpTopicIds.ProduceProvisional;
+					helpTopicID = HelpTopicIds.PRODUCE_PROVISIONAL;
 					break;
                 // RTE installer
                 case HelpTopicID.RteInstaller:
-                    helpTopicID = HelpTopicIds.RteInstaller;
+                    helpTopicID = HelpTopicIds.RTE_INSTALLER;
                     break;
                 case HelpTopicID.BrandingTheRemoteUpdateSystem:
-                    helpTopicID = HelpTopicIds.BrandingTheRemoteUpdateSystem;
+                    helpTopicID = HelpTopicIds.BRANDING_THE_REMOTE_UPDATE_SYSTEM;
                     break;
                 // Users
                 case HelpTopicID.Users:
-                    helpTopicID = HelpTopicIds.Users;
+                    helpTopicID = HelpTopicIds.USERS;
                     break;
                 case HelpTopicID.UserProperties:
-                    helpTopicID = HelpTopicIds.UserProperties;
+                    helpTopicID = HelpTopicIds.USER_PROPERTIES;
                     break;
                 case HelpTopicID.UserPassword:
-                    helpTopicID = HelpTopicIds.UserPassword;
+                    helpTopicID = HelpTopicIds.USER_PASSWORD;
                     break;
                 // General
                 case HelpTopicID.SystemSettings:
-                    helpTopicID = HelpTopicIds.SystemSettings;
+                    helpTopicID = HelpTopicIds.SYSTEM_SETTINGS;
                     break;
                 case HelpTopicID.UserPreferences:
-                    helpTopicID = HelpTopicIds.UserPreferences;
+                    helpTopicID = HelpTopicIds.USER_PREFERENCES;
                     break;
                 // Batches
                 case HelpTopicID.BatchCodes:
-                    helpTopicID = HelpTopicIds.BatchCodes;
+                    helpTopicID = HelpTopicIds.BATCH_CODES;
                     break;
                 case HelpTopicID.EditBatchCode:
-                    helpTopicID = HelpTopicIds.EditBatchCode;
+                    helpTopicID = HelpTopicIds.EDIT_BATCH_CODE;
                     break;
                 // Configuration 
                 case HelpTopicID.MailNotificationProperties:
-                    helpTopicID = HelpTopicIds.MailNotificationProperties;
+                    helpTopicID = HelpTopicIds.MAIL_NOTIFICATION_PROPERTIES;
                     break;
                 case HelpTopicID.Customers:
-                    helpTopicID = HelpTopicIds.AdminCustomers;
+                    helpTopicID = HelpTopicIds.CUSTOMERS;
                     break;
                 // Keys information
                 case HelpTopicID.ActivateProduct:
-                    helpTopicID = HelpTopicIds.ActivateProduct;
+                    helpTopicID = HelpTopicIds.ACTIVATE_PRODUCT;
                     break;
                 case HelpTopicID.ClearKey:
-                    helpTopicID = HelpTopicIds.ClearKey;
+                    helpTopicID = HelpTopicIds.CLEAR_KEY;
                     break;
                 case HelpTopicID.MemoryData:
-                    helpTopicID = HelpTopicIds.MemoryData;
+                    helpTopicID = HelpTopicIds.MEMORY_DATA;
                     break;
                 case HelpTopicID.KeyDetails:
-                    helpTopicID = HelpTopicIds.KeyDetails;
+                    helpTopicID = HelpTopicIds.KEY_DETAILS;
                     break;
                 // Pending orders
                 case HelpTopicID.PendingOrders:
-                    helpTopicID = HelpTopicIds.PendingOrders;
+                    helpTopicID = HelpTopicIds.PENDING_ORDERS;
                     break;
                 // Reports
                 case HelpTopicID.Reports:
-                    helpTopicID = HelpTopicIds.Reports;
+                    helpTopicID = HelpTopicIds.REPORTS;
                     break;
                 case HelpTopicID.ReportPage:
-                    helpTopicID = HelpTopicIds.ReportPage;
+                    helpTopicID = HelpTopicIds.REPORT_PAGE;
                     break;
                 // Schedules
                 case HelpTopicID.Schedules:
-                    helpTopicID = HelpTopicIds.Schedules;
+                    helpTopicID = HelpTopicIds.SCHEDULES;
                     break;
                 case HelpTopicID.SchedulePage:
-                    helpTopicID = HelpTopicIds.SchedulePage;
+                    helpTopicID = HelpTopicIds.SCHEDULE_PAGE;
                     break;
                 case HelpTopicID.SelectUser:
-                    helpTopicID = HelpTopicIds.SelectUser;
+                    helpTopicID = HelpTopicIds.SELECT_USER;
                     break;
 				case HelpTopicID.MasterLicense:
-					helpTopicID = HelpTopicIds.MasterLicense;
+					helpTopicID = HelpTopicIds.MASTER_LICENSE;
 					break;
 				// DeveloperCode topics:
 				case HelpTopicID.DcList:
-					helpTopicID = HelpTopicIds.DcList;
+					helpTopicID = HelpTopicIds.DC_LIST;
 					break;
 
 				case HelpTopicID.DcNew:
-					helpTopicID = HelpTopicIds.DcNew;
+					helpTopicID = HelpTopicIds.DC_NEW;
 					break;
 
 				case HelpTopicID.DcEdit:
-					helpTopicID = HelpTopicIds.DcEdit;
+					helpTopicID = HelpTopicIds.DC_EDIT;
 					break;
 
 				case HelpTopicID.DcDuplicate:
-					helpTopicID = HelpTopicIds.DcDuplicate;
+					helpTopicID = HelpTopicIds.DC_DUPLICATE;
 					break;
 
 				case HelpTopicID.DcAssociatedInProducts:
-					helpTopicID = HelpTopicIds.DcAssociatedInProducts;
+					helpTopicID = HelpTopicIds.DC_ASSOCIATED_IN_PRODUCT;
 					break;
 
                 default:

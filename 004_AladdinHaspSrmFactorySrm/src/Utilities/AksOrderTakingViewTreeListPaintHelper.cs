@@ -17,7 +17,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
     {
         #region Membes
         
-        private readonly AksTreeListPainterImageNode _orderTypeNodePainter = new AksTreeListPainterImageNode();
+        private readonly PrilerenTreeListPainterImageNode _orderTypeNodePainter = new PrilerenTreeListPainterImageNode();
 
         private Image _orderInitialImage;
         private Image _orderTypeHaspUpdateImage;

@@ -1,4 +1,3 @@
-using Aks.Haspsrm.Wsapi;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {

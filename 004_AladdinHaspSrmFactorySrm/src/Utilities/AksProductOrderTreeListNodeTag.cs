@@ -3,10 +3,10 @@ using Aladdin.HaspSrm.FactorySrm.Managers;
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
   #region public class AksProductOrderTreeListNodeTag
-  public class AksProductOrderTreeListNodeTag
+  public class PrilerenProductOrderTreeListNodeTag
   {
     #region public AksProductOrderTreeListNodeTag(object inOwner, object inTag, bool inHasFreeLicenseParams, bool inHasFullFreeParams, bool inWasModified, bool inConflicts, bool isExcludable, bool isExcluded)
-    public AksProductOrderTreeListNodeTag(object inOwner, object inTag, bool inHasFreeLicenseParams, bool inHasFullFreeParams, bool inWasModified, bool inConflicts, bool isExcludable, bool isExcluded)
+    public PrilerenProductOrderTreeListNodeTag(object inOwner, object inTag, bool inHasFreeLicenseParams, bool inHasFullFreeParams, bool inWasModified, bool inConflicts, bool isExcludable, bool isExcluded)
     {
       _owner = inOwner;
       _nodeTag = inTag;

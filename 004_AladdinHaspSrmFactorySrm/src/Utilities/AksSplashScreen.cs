@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using Aladdin.VendorCenter.FactoryDB;
-using Aladdin.HaspSrm.Localizer;
 using Aladdin.HaspSrm.Resources.ZenneLor;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
@@ -38,7 +37,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 		static private Image PrepareSplashCanvasImage()
 		{
 			Image outImg = null;
-			Image srcImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.HaspSrmSplashImg);
+			Image srcImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.BusinessStudioSplash);
 			if (srcImage != null)
 			{
 				Graphics g = System.Drawing.Graphics.FromImage(srcImage);

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-    public class AksSplashScreenManager : IDisposable
+    public class PrilerenSplashScreenManager : IDisposable
     {
         private AksAsyncForm _splashScreen = null;
         private Thread _thread = null;

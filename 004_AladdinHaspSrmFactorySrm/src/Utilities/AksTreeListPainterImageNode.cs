@@ -7,7 +7,7 @@ using DevExpress.Utils;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-	public class AksTreeListPainterImageNode : AksTreeListPainterNode
+	public class PrilerenTreeListPainterImageNode : AksTreeListPainterNode
 	{
 		#region Fields
 		

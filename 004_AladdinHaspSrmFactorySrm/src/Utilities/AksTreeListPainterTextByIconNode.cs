@@ -4,18 +4,18 @@ using DevExpress.XtraTreeList;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-    public class AksTreeListPainterTextByIconNode : AksTreeListPainterNode
+    public class PrilerenTreeListPainterTextByIconNode : AksTreeListPainterNode
     {
         private Image _icon = null;
         private Font _nodeFont = null;
         private Color _selectionColor = Color.Empty;
 
-        public AksTreeListPainterTextByIconNode()
+        public PrilerenTreeListPainterTextByIconNode()
         {
             // The default icon is NULL
         }
 
-        public AksTreeListPainterTextByIconNode(Image inIcon)
+        public PrilerenTreeListPainterTextByIconNode(Image inIcon)
         {
             _icon = inIcon;
         }

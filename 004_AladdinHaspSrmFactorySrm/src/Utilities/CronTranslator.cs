@@ -6,7 +6,6 @@ using Aladdin.VendorCenter.FactoryDB;
 
 using DevExpress.XtraScheduler;
 
-using Aladdin.HaspSrm.FactorySrm.Properties;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
-using Aks.Haspsrm.Wsapi;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;

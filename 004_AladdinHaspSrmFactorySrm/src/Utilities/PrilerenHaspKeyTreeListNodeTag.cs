@@ -2,14 +2,14 @@ using Aladdin.VendorCenter.FactoryDB;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-    class PrilerenHaspKeyTreeListNodeTag
+    class AksHaspKeyTreeListNodeTag
     {
         private bool _enabled;
         private object _itemParam;
         private string _keyID;
         private int _keyType;
         
-        public PrilerenHaspKeyTreeListNodeTag(string inKeyID, int inKeyType, bool inEnabled, object inParam)
+        public AksHaspKeyTreeListNodeTag(string inKeyID, int inKeyType, bool inEnabled, object inParam)
         {
             _itemParam = inParam;
             _keyID = inKeyID;

@@ -8,7 +8,7 @@ using Aladdin.HaspSrm.FactorySrm.Controls;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-    internal class PrilerenHaspKeyTreeListPaintHelper : TreeListPaintHelper
+    internal class AksHaspKeyTreeListPaintHelper : TreeListPaintHelper
     {
         private Image _proKeyImage;
         private Image _maxKeyIamge;
@@ -104,7 +104,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         {
             if (e.Node.Tag != null)
             {
-                PrilerenHaspKeyTreeListNodeTag dataTag = e.Node.Tag as PrilerenHaspKeyTreeListNodeTag;
+                AksHaspKeyTreeListNodeTag dataTag = e.Node.Tag as AksHaspKeyTreeListNodeTag;
                 Image treeImage = null;
 
                 if (dataTag != null)

@@ -7,7 +7,6 @@ using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.HaspSrm.FactorySrm.Managers;
 using Aladdin.Utilities.Settings;
 using Aladdin.VendorCenter.FactoryDB;
-using ErrorHandler;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
@@ -15,12 +14,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         object sender,
         OrderProductContainerInitializeEventArgs e);
 
-    public class PrilerenOrderProductsContainerManager : PrilerenFormManager
+    public class PrilerenOrderProductsContainerManager : AksFormManager
     {
         #region Fields
 
-        private readonly PrilerenEditOrderMemoryFormManager _prilerenEditOrderMemoryFormManager;
-        private readonly IPrilerenOrderProductsContainer _iPrilerenOrderProductsContainer;
+        private readonly AksEditOrderMemoryFormManager _prilerenEditOrderMemoryFormManager;
+        private readonly IAksOrderProductsContainer _iPrilerenOrderProductsContainer;
         private readonly PrilerenSelectProductFormManager _selectProductFormManager;
         private AddProductToOrderEventHandler _addProductToOrderEventHandler;
         private OrderProductContainerInitializeEventHandler _containerInitializeEvent;
@@ -73,7 +72,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                 ? ObjectFilter.Initial
                 : ObjectFilter.Customized;
 
-            var settings = PrilerenSettings.GetPrilerenSettings();
+            var settings = AksSettings.GetAksSettings();
             var allowImports = true;
             if (settings != null)
             {
@@ -324,7 +323,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         #region Constructors
 
         public PrilerenOrderProductsContainerManager(MainAppContext inApplicationContext,
-            IPrilerenOrderProductsContainer inIPrilerenOrderProductsContainer)
+            IAksOrderProductsContainer inIPrilerenOrderProductsContainer)
         {
             _appContext = inApplicationContext;
             _iPrilerenOrderProductsContainer = inIPrilerenOrderProductsContainer;
@@ -342,7 +341,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 
             //create sub-forms
             _selectProductFormManager = new PrilerenSelectProductFormManager(_appContext);
-            _prilerenEditOrderMemoryFormManager = new PrilerenEditOrderMemoryFormManager(_appContext);
+            _prilerenEditOrderMemoryFormManager = new AksEditOrderMemoryFormManager(_appContext);
         }
 
         #endregion
@@ -671,18 +670,18 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             if (_currentOrder != null)
             {
                 _selectProductFormManager.AddProductToOrderEvent += AddingProductToOrder;
-                PrilerenHelpTopicIDMapper.HelpTopicID helpTopicID;
-                if (inParentForm is PrilerenProductionOrderForm)
+                AksHelpTopicIDMapper.HelpTopicID helpTopicID;
+                if (inParentForm is AksProductionOrderForm)
                 {
-                    helpTopicID = PrilerenHelpTopicIDMapper.HelpTopicID.AddProducts;
+                    helpTopicID = AksHelpTopicIDMapper.HelpTopicID.AddProducts;
                 }
                 else if (inParentForm is PrilerenProvisionalOrderForm)
                 {
-                    helpTopicID = PrilerenHelpTopicIDMapper.HelpTopicID.BundleProvisional;
+                    helpTopicID = AksHelpTopicIDMapper.HelpTopicID.BundleProvisional;
                 }
                 else
                 {
-                    helpTopicID = PrilerenHelpTopicIDMapper.HelpTopicID.Intro;
+                    helpTopicID = AksHelpTopicIDMapper.HelpTopicID.Intro;
                 }
                 dialogResult = _selectProductFormManager.ShowProductsList(inParentForm, _arrayOfProductInfo,
                                                                           inInitializeProductsOnly,

@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
-using Aladdin.Utilities.PrilerenUtils.Rtf;
+using Aladdin.Utilities.AksUtils.Rtf;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-    public class PrilerenRusBranding
+    public class AksRusBranding
     {
         #region Definitions
         private const string BACKUP_DIR = "RusBackup";
@@ -47,7 +47,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 
         #region Constructors
 
-        public PrilerenRusBranding()
+        public AksRusBranding()
         {
             Helpers.SetBasePath();
             PATH_TO_HASPRUS_BIN = Helpers.BuildAbsoluteAppPath(HASPRUS_BIN);
@@ -59,7 +59,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             PATH_TO_BACKUP_DIR = Helpers.BuildAbsoluteAppDataPath(BACKUP_DIR, Helpers.DataFoldersType.COMMON_FACTORY_TEMPLATES);
         }
 
-        public PrilerenRusBranding(String rusOutputPath)
+        public AksRusBranding(String rusOutputPath)
             : this()
         {
             if (!String.IsNullOrEmpty(rusOutputPath))

@@ -14,7 +14,7 @@ using Aladdin.HaspSrm.FactorySrm.Views;
 
 namespace Aladdin.HaspSrm.FactorySrm.Utilities
 {
-	class PrilerenSellableProductsViewTreeListPaintHelper : TreeListPaintHelper
+	class AksSellableProductsViewTreeListPaintHelper : TreeListPaintHelper
 	{
         /// <summary>
         /// All icons stay null until assigned. A null icon leaves its cell empty rather than
@@ -168,7 +168,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                 if (tagObject != null)
                 {
                     //Tag node image on ProductItemInfo type                  
-                    PrilerenSellableProductsView.ProductItemInfo product = tagObject as PrilerenSellableProductsView.ProductItemInfo;
+                    AksSellableProductsView.ProductItemInfo product = tagObject as AksSellableProductsView.ProductItemInfo;
                     if (product != null)
                     {
                         if (product.InitialProduct == true)
@@ -208,7 +208,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             if (tagObject != null)
             {
                 //Tag node image on ProductItemInfo type                  
-                PrilerenSellableProductsView.ProductItemInfo product = tagObject as PrilerenSellableProductsView.ProductItemInfo;
+                AksSellableProductsView.ProductItemInfo product = tagObject as AksSellableProductsView.ProductItemInfo;
                 if (product != null)
                 {
                     System.Drawing.Image image = this._testImage;

@@ -10,9 +10,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
     using Aladdin.VendorCenter.FactoryDB;
     using Aladdin.Utilities.Settings;
     using Aladdin.HaspSrm.FactorySrm.Controls;
-    using Aladdin.Utilities.PrilerenUtils;
+    using Aladdin.Utilities.AksUtils;
 
-	internal class PrilerenXmlMemoryFile
+	internal class AksXmlMemoryFile
 	{
         private const string _tagMemories = "memories";
         private const string _tagMemory = "memory"; 
@@ -355,7 +355,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                 if (null != fileIDNode)
                 {
 
-                    outMemoryId = PrilerenConvert.ToInt32(fileIDNode.InnerText, 0);
+                    outMemoryId = AksConvert.ToInt32(fileIDNode.InnerText, 0);
                     error = MemoryFileError.MEMORY_FILE_STATUS_OK;
                 }
             }
@@ -385,8 +385,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                         isFreeNode = segNode.SelectSingleNode(_tagIsFreeMem);
                         contentNode = segNode.SelectSingleNode(_tagBase64Data);
 
-                        int offset = PrilerenConvert.ToInt32(offsetNode.InnerText, 0);
-                        int length = PrilerenConvert.ToInt32(lengthNode.InnerText, 0);
+                        int offset = AksConvert.ToInt32(offsetNode.InnerText, 0);
+                        int length = AksConvert.ToInt32(lengthNode.InnerText, 0);
                         int color;
                         int.TryParse(colorNode.InnerText, out color);
                         bool isFreeMem = isFreeNode.InnerText == "True";
@@ -480,11 +480,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                 dialog.DefaultExt = "xml";
                 dialog.RestoreDirectory = true;
 
-                dialog.InitialDirectory = PrilerenSettings.GetPrilerenSettings().V2CSessionLocation;
+                dialog.InitialDirectory = AksSettings.GetAksSettings().V2CSessionLocation;
                 DialogResult result = dialog.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    PrilerenSettings.GetPrilerenSettings().V2CSessionLocation = Aladdin.Utilities.PrilerenUtils.Rtf.Helpers.GetDirectoryFromFileName(dialog.FileName);
+                    AksSettings.GetAksSettings().V2CSessionLocation = Aladdin.Utilities.AksUtils.Rtf.Helpers.GetDirectoryFromFileName(dialog.FileName);
                     try
                     {
                         _xmlDoc.Save(dialog.FileName);

@@ -64,13 +64,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             switch (inStatus)
             {
                 case StatusType.Ready:
-                    sres = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Ready);
+                    sres = AksToolbox.GetString(HaspSrmStringID.STATUS_Ready);
                     break;
                 case StatusType.Disabled:
-                    sres = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Obsolete);
+                    sres = AksToolbox.GetString(HaspSrmStringID.STATUS_Obsolete);
                     break;
                 case StatusType.InUse:
-                    sres = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_In_Use);
+                    sres = AksToolbox.GetString(HaspSrmStringID.STATUS_In_Use);
                     break;
                 default:
                     sres = string.Empty;
@@ -87,13 +87,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             switch (inStatus)
             {
                 case StatusType.Ready:
-                    sres = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Ready);
+                    sres = AksToolbox.GetString(HaspSrmStringID.STATUS_Ready);
                     break;
                 case StatusType.InUse:
-                    sres = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_In_Use);
+                    sres = AksToolbox.GetString(HaspSrmStringID.STATUS_In_Use);
                     break;
                 case StatusType.Disabled:
-                    sres = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Obsolete);
+                    sres = AksToolbox.GetString(HaspSrmStringID.STATUS_Obsolete);
                     break;
                 default:
                     sres = string.Empty;
@@ -110,28 +110,28 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             switch (inStatus)
             {
                 case OrderStatusType.Obsolete:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Obsolete);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Obsolete);
                     break;
                 case OrderStatusType.OnHold:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_On_Hold);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_On_Hold);
                     break;
                 case OrderStatusType.Produced:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Produced);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Produced);
                     break;
                 case OrderStatusType.Completed:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Complete);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Complete);
                     break;
                 case OrderStatusType.Confirmed:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Acknowledged);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Acknowledged);
                     break;
                 case OrderStatusType.Ready:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Ready);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Ready);
                     break;
                 case OrderStatusType.KeysGenerated:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Product_Keys_Generated);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Product_Keys_Generated);
                     break;
                 case OrderStatusType.Depleted:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.STATUS_Depleted);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.STATUS_Depleted);
                     break;
                 default:
                     strRes = string.Empty;
@@ -157,19 +157,19 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             switch (inActivity)
             {
                 case ServerSideTextStrings.Activities.ExportFatures:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ACTIVITY_Export_Fatures);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ACTIVITY_Export_Fatures);
                     break;
                 case ServerSideTextStrings.Activities.BundleProvisional:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ACTIVITY_Bundle_Provisional); ;
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ACTIVITY_Bundle_Provisional); ;
                     break;
                 case ServerSideTextStrings.Activities.ChangeSettings:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ACTIVITY_Change_System_Settings); ;
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ACTIVITY_Change_System_Settings); ;
                     break;
                 case ServerSideTextStrings.Activities.BrandingRUS:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ACTIVITY_RUS_Branding); ;
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ACTIVITY_RUS_Branding); ;
                     break;
                 case ServerSideTextStrings.Activities.CustomizeRTE:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ACTIVITY_Customize_RTE_Installer); ;
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ACTIVITY_Customize_RTE_Installer); ;
                     break;
 
 
@@ -184,10 +184,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             switch (inMemoryType)
             {
                 case 1:
-                    strRes = string.Format(PrilerenToolbox.GetString(HaspSrmStringID.MEMORIES_Type_RW), "(HASP_FILEID_RW)");
+                    strRes = string.Format(AksToolbox.GetString(HaspSrmStringID.MEMORIES_Type_RW), "(HASP_FILEID_RW)");
                     break;
                 case 2:
-                    strRes = string.Format(PrilerenToolbox.GetString(HaspSrmStringID.MEMORIES_Type_RO), "(HASP_FILEID_RO)");
+                    strRes = string.Format(AksToolbox.GetString(HaspSrmStringID.MEMORIES_Type_RO), "(HASP_FILEID_RO)");
                     break;
                 case 3:
                     strRes = "HASP HL v.1.x Memory (HASP_FILEID_MAIN)";
@@ -207,28 +207,28 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             switch (inRoleId)
             {
                 case 1:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Administrator);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Administrator);
                     break;
                 case 2:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Product_Managment);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Product_Managment);
                     break;
                 case 3:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Order_Managment);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Order_Managment);
                     break;
                 case 4:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Production);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Production);
                     break;
                 case 5:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Customer_Servise);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Customer_Servise);
                     break;
                 case 6:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Development);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Development);
                     break;
                 case 8:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Report_Generation);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Report_Generation);
                     break;
                 default:
-                    strRes = PrilerenToolbox.GetString(HaspSrmStringID.ROLE_Unknown);
+                    strRes = AksToolbox.GetString(HaspSrmStringID.ROLE_Unknown);
                     break;
             }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using Aladdin.HaspSrm.FactorySrm;
-using Aladdin.HaspSrm.FactorySrm.Core;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.Utilities.AksUtils;
 
@@ -38,7 +37,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
       //Load actions images
       this.uxActionBar.ActionsImageList = this.uxActionsImageList;
 
-      this.uxFeaturesTreeList.Painter.DefaultPaintHelper = new AksFeaturesViewTreeListPaintHelper();
+      this.uxFeaturesTreeList.Painter.DefaultPaintHelper = new PrilerenFeaturesViewTreeListPaintHelper();
     }
 
     #endregion Constructors

@@ -84,15 +84,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             // Set up the paint helper object that will render the order type column
             //	as string keys image, Product key image or Hasp Update image.
             _orderTreeListPaintHelper.OrderTypeKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.UsbHaspKey);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeDongles);
             _orderTreeListPaintHelper.OrderTypePublicKeyImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.HaspKeyPublicKey);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeProductKeys);
 
             _orderTreeListPaintHelper.OrderTypeHaspUpdateImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.DistibutionIcon);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeExtension);
 
             _orderTreeListPaintHelper.InitialOrderImage =
-                AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.UserRequestPending);
+                PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.InitialOrderIcon);
 
             uxOrdersTreeList.Painter.DefaultPaintHelper = _orderTreeListPaintHelper;
 

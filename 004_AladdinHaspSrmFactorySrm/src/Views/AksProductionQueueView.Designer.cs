@@ -1,6 +1,6 @@
 namespace Aladdin.HaspSrm.FactorySrm.Views
 {
-    partial class AksProductionQueueView
+    partial class PrilerenProductionQueueView
     {
         /// <summary> 
         /// Required designer variable.
@@ -29,7 +29,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksProductionQueueView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenProductionQueueView));
             this.uxProductionQueueTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxTypeColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxOrderIDColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();

@@ -11,7 +11,7 @@ using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Views
 {
-    public partial class AksProductionQueueView : AksActionBarViewBase
+    public partial class PrilerenProductionQueueView : AksActionBarViewBase
     {
         private int _absoluteSortColumnIndex;
         private string _initialOrderString;
@@ -22,16 +22,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private string _orderTypeStringKeys;
         private AksActionBarViewBase.SortRequestEventHandler _sortRequestedEvent;
 
-        private readonly AksProductionQueueViewTreeListPaintHelper _productQueueViewTreeListPaintHelper = new AksProductionQueueViewTreeListPaintHelper();
+        private readonly PrilerenProductionQueueViewTreeListPaintHelper _productQueueViewTreeListPaintHelper = new PrilerenProductionQueueViewTreeListPaintHelper();
 
-        public AksProductionQueueView()
+        public PrilerenProductionQueueView()
         {
             InitializeComponent();
 
-            _productQueueViewTreeListPaintHelper.OrderTypeKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.OrderTypeKey);
-            _productQueueViewTreeListPaintHelper.OrderTypePublicKeyImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.OrderTypePublicKey);
-            _productQueueViewTreeListPaintHelper.OrderTypeHaspUpdateImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.OrderTypeHaspUpdate);
-            _productQueueViewTreeListPaintHelper.InitialOrderImage = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.InitialOrder);
+            _productQueueViewTreeListPaintHelper.OrderTypeKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeDongles);
+            _productQueueViewTreeListPaintHelper.OrderTypePublicKeyImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeProductKeys);
+            _productQueueViewTreeListPaintHelper.OrderTypeHaspUpdateImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.OrderTypeExtension);
+            _productQueueViewTreeListPaintHelper.InitialOrderImage = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.InitialOrderIcon);
             uxProductionQueueTreeList.Painter.DefaultPaintHelper = _productQueueViewTreeListPaintHelper;
         }
 
@@ -138,7 +138,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
                 node.SetValue(5, inBatchCode);
                 node.SetValue(6, inCreated);
                 node.SetValue(7, inPriority);
-                node.Tag = new AksProductionQueueViewTreeListNodeTag(inOrderType, inCustomerName, inReference, inParam);
+                node.Tag = new PrilerenProductionQueueViewTreeListNodeTag(inOrderType, inCustomerName, inReference, inParam);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
                 object tag = selection[0].Tag;
                 if (tag != null)
                 {
-                    AksProductionQueueViewTreeListNodeTag nodeTag = tag as AksProductionQueueViewTreeListNodeTag;
+                    PrilerenProductionQueueViewTreeListNodeTag nodeTag = tag as PrilerenProductionQueueViewTreeListNodeTag;
                     if (nodeTag != null)
                     {
                         param = nodeTag.Param;
@@ -243,7 +243,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
         private void uxProductionQueueTreeList_LeftButtonDoubleClickEvent(object sender, EventArgs e)
         {
-            AksViewBase.ValidateSessionEventArgs sessionArgs = new AksViewBase.ValidateSessionEventArgs();
+            PrilerenViewBase.ValidateSessionEventArgs sessionArgs = new PrilerenViewBase.ValidateSessionEventArgs();
             SessionValidationList(sender, sessionArgs);
             if (!sessionArgs.SessionTimeout && _listItemDblClick != null)
             {

@@ -355,7 +355,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         /// <param name="inActionBarHandle"></param>
         /// <param name="inParam"></param>
         /// <returns></returns>
-        public CustomControls.ActionBarItem GetActionBarItemByParam(object inActionBarHandle, object inParam)
+        public Aladdin.CustomControls.ActionBarItem GetActionBarItemByParam(object inActionBarHandle, object inParam)
         {
             ActionBarItem lcResult = null;
 

@@ -19,22 +19,22 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
 			uxActionBar.ActionsImageList = uxActionsImageList;
 			_sellableProductsViewTreeListPainter.ProductTestIcon =
-				AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.FlagTest);
+				PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.Test1);
 			
 			_sellableProductsViewTreeListPainter.ProductInitialIcon =
-				AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.FlagInitial);
+				PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.InitialOrderIcon);
 			
 			_sellableProductsViewTreeListPainter.ProductCancellingIcon =
-				AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.FlagCancel);
+				PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.Cancelling);
 			
 			_sellableProductsViewTreeListPainter.ProductModificationIcon =
-				AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.FlagModify);
+				PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.Modification);
 			
 			_sellableProductsViewTreeListPainter.CheckMarkIcon =
-				AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.GreenMark);
+				PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.CheckMarkGreen);
 			
 			_sellableProductsViewTreeListPainter.BaseIcon =
-				AksHaspSrmImages.GetImage(AksHaspSrmImages.AksAttributesIcons.FlagBase);
+				PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenAttributesIcons.BaseProduct);
 
 			uxProductsTreeList.Painter.DefaultPaintHelper = _sellableProductsViewTreeListPainter;
 			uxTestColumn.Caption = String.Empty;

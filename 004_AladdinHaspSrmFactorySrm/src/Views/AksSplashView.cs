@@ -13,13 +13,13 @@ using System.Drawing.Drawing2D;
 namespace Aladdin.HaspSrm.FactorySrm.Views
 {
     #region class - AksSplashView
-    public sealed class AksSplashView : AksViewBase
+    public sealed class AksSplashView : PrilerenViewBase
     {
         #region constructor
         public AksSplashView()
         {
             InitializeComponent();
-            pictureBox1.Image = AksHaspSrmImages.GetImage(AksHaspSrmImages.AksMiscIcons.BallAndStick);
+            pictureBox1.Image = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.BusinessStudioSplash);
 
             // read legal note from the resources
             string sLeagalNote = AksToolbox.GetString(HaspSrmStringID.STGF_LeagalNote);

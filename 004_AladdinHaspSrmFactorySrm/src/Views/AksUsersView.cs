@@ -8,7 +8,7 @@ using Aladdin.HaspSrm.FactorySrm.Utilities;
 
 namespace Aladdin.HaspSrm.FactorySrm.Views
 {
-    public class AksUsersView : AksActionBarViewBase
+    public class PrilerenUsersView : AksActionBarViewBase
     {
         private System.EventHandler _listItemDblClick;
         public event System.EventHandler ListItemDblClick
@@ -23,7 +23,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             remove { _userListItemAfterFocusEvent -= value; }
         }
 
-        public AksUsersView()
+        public PrilerenUsersView()
         {
             InitializeComponent();
         }
@@ -194,7 +194,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksUsersView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenUsersView));
             this.uxUsersTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxUserNameColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxFullNameColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();

@@ -20,7 +20,7 @@ using Aladdin.HaspSrm.Resources.ZenneLor;
 
 namespace Aladdin.HaspSrm.FactorySrm.Views
 {
-    public class PrilerenBatchCodesView : PrilerenActionBarViewBase
+    public class AksBatchCodesView : AksActionBarViewBase
     {
         #region Events
 
@@ -40,7 +40,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
         #region Constructors
 
-        public PrilerenBatchCodesView()
+        public AksBatchCodesView()
         {
             InitializeComponent();
         }
@@ -121,8 +121,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
         public void AddMaster(string inMasterId, string inProductionDate, bool inUpdatable, object inParam)
         {
-            Image imgUp = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.UPDATABLE_VENDOR_IMAGE);
-            Image imgNo = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.NON_UPDATABLE_VENDOR_IMAGE);
+            Image imgUp = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.VMarkRed);
+            Image imgNo = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenMiscIcons.XMarkRed);
 
             TreeListNode node = uxBatchCodesTreeList.AppendNode(null, -1);
 
@@ -189,16 +189,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenBatchCodesView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksBatchCodesView));
             DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit3 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.repositoryItemCheckEdit2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.uxBatchCodesTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            this.uxBatchCodesTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxHaspIDColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxUpdatableColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.repositoryItemPictureEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit();
             this.uxBatchCodesToolTipController = new DevExpress.Utils.ToolTipController(this.components);
-            this.uxBatchDataMultiLabel = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenMultiLableControl();
+            this.uxBatchDataMultiLabel = new Aladdin.HaspSrm.FactorySrm.Controls.AksMultiLableControl();
             this.uxProductionDate = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             ((System.ComponentModel.ISupportInitialize)(this.uxActionBarPanel)).BeginInit();
             this.uxActionBarPanel.SuspendLayout();
@@ -213,11 +213,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             // 
             // prilerenHelpActionBar
             // 
-            resources.ApplyResources(this.prilerenHelpActionBar, "prilerenHelpActionBar");
-            this.prilerenHelpActionBar.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.prilerenHelpActionBar.Appearance.Options.UseBackColor = true;
-            this.uxBatchCodesToolTipController.SetSuperTip(this.prilerenHelpActionBar, null);
-            this.prilerenHelpActionBar.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.BatchCodes;
+            resources.ApplyResources(this.aksHelpActionBar, "prilerenHelpActionBar");
+            this.aksHelpActionBar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.aksHelpActionBar.Appearance.Options.UseBackColor = true;
+            this.uxBatchCodesToolTipController.SetSuperTip(this.aksHelpActionBar, null);
+            this.aksHelpActionBar.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.BatchCodes;
             // 
             // uxActionBar
             // 
@@ -236,7 +236,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             // 
             // uxPrilerenPagingOptions
             // 
-            this.uxBatchCodesToolTipController.SetSuperTip(this.uxPrilerenPagingOptions, null);
+            this.uxBatchCodesToolTipController.SetSuperTip(this.uxAksPagingOptions, null);
             // 
             // repositoryItemCheckEdit2
             // 
@@ -316,7 +316,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             this.uxBatchDataMultiLabel.Appearance.BackColor = System.Drawing.Color.Transparent;
             this.uxBatchDataMultiLabel.Appearance.Options.UseBackColor = true;
             this.uxBatchDataMultiLabel.LabelsNumber = 2;
-            this.uxBatchDataMultiLabel.LabelsStyle = Aladdin.HaspSrm.FactorySrm.Controls.PrilerenMultiLabelControlStyle.FIRST_THIRD_AND_FIFTH_STEELBLUE_AND_BOLD;
+            this.uxBatchDataMultiLabel.LabelsStyle = Aladdin.HaspSrm.FactorySrm.Controls.AksMultiLabelControlStyle.FIRST_THIRD_AND_FIFTH_STEELBLUE_AND_BOLD;
             this.uxBatchDataMultiLabel.Name = "uxBatchDataMultiLabel";
             this.uxBatchCodesToolTipController.SetSuperTip(this.uxBatchDataMultiLabel, null);
             // 
@@ -377,8 +377,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
         private DevExpress.Utils.ToolTipController uxBatchCodesToolTipController;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList uxBatchCodesTreeList;
-        private Aladdin.HaspSrm.FactorySrm.Controls.PrilerenMultiLableControl uxBatchDataMultiLabel;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList uxBatchCodesTreeList;
+        private Aladdin.HaspSrm.FactorySrm.Controls.AksMultiLableControl uxBatchDataMultiLabel;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxHaspIDColumn;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxProductionDate;

@@ -8,8 +8,6 @@ using DevExpress.XtraTreeList.Painter;
 using DevExpress.XtraTreeList.Nodes;
 using Aladdin.CustomControls;
 using Aladdin.HaspSrm.FactorySrm.Controls;
-using Aladdin.HaspSrm.FactorySrm.Controllers;
-using Aladdin.HaspSrm.FactorySrm.Models;
 using Aladdin.HaspSrm.Resources;
 using Aladdin.HaspSrm.FactorySrm.Utilities;
 using Aladdin.VendorCenter.FactoryDB;

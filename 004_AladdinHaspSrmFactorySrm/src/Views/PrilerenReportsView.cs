@@ -19,13 +19,13 @@ using Aladdin.HaspSrm.Resources.ZenneLor;
 
 namespace Aladdin.HaspSrm.FactorySrm.Views
 {
-    public class PrilerenReportsView : PrilerenActionBarViewBase
+    public class AksReportsView : AksActionBarViewBase
     {
         private event EventHandler _listItemDblClick;
         private event EventHandler _reportsListItemAfterFocusEvent;
         private IContainer components;
         private ToolTipController uxReportsToolTipController;
-        private PrilerenTreeList uxReportsTreeList;
+        private AksTreeList uxReportsTreeList;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxReportTypeColumn;
 
         #region Component Designer generated code
@@ -33,9 +33,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenReportsView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksReportsView));
             DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-            this.uxReportsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenTreeList();
+            this.uxReportsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
             this.uxReportTypeColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.uxReportsToolTipController = new DevExpress.Utils.ToolTipController(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.uxActionBarPanel)).BeginInit();
@@ -48,11 +48,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             //
             // prilerenHelpActionBar
             //
-            resources.ApplyResources(this.prilerenHelpActionBar, "prilerenHelpActionBar");
-            this.prilerenHelpActionBar.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.prilerenHelpActionBar.Appearance.Options.UseBackColor = true;
-            this.uxReportsToolTipController.SetSuperTip(this.prilerenHelpActionBar, null);
-            this.prilerenHelpActionBar.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.PrilerenHelpTopicIDMapper.HelpTopicID.Reports;
+            resources.ApplyResources(this.aksHelpActionBar, "prilerenHelpActionBar");
+            this.aksHelpActionBar.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.aksHelpActionBar.Appearance.Options.UseBackColor = true;
+            this.uxReportsToolTipController.SetSuperTip(this.aksHelpActionBar, null);
+            this.aksHelpActionBar.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.Reports;
             //
             // uxActionBar
             //
@@ -70,7 +70,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             //
             // uxPrilerenPagingOptions
             //
-            this.uxReportsToolTipController.SetSuperTip(this.uxPrilerenPagingOptions, null);
+            this.uxReportsToolTipController.SetSuperTip(this.uxAksPagingOptions, null);
             //
             // uxReportsTreeList
             //
@@ -141,7 +141,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         /// <summary>
         /// Default constructor
         /// </summary>
-        public PrilerenReportsView()
+        public AksReportsView()
         {
             InitializeComponent();
             ReportsViewTreeListPainter painter = new ReportsViewTreeListPainter();
@@ -312,7 +312,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         /// </summary>
         class ReportsViewTreeListPainter : TreeListPaintHelper
         {
-            private readonly System.Drawing.Image _categoryIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.Tag);
+            private readonly System.Drawing.Image _categoryIcon = PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenActionsInViewsIcons.OneReport);
             private readonly PrilerenTreeListPainterTextByIconNode _reportViewNodePainter = new PrilerenTreeListPainterTextByIconNode();
             private Font _categoryFont;
             private Font _typeFont;

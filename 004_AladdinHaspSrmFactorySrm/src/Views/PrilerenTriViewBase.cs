@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Aladdin.CustomControls;
-using Aladdin.HaspSrm.FactorySrm.Settings;
 using Aladdin.HaspSrm.FactorySrm.Controls;
 
 namespace Aladdin.HaspSrm.FactorySrm.Views
@@ -78,15 +77,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
 
 
-	public class PrilerenActionBarViewBase : PrilerenTriPanesViewBase
+	public class AksActionBarViewBase : PrilerenTriPanesViewBase
 	{
 
-		public delegate void SortRequestEventHandler(object sender, PrilerenTreeListSortRequestEventArgs e);
+		public delegate void SortRequestEventHandler(object sender, AksTreeListSortRequestEventArgs e);
 
 		#region Components
 		protected ActionBar.ActionBarItemClickEventHandler _actionBarItemClick;
 		protected ActionBar uxActionBar;
-		protected PrilerenHelpActionBarControl prilerenHelpActionBar;
+		protected AksHelpActionBarControl aksHelpActionBar;
 		private System.ComponentModel.IContainer components;
 
 		#endregion Components
@@ -96,7 +95,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 			remove{_actionBarItemClick -= value;}
 		}
 
-		public PrilerenActionBarViewBase()
+		public AksActionBarViewBase()
 		{
 			InitializeComponent();
 		}
@@ -119,7 +118,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         /// </summary>
         private void PrilerenViewBase_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            prilerenHelpActionBar.PerformHelpClick();
+            aksHelpActionBar.PerformHelpClick();
             hlpevent.Handled = true;
         }
 
@@ -174,9 +173,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenActionBarViewBase));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksActionBarViewBase));
 			this.uxActionBar = new Aladdin.CustomControls.ActionBar();
-			this.prilerenHelpActionBar = new Aladdin.HaspSrm.FactorySrm.Controls.PrilerenHelpActionBarControl();
+			this.aksHelpActionBar = new Aladdin.HaspSrm.FactorySrm.Controls.AksHelpActionBarControl();
 			((System.ComponentModel.ISupportInitialize)(this.uxLeftPanel)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.uxActionBarPanel)).BeginInit();
 			this.uxActionBarPanel.SuspendLayout();
@@ -184,7 +183,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 			// 
 			// uxActionBarPanel
 			// 
-			this.uxActionBarPanel.Controls.Add(this.prilerenHelpActionBar);
+			this.uxActionBarPanel.Controls.Add(this.aksHelpActionBar);
 			this.uxActionBarPanel.Controls.Add(this.uxActionBar);
 			// 
 			// uxActionBar
@@ -196,10 +195,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 			// 
 			// prilerenHelpActionBar
 			// 
-			this.prilerenHelpActionBar.Appearance.BackColor = System.Drawing.Color.Transparent;
-			this.prilerenHelpActionBar.Appearance.Options.UseBackColor = true;
-			resources.ApplyResources(this.prilerenHelpActionBar, "prilerenHelpActionBar");
-			this.prilerenHelpActionBar.Name = "prilerenHelpActionBar";
+			this.aksHelpActionBar.Appearance.BackColor = System.Drawing.Color.Transparent;
+			this.aksHelpActionBar.Appearance.Options.UseBackColor = true;
+			resources.ApplyResources(this.aksHelpActionBar, "prilerenHelpActionBar");
+			this.aksHelpActionBar.Name = "prilerenHelpActionBar";
 			// 
 			// PrilerenActionBarViewBase
 			// 

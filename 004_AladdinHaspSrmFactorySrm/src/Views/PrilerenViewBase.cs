@@ -17,7 +17,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         #region vars 
 
         private PrilerenViewFilterSearch _prilerenFilterViewControl;
-        protected PrilerenPagingOptions uxPrilerenPagingOptions;
+        protected PrilerenPagingOptions uxAksPagingOptions;
         private int _lastSelectedFilter;
         private object _lastSelectedItem;
         private Container components;
@@ -55,10 +55,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
             this.Name = "PrilerenViewBase";
             resources.ApplyResources(this, "$this");
             this.ResumeLayout(false);
-            this.uxPrilerenPagingOptions = new PrilerenPagingOptions();
-            resources.ApplyResources(this.uxPrilerenPagingOptions, "uxPrilerenPagingOptions");
-            this.uxPrilerenPagingOptions.Name = "uxPrilerenPagingOptions";
-            this.uxPrilerenPagingOptions.Dock = DockStyle.Bottom;
+            this.uxAksPagingOptions = new PrilerenPagingOptions();
+            resources.ApplyResources(this.uxAksPagingOptions, "uxPrilerenPagingOptions");
+            this.uxAksPagingOptions.Name = "uxPrilerenPagingOptions";
+            this.uxAksPagingOptions.Dock = DockStyle.Bottom;
         }
 
         #endregion
@@ -146,13 +146,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
         public void RegisterPagingMessages()
         {
-            this.uxPrilerenPagingOptions.PageChanged -= new EventHandler(uxPrilerenPagingOptions_PageChangedEvent);
-            this.uxPrilerenPagingOptions.PageChanged += new EventHandler(uxPrilerenPagingOptions_PageChangedEvent);
+            this.uxAksPagingOptions.PageChanged -= new EventHandler(uxPrilerenPagingOptions_PageChangedEvent);
+            this.uxAksPagingOptions.PageChanged += new EventHandler(uxPrilerenPagingOptions_PageChangedEvent);
         }
 
         public void UnregisterPagingMessages()
         {
-            this.uxPrilerenPagingOptions.PageChanged -= new EventHandler(uxPrilerenPagingOptions_PageChangedEvent);
+            this.uxAksPagingOptions.PageChanged -= new EventHandler(uxPrilerenPagingOptions_PageChangedEvent);
         }
 
         #endregion
@@ -320,7 +320,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
 
         #region public methods
 
-        public virtual void InitializeFilterViewControl(List<PrilerenGenericListboxItem> options)
+        public virtual void InitializeFilterViewControl(List<AksGenericListboxItem> options)
         {
             if(_prilerenFilterViewControl != null)
             {
@@ -422,17 +422,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         public void LaunchRightArrowClick()
         {
 
-            if (uxPrilerenPagingOptions != null)
+            if (uxAksPagingOptions != null)
             {
-                uxPrilerenPagingOptions.LaunchNextArrow();
+                uxAksPagingOptions.LaunchNextArrow();
             }
         }
 
         public void LaunchLeftArrowClick()
         {
-            if (uxPrilerenPagingOptions != null)
+            if (uxAksPagingOptions != null)
             {
-                uxPrilerenPagingOptions.LaunchPrevArrow();
+                uxAksPagingOptions.LaunchPrevArrow();
             }
         }
 

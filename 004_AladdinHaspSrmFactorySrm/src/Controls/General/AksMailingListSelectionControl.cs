@@ -6,7 +6,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls.General
 {
-	public class AksMailingListSelectionControl : XtraUserControl
+	public class PrilerenMailingListSelectionControl : XtraUserControl
 	{
 		private const int RECIPIENT_NAME_COLUMN     = 0;    // the index of the first node value [Recipient's name (full or <e-mail address>)]
 		private const int EMAIL_ADDRESS_COLUMN      = 1;    // the index of the second node value [Recipient's e-mail address]
@@ -19,7 +19,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.General
     private SimpleButton uxRemoveButton;
     private SimpleButton uxAddMailButton;
 
-		public AksMailingListSelectionControl()
+		public PrilerenMailingListSelectionControl()
 		{
 			InitializeComponent();
 		}
@@ -40,7 +40,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.General
 		#region Component Designer generated code
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksMailingListSelectionControl));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenMailingListSelectionControl));
       this.uxMailsTreeList = new Aladdin.HaspSrm.FactorySrm.Controls.AksTreeList();
       this.uxRecipientsColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
       this.uxEMailAddressColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();

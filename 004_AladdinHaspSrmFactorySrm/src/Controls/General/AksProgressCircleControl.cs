@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Aladdin.HaspSrm.FactorySrm.Resources;
 using Aladdin.HaspSrm.Resources.ZenneLor;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls.General
@@ -46,22 +45,22 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.General
     {
       _progressImages = new List<Image>();
 
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g0));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g1));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g2));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g3));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g4));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g5));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g6));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g7));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g8));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g9));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g10));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g11));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g12));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g13));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g14));
-      _progressImages.Add(AksHaspSrmImages.GetImage(AksHaspSrmImages.AksRotatingCirclesControl.g15));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles1));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles2));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles3));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles4));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles5));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles6));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles7));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles8));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles9));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles10));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles11));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles12));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles13));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles14));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles15));
+      _progressImages.Add(PrilerenHaspSrmImages.GetImage(PrilerenHaspSrmImages.PrilerenRotatingCirclesControl.RotatingCircles16));
     }
 
     #endregion

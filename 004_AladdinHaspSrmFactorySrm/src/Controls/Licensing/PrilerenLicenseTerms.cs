@@ -14,7 +14,7 @@ using DevExpress.XtraEditors;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
 {
-	public class PrilerenLicenseTerms : PrilerenLicenseBase
+	public class PrilerenLicenseTerms : AksLicenseBase
 	{
 
         /// <summary>
@@ -299,11 +299,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PrilerenLicenseTerms));
             this.uxLicensingTermsGroupControl = new DevExpress.XtraEditors.GroupControl();
             this.uxRightPanel = new DevExpress.XtraEditors.PanelControl();
-            this.uxPrilerenLicenseTypeCount = new PrilerenLicenseTypeCount();
+            this.uxPrilerenLicenseTypeCount = new AksLicenseTypeCount();
             this.uxPrilerenLicenseTypeDate = new PrilerenLicenseTypeDate();
             this.uxLeftPanel = new DevExpress.XtraEditors.PanelControl();
             this.uxPrilerenLicenseTypeSelector = new PrilerenLicenseTypeSelector();
-            this.uxPrilerenLicenseTypeText = new PrilerenLicenseTypeText();
+            this.uxPrilerenLicenseTypeText = new AksLicenseTypeText();
             ((System.ComponentModel.ISupportInitialize)(this.uxMainPanel)).BeginInit();
             this.uxMainPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.uxLicensingTermsGroupControl)).BeginInit();
@@ -399,8 +399,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
         private DevExpress.XtraEditors.PanelControl uxRightPanel;
         private DevExpress.XtraEditors.PanelControl uxLeftPanel;
         private PrilerenLicenseTypeSelector uxPrilerenLicenseTypeSelector;
-        private PrilerenLicenseTypeText uxPrilerenLicenseTypeText;
-        private PrilerenLicenseTypeCount uxPrilerenLicenseTypeCount;
+        private AksLicenseTypeText uxPrilerenLicenseTypeText;
+        private AksLicenseTypeCount uxPrilerenLicenseTypeCount;
         private PrilerenLicenseTypeDate uxPrilerenLicenseTypeDate;
 	}
 }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
 {
-    public partial class PrilerenLicenseTypeDate : PrilerenLicenseBase 
+    public partial class PrilerenLicenseTypeDate : AksLicenseBase 
     {
         //-- Components ---------------------------------------------------------
 

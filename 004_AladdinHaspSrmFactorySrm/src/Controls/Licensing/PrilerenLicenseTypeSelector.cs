@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 
 namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
 {
-  public partial class PrilerenLicenseTypeSelector : PrilerenLicenseBase
+  public partial class PrilerenLicenseTypeSelector : AksLicenseBase
   {
     //EventHandler
     private System.EventHandler _selectedIndexChangedEvent;

@@ -489,7 +489,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			int num = 0;
 			foreach (OutputName current in keys)
 			{
-				string text = PrilerenToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
+				string text = AksToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
 				XYDiagram xYDiagram = this.uxBarChart.Diagram as XYDiagram;
 				if (xYDiagram != null)
 				{
@@ -614,7 +614,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			int num = 0;
 			foreach (OutputName current in keys)
 			{
-				string text = PrilerenToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
+				string text = AksToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
 				XYDiagram xYDiagram = this.uxStackedBarChart.Diagram as XYDiagram;
 				if (xYDiagram != null)
 				{
@@ -626,7 +626,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 					case 1:
 						if (multiplicableColumn != OutputName.Unknown)
 						{
-							text = PrilerenToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(multiplicableColumn));
+							text = AksToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(multiplicableColumn));
 						}
 						xYDiagram.AxisY.Title.Text = text;
 						break;
@@ -847,7 +847,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			{
 				if (num == i)
 				{
-					text = PrilerenToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
+					text = AksToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
 					break;
 				}
 				num++;

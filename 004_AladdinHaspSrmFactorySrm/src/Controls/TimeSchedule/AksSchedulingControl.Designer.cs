@@ -47,7 +47,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule
             this.uxMonthlyDaySelectionComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
             this.uxMonthlyDaySelectionSuffixLabel = new System.Windows.Forms.Label();
             this.uxMonthlyDaySelectionPrefix = new System.Windows.Forms.Label();
-            this.uxDaySelection = new Aladdin.HaspSrm.FactorySrm.Controls.General.AksDaySelectionControl();
+            this.uxDaySelection = new Aladdin.HaspSrm.FactorySrm.Controls.General.PrilerenDaySelectionControl();
             this.uxTimeEdit = new DevExpress.XtraEditors.TimeEdit();
             this.uxTimeZoneEdit = new DevExpress.XtraScheduler.UI.TimeZoneEdit();
             this.uxTimeZoneLabel = new System.Windows.Forms.Label();
@@ -345,7 +345,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule
         private DevExpress.XtraEditors.PanelControl uxWeeklyFramePanel;
         private DevExpress.XtraEditors.PanelControl uxMonthlyFramePanel;
         private DevExpress.XtraEditors.PanelControl uxSchedulingPanel;
-        private General.AksDaySelectionControl uxDaySelection;
+        private General.PrilerenDaySelectionControl uxDaySelection;
         private DevExpress.XtraEditors.PanelControl uxMonthlyDaySelectionPanel;
         private System.Windows.Forms.Label uxMonthlyDaySelectionPrefix;
         private System.Windows.Forms.Label uxMonthlyDaySelectionSuffixLabel;
