@@ -67,7 +67,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
                 if (value == string.Empty)
                 {
-                    this.uxAksHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.AddCustomer;
+                    this.uxAksHelpButton.TopicID = AksHelpTopicIDMapper.HelpTopicID.NewCustomer;
                 }
                 else
                 {

@@ -71,7 +71,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
             uxMissionBar.ItemClick += uxMissionBar_ItemClick;
 
-            Text = string.Format("{0} {1}", "Sentinel HASP Business Studio", Rtf.Helpers.GetCurrentVersion());
+            Text = string.Format("{0} {1}", "Sentinel HASP Business Studio", Aladdin.Utilities.AksUtils.Rtf.Helpers.GetCurrentVersion());
 
             InitialBachComboLocation(0);
         }

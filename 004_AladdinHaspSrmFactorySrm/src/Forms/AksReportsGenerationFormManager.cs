@@ -713,7 +713,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                                     {
                                         using (FileStream stream = File.Open(_exportFilePath, FileMode.Create))
                                         {
-                                            _form.ExportReport(printProperties, _exportFileType.Type, stream);
+                                            _form.ExportReport(printProperties, (AksReportsGenerationForm.ReportExportFileTypes)_exportFileType.Type, stream);
                                         }
 
                                         string title = GetResourcesString(HaspSrmStringID.REPORT_EXPORT_Success_Title);

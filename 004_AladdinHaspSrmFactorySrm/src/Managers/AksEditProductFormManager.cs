@@ -2106,7 +2106,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     productForm.EnableCloneProtection = CloneProtectionSupported(lockType);
                 }
 
-                productForm.CloneProtectionSelected = (iniProduct.CloneProtection == (int) CloneProtectionType.YES);
+                productForm.CloneProtectionSelected = (iniProduct.CloneProtection == (int) CloneProtectionType.ENABLED);
             }
         }
 
@@ -2136,7 +2136,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     refiProduct.ExternalData = productForm.ProductReference;
 
                     cloneProtectionType = productForm.CloneProtectionSelected
-                                              ? AksFormManager.CloneProtectionType.YES
+                                              ? AksFormManager.CloneProtectionType.ENABLED
                                               : AksFormManager.CloneProtectionType.DISABLED;
                 }
 

@@ -315,8 +315,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				InitializeFormOrderPriorities();
 
 				aksProductionOrderForm.HelpTopicID =  _initalProductsOnlyModeActive
-        			? AksHelpTopicIDMapper.HelpTopicID.VC_Orders_ProductOrders_Provisional_Dialog
-        			: AksHelpTopicIDMapper.HelpTopicID.VC_Orders_ProductOrders_Dialog;
+        			? AksHelpTopicIDMapper.HelpTopicID.ProduceProvisional
+        			: AksHelpTopicIDMapper.HelpTopicID.ProductionOrderProperties;
 				if (!inIsNewOrder)
 				{
 					InitializeOrderProductsInForm(inVendor);

@@ -298,10 +298,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     errorMessage = FactorySrmResultMapper.ErrorMessage(result);
                     _rusErrorMessage = GetResourcesString(HaspSrmStringID.RND_View_RUS_Error_Message_Failed);
                     _rusErrorMessage = string.Format(_rusErrorMessage, errorMessage);
-                    if (err == AksRusBranding.RusBrandingError.Success)
+                    if (err == AksRusBranding.RusBrandingError.RUS_BRANDING_OK)
                     {
                         bRusEnded = true;
-                        _appContext.ContextInfo.HaspSrmDB.HaspInsertActivity(vendor.VendorID, (int)ServerSideTextStrings.Activities.Rus);
+                        _appContext.ContextInfo.HaspSrmDB.HaspInsertActivity(vendor.VendorID, (int)ServerSideTextStrings.Activities.BrandingRUS);
                         string fileName = _rusOutputFilePath.Substring(_rusOutputFilePath.LastIndexOf('\\') + 1);
                         string dirName = _rusOutputFilePath.Remove(_rusOutputFilePath.LastIndexOf('\\'));
                         _rusErrorMessage = GetResourcesString(HaspSrmStringID.RND_View_RUS_Error_Message_Succeed);
@@ -407,7 +407,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             DialogResult result = mgr.ShowRteInstaller();
             if (result == DialogResult.OK)
             {
-                _appContext.ContextInfo.HaspSrmDB.HaspInsertActivity(_appContext.ContextInfo.CurrentVendor.VendorID, (int)ServerSideTextStrings.Activities.RTEInstaller);
+                _appContext.ContextInfo.HaspSrmDB.HaspInsertActivity(_appContext.ContextInfo.CurrentVendor.VendorID, (int)ServerSideTextStrings.Activities.CustomizeRTE);
                 InitializeRnDActivitiesList();
             }
         }

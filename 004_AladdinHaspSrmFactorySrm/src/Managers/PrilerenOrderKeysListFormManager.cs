@@ -10,7 +10,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 	{
 		#region Private members
 
-		private AksHelpTopicIDMapper.HelpTopicID	_helpTopicID	= AksHelpTopicIDMapper.HelpTopicID.Empty;
+		private AksHelpTopicIDMapper.HelpTopicID	_helpTopicID	= AksHelpTopicIDMapper.HelpTopicID.UnknownTopic;
 
 		// temporary variables
 		private IOrder								_order			= null;

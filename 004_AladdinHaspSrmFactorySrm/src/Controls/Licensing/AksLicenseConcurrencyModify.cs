@@ -59,7 +59,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
             this.uxUsersLabel = new System.Windows.Forms.Label();
             this.uxConcurrencyUsersUnlimitedRadioEdit = new DevExpress.XtraEditors.CheckEdit();
             this.uxConcurrencySpecifyAtOrderTimeRadioEdit = new DevExpress.XtraEditors.CheckEdit();
-            this.uxConcurrencyUsersSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.Licensing.AksSpinEdit();
+            this.uxConcurrencyUsersSpinEdit = new Aladdin.HaspSrm.FactorySrm.Controls.AksSpinEdit();
             this.uxSeperatorPanel = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.uxMainPanel)).BeginInit();
             this.uxMainPanel.SuspendLayout();

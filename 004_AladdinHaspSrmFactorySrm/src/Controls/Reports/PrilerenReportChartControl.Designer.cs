@@ -295,16 +295,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			case ReportRepresentationType.Bar:
 			{
 				((DevExpress.XtraCharts.XYDiagram)this.uxBarChart.Diagram).EnableScrolling = false;
-				Image chartImage = this.GetChartImage(this.uxBarChart);
+				Image chartImage = GetChartImage(this.uxBarChart);
 				((DevExpress.XtraCharts.XYDiagram)this.uxBarChart.Diagram).EnableScrolling = true;
 				return chartImage;
 			}
 			case ReportRepresentationType.Pie:
-				return this.GetChartImage(this.uxPieChart);
+				return GetChartImage(this.uxPieChart);
 			case ReportRepresentationType.StackedBar:
 			{
 				((DevExpress.XtraCharts.XYDiagram)this.uxStackedBarChart.Diagram).EnableScrolling = false;
-				Image chartImage2 = this.GetChartImage(this.uxStackedBarChart);
+				Image chartImage2 = GetChartImage(this.uxStackedBarChart);
 				((DevExpress.XtraCharts.XYDiagram)this.uxStackedBarChart.Diagram).EnableScrolling = true;
 				return chartImage2;
 			}
