@@ -81,7 +81,7 @@ namespace Aladdin.HaspSrm.FactorySrm
             Boolean bResult = false;
 
             int iIntPtrSize = IntPtr.Size;
-            if (iIntPtrSize == 8)
+            if (iIntPtrSize == 8 && Type.GetType("Mono.Runtime") == null)
             {
                 bResult = true;
             }

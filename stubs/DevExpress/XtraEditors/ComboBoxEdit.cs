@@ -10,6 +10,7 @@ namespace DevExpress.XtraEditors
     public class ComboBoxEdit : ButtonEdit
     {
         private bool _rebuilding;
+        private bool _textOnly;
 
         public ComboBoxEdit()
         {
@@ -17,6 +18,7 @@ namespace DevExpress.XtraEditors
             Combo.SelectedIndexChanged += (s, e) =>
             {
                 if (_rebuilding) return;
+                _textOnly = false;
                 OnInnerValueChanged();
                 OnSelectedIndexChanged(EventArgs.Empty);
             };
@@ -42,20 +44,49 @@ namespace DevExpress.XtraEditors
 
         public int SelectedIndex
         {
-            get { return Combo.SelectedIndex; }
-            set { SyncItems(); Combo.SelectedIndex = value; }
+            get { return _textOnly ? -1 : Combo.SelectedIndex; }
+            set
+            {
+                SyncItems();
+                if (_textOnly && value == Combo.SelectedIndex) { _textOnly = false; OnSelectedIndexChanged(EventArgs.Empty); }
+                else Combo.SelectedIndex = value;
+            }
         }
 
-        /// <summary>Inside Properties.BeginUpdate/EndUpdate the list is not rebuilt yet; a selection needs it now.</summary>
+        /// <summary>
+        /// As an EditValue: the item equal to the text is selected; other text selects no item (the hosted list may
+        /// show the item of that name, silently), so no SelectedIndexChanged comes of it.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                SyncItems();
+                if (value != null && Properties.Items.IndexOf(value) >= 0) { base.Text = value; return; }
+                _rebuilding = true;
+                try { base.Text = value; }
+                finally { _rebuilding = false; }
+                _textOnly = Combo.SelectedIndex >= 0;
+            }
+        }
+
+        /// <summary>
+        /// Inside Properties.BeginUpdate/EndUpdate the list is not rebuilt yet; a selection needs it now. A selected
+        /// item that is gone raises no event here: the selection being set does.
+        /// </summary>
         private void SyncItems()
         {
-            if (Combo.Items.Count != Properties.Items.Count) RebuildItems();
+            object[] items = Properties.Items.ToArray();
+            bool same = Combo.Items.Count == items.Length;
+            for (int i = 0; same && i < items.Length; i++) same = Equals(Combo.Items[i], items[i]);
+            if (!same) RebuildItems(false);
         }
 
         /// <summary>The selected item; an object that is not in the list becomes the shown value.</summary>
         public object SelectedItem
         {
-            get { return Combo.SelectedIndex >= 0 ? Combo.SelectedItem : EditValue; }
+            get { return Combo.SelectedIndex >= 0 && !_textOnly ? Combo.SelectedItem : EditValue; }
             set
             {
                 int index = value == null ? -1 : Properties.Items.IndexOf(value);
@@ -99,7 +130,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Shows Properties.Items again, keeping the selected item when it is still listed.</summary>
-        private void RebuildItems()
+        private void RebuildItems(bool inNotify = true)
         {
             object selected = Combo.SelectedIndex >= 0 ? Combo.SelectedItem : null;
             int oldIndex = Combo.SelectedIndex;
@@ -119,7 +150,7 @@ namespace DevExpress.XtraEditors
             {
                 _rebuilding = false;
             }
-            if (Combo.SelectedIndex != oldIndex)
+            if (inNotify && Combo.SelectedIndex != oldIndex)
             {
                 OnInnerValueChanged();
                 OnSelectedIndexChanged(EventArgs.Empty);

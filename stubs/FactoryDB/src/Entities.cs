@@ -334,7 +334,7 @@ namespace Aladdin.VendorCenter.FactoryDB
     }
 
     /// <summary>Paging, sorting and search of a list call. Rows are counted from 1.</summary>
-    public class PagingData
+    public struct PagingData
     {
         public uint CurrentPage { get; set; }
         public uint PageSize { get; set; }

@@ -469,7 +469,16 @@ namespace Aladdin.VendorCenter.FactoryDB
         HL_SL = 3, BOTH = 3, HardwareAndSoftware = 3, MIXED = 3
     }
 
-    public enum FeatureVersions { HaspSRM, Classic, Aladdin, HaspSrmContainer, NorriTor, V2_0_0, Version3 }
+    /// <summary>
+    /// A feature's kind. The client names the same kind in several ways: an SRM feature is HaspSRM, NorriTor (edit
+    /// dialog), V2_0_0 (features list) and Version3 (product editor); a classic (HASP HL) one is Classic and Aladdin.
+    /// </summary>
+    public enum FeatureVersions
+    {
+        HaspSRM, NorriTor = HaspSRM, V2_0_0 = HaspSRM, Version3 = HaspSRM,
+        Classic, Aladdin = Classic,
+        HaspSrmContainer
+    }
 
     public enum CustomerStatusType { CS_ALL = 0, CS_UNOBSOLETE = 1, CS_OBSOLETE = 2 }
 

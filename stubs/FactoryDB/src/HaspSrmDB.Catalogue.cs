@@ -60,12 +60,13 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// The page of sorted rows that inPaging asks for: PageSize rows (all when 0) from StartRow, or the page holding
         /// the row ContainId. Sets its TotalRows, StartRow and CurrentPage.
         /// </summary>
-        private static IEnumerable<XElement> Page(List<XElement> inSorted, PagingData inPaging)
+        private static IEnumerable<XElement> Page(List<XElement> inSorted, ref PagingData inPaging)
         {
             inPaging.TotalRows = (uint)inSorted.Count;
             int pageSize = inPaging.PageSize > 0 ? (int)inPaging.PageSize : Math.Max(inSorted.Count, 1);
             int start = inPaging.StartRow > 0 ? (int)inPaging.StartRow - 1 : 0;
-            int containing = inPaging.ContainId > 0 ? inSorted.FindIndex(r => Store.Int(r, "ID") == inPaging.ContainId) : -1;
+            int containId = inPaging.ContainId;
+            int containing = containId > 0 ? inSorted.FindIndex(r => Store.Int(r, "ID") == containId) : -1;
             if (containing >= 0)
                 start = containing / pageSize * pageSize;
             inPaging.StartRow = (uint)start + 1;

@@ -89,7 +89,7 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// </summary>
         public FdbReturnCode HaspLoadCustomers(ref PagingData refPaging, int inVendorId, bool inHideObsolete)
         {
-            PagingData paging = refPaging ?? new PagingData();
+            PagingData paging = refPaging;
             FdbReturnCode rc = Call(() =>
             {
                 if (_store.Row("Vendors", inVendorId) == null)
@@ -110,7 +110,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                                                 : rows.OrderBy(key, StringComparer.CurrentCultureIgnoreCase)).ToList();
 
                 _loadedCustomersVendor = inVendorId;
-                _loadedCustomers = Page(sorted, paging).Select(c => Store.Int(c, "ID")).ToList();
+                _loadedCustomers = Page(sorted, ref paging).Select(c => Store.Int(c, "ID")).ToList();
                 return sorted.Count > 0 ? FdbReturnCode.FDB_SUCCESS : FdbReturnCode.FDB_NO_CUSTOMERS;
             });
             refPaging = paging;

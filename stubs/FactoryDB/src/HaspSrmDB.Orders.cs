@@ -207,7 +207,7 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// </summary>
         public FdbReturnCode HaspGetOrders(List<OrderStatusType> inStatuses, ref IVendor refVendor, ref PagingData refPaging)
         {
-            PagingData paging = refPaging ?? new PagingData();
+            PagingData paging = refPaging;
             FdbReturnCode rc = FillVendor(ref refVendor, vendor =>
             {
                 List<int> vendors = vendor.VendorID == 0 ? VendorIdsOf(CurrentUser) : new List<int> { vendor.VendorID };
@@ -224,7 +224,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     ? ((int)a).CompareTo((int)b) : StringComparer.CurrentCultureIgnoreCase.Compare(Convert.ToString(a), Convert.ToString(b)));
                 List<XElement> sorted = (paging.IsDescending != 0 ? rows.OrderByDescending(key, comparer) : rows.OrderBy(key, comparer))
                     .ThenBy(o => Store.Int(o, "ID")).ToList();
-                vendor.CachedOrders = Page(sorted, paging).Select(o => (IOrder)ToOrder(o)).ToList();
+                vendor.CachedOrders = Page(sorted, ref paging).Select(o => (IOrder)ToOrder(o)).ToList();
             });
             refPaging = paging;
             return rc;

@@ -69,7 +69,7 @@ namespace Aladdin.VendorCenter.FactoryDB
             Dictionary<OutputName, List<string>> chart = new Dictionary<OutputName, List<string>>();
             Dictionary<OutputName, List<string>> table = new Dictionary<OutputName, List<string>>();
             Dictionary<OutputName, int> summary = new Dictionary<OutputName, int>();
-            PagingData paging = refPaging ?? new PagingData();
+            PagingData paging = refPaging;
             FdbReturnCode rc = Call(() =>
             {
                 if (!Has((int)FDBPERMISIONS.REPORTER))
