@@ -429,27 +429,37 @@ namespace Aladdin.VendorCenter.FactoryDB
         FDB_ORDER_REJECT_VENDOR_MISMATCH = 11
     }
 
+    /// <summary>
+    /// Order kinds. Order taking leaves FDBENUM_ORDER_TYPE_PRODUCT orders out and the production queue FDB_ORDER_FORMAT
+    /// ones, while both show HL-key orders and the queue has a picture for initial orders: each has a value of its own.
+    /// </summary>
     public enum OrderType
     {
-        kOrderProductionKeys = 1, FDB_ORDER_SL = 1, FDBENUM_ORDER_TYPE_PRODUCT = 1,
+        kOrderProductionKeys = 1, FDB_ORDER_SL = 1,
         kOrderProductKeys = 2, FDB_ORDER_NL = 2,
         kOrderUpdateKeys = 3, FDB_ORDER_UPDATE = 3, FDBENUM_ORDER_TYPE_HASPUPDATE = 3,
-        kOrderInitialKeys = 4, FDB_ORDER_FORMAT = 4,
+        kOrderInitialKeys = 4,
         OT_PROVISIONAL = 5,
-        ProvisionalRenewal = 6
+        ProvisionalRenewal = 6,
+        FDBENUM_ORDER_TYPE_PRODUCT = 7,
+        FDB_ORDER_FORMAT = 8
     }
 
-    /// <summary>State of features, products and channels. 0 is the "any" filter.</summary>
+    /// <summary>
+    /// State of features, products and channels. 0 is the "any" filter. Initial (a product in its initial state, which
+    /// an order does not take) is not New: no product made in the catalogue is Initial.
+    /// </summary>
     public enum StatusType
     {
         NotInitialized = 0, StatusAll = 0, StatusAny = 0,
-        New = 1, Initial = 1, Ready = 1, StatusEditable = 1, StatusActive = 1,
+        New = 1, Ready = 1, StatusEditable = 1, StatusActive = 1,
         Active = 2, InUse = 2, StatusInUse = 2, StatusUsed = 2,
         Deleted = 3, Obsolete = 3, Disabled = 3, StatusObsolete = 3,
         Expiring = 4,
         FeatureForExpiration = 5,
         ToBePurged = 6,
-        SalesOnly = 7
+        SalesOnly = 7,
+        Initial = 8
     }
 
     public enum ProductType
@@ -458,7 +468,9 @@ namespace Aladdin.VendorCenter.FactoryDB
         ModificationProduct = 2, ProductModification = 2,
         CancelProduct = 3, ProductCancelling = 3,
         Provisional = 4, ProductProvisional = 4,
-        Vendor = 5, Master = 6, Enabling = 7, Managed = 8, OemVendorKey = 9, WebAccess = 10, ProductTypeFromFile = 11
+        Vendor = 5, Master = 6, Enabling = 7, Managed = 8, OemVendorKey = 9, WebAccess = 10,
+        // Export definitions keeps these: a base product names the product (scope) its variants share.
+        ProductTypeFromFile = BaseProduct
     }
 
     public enum ProductLockType

@@ -149,7 +149,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             });
         }
 
-        /// <summary>Checks that a feature number is free for the vendor; suggests the next free one.</summary>
+        /// <summary>
+        /// Checks that a feature number is free for the vendor; a taken number, or one outside 1..65471, is not available
+        /// (FDB_FEATURE_IDENTIFIER_NOT_AVAILABLE, the answer the feature dialog asks about) and the next free one is suggested.
+        /// </summary>
         public FdbReturnCode HASPValidateFeatureIdentifier(uint inIdentifier, int inVendorId, out uint outSuggested)
         {
             uint suggested = inIdentifier;
@@ -165,9 +168,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 if (inIdentifier >= 1 && inIdentifier <= MaxFeatureIdentifier && !taken.Contains((int)inIdentifier))
                     return FdbReturnCode.FDB_SUCCESS;
                 suggested = free;
-                return inIdentifier < 1 || inIdentifier > MaxFeatureIdentifier
-                    ? FdbReturnCode.FDB_SERVER_SPECIFIED_PARAMETER_ISNT_VALID
-                    : FdbReturnCode.FDB_SERVER_FEATURE_IDENTIFIER_IS_NOT_UNIQUE;
+                return FdbReturnCode.FDB_FEATURE_IDENTIFIER_NOT_AVAILABLE;
             });
             outSuggested = suggested;
             return rc;
@@ -353,7 +354,7 @@ namespace Aladdin.VendorCenter.FactoryDB
             };
         }
 
-        /// <summary>A scope is named after the base (or provisional) product that opened it.</summary>
+        /// <summary>A scope is named after the base product that opened it.</summary>
         private string ScopeName(int inVendorId, int inScope)
         {
             XElement owner = ScopeProducts(inVendorId, inScope).FirstOrDefault(p => OpensScope(Store.Enum(p, "Type", ProductType.BaseProduct)));
@@ -365,9 +366,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             return _store.Rows("Products").Where(p => Store.Int(p, "VendorID") == inVendorId && Store.Int(p, "Scope") == inScope);
         }
 
+        /// <summary>Only a base product opens a scope; the others (a provisional product too) join their base product's.</summary>
         private static bool OpensScope(ProductType inType)
         {
-            return inType == ProductType.BaseProduct || inType == ProductType.Provisional;
+            return inType == ProductType.BaseProduct;
         }
 
         private XElement ProductRow(int inId)
@@ -471,8 +473,8 @@ namespace Aladdin.VendorCenter.FactoryDB
         }
 
         /// <summary>
-        /// Writes a product's fields, features, memories and channels. A base or provisional product opens its
-        /// own scope (SCOPE_ID_TAKEN when another product has it); the others join their base product's scope.
+        /// Writes a product's fields, features, memories and channels. A base product opens its own scope
+        /// (SCOPE_ID_TAKEN when another product has it); the others join their base product's scope.
         /// </summary>
         private FdbReturnCode WriteProduct(XElement inRow, IProduct inProduct)
         {

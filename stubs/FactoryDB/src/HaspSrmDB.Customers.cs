@@ -111,7 +111,7 @@ namespace Aladdin.VendorCenter.FactoryDB
 
                 _loadedCustomersVendor = inVendorId;
                 _loadedCustomers = Page(sorted, ref paging).Select(c => Store.Int(c, "ID")).ToList();
-                return sorted.Count > 0 ? FdbReturnCode.FDB_SUCCESS : FdbReturnCode.FDB_NO_CUSTOMERS;
+                return FdbReturnCode.FDB_SUCCESS;
             });
             refPaging = paging;
             return rc;
@@ -128,7 +128,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 if (_loadedCustomers != null && _loadedCustomersVendor == inVendorId)
                 {
                     customers = _loadedCustomers.Select(id => _store.Row("Customers", id)).Where(c => c != null).Select(ToCustomer).ToList();
-                    return customers.Count > 0 ? FdbReturnCode.FDB_SUCCESS : FdbReturnCode.HASP_NO_MORE_OBJECTS;
+                    return FdbReturnCode.FDB_SUCCESS;
                 }
                 customers = _store.Rows("Customers").Where(c => Store.Int(c, "VendorID") == inVendorId).Select(ToCustomer).ToList();
                 return FdbReturnCode.FDB_SUCCESS;

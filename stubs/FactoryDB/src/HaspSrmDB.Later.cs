@@ -18,9 +18,16 @@ namespace Aladdin.VendorCenter.FactoryDB
             return new Feature { Status = StatusType.New };
         }
 
+        /// <summary>
+        /// A new product with one empty memory of each type a key has (1 read/write, 2 read-only, 3 main), in that order:
+        /// the product editor and the order memory dialog build their memory lists from these.
+        /// </summary>
         public IProduct HaspGetNewProduct()
         {
-            return new Product { Status = StatusType.New, Type = ProductType.BaseProduct };
+            Product product = new Product { Status = StatusType.New, Type = ProductType.BaseProduct };
+            for (int type = 1; type <= 3; type++)
+                product.Memories.Add(HaspGetNewMemory(type));
+            return product;
         }
 
         public IOrder HaspGetNewOrder()

@@ -677,7 +677,7 @@ namespace Aladdin.VendorCenter.FactoryDB
             return _store.Rows("Keys").FirstOrDefault(k => Store.Str(k, "Identifier") == inIdentifier);
         }
 
-        /// <summary>The keys attached to (update orders) or produced by the order; HASP_SRM_NOT_FOUND when none.</summary>
+        /// <summary>The keys attached to (update orders) or produced by the order; an empty list when none.</summary>
         public FdbReturnCode HASPGetOrderKeysList(int inOrderId, out List<IKey> outKeys)
         {
             List<IKey> keys = new List<IKey>();
@@ -688,7 +688,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                     return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
                 keys = row.Elements("Key").Select(k => _store.Row("Keys", Store.Int(k, "ID"))).Where(k => k != null)
                     .Select(k => (IKey)ToKey(k)).ToList();
-                return keys.Count > 0 ? FdbReturnCode.FDB_SUCCESS : FdbReturnCode.HASP_SRM_NOT_FOUND;
+                return FdbReturnCode.FDB_SUCCESS;
             });
             outKeys = keys;
             return rc;

@@ -562,7 +562,10 @@ namespace Aladdin.VendorCenter.FactoryDB
             return null;
         }
 
-        /// <summary>Makes the product keys of a finalized product-keys order up to its key count.</summary>
+        /// <summary>
+        /// Makes the product keys of a finalized product-keys order up to its key count. A key is the first 25
+        /// hexadecimal digits of a new GUID: the manual activation box takes 25 characters.
+        /// </summary>
         public FdbReturnCode HASPGenerateProductKeys(int inOrderId)
         {
             return Call(() =>
@@ -578,7 +581,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 if (missing <= 0)
                     return FdbReturnCode.FDB_E_ZERO_AMOUNT_PRODUCT_KEYS_REQUESTED;
                 for (int i = 0; i < missing; i++)
-                    order.Add(new XElement("ProductKey", new XAttribute("Code", Guid.NewGuid().ToString("D")), new XAttribute("Enabled", "true"),
+                    order.Add(new XElement("ProductKey", new XAttribute("Code", Guid.NewGuid().ToString("N").Substring(0, 25)), new XAttribute("Enabled", "true"),
                         new XAttribute("Activations", 0), new XAttribute("Limit", Math.Max(1, Store.Int(order, "MaxActivations")))));
                 Store.Set(order, "Status", OrderStatusType.KeysGenerated);
                 return FdbReturnCode.FDB_SUCCESS;
