@@ -483,13 +483,13 @@ namespace Aladdin.VendorCenter.FactoryDB
 
     /// <summary>
     /// A feature's kind. The client names the same kind in several ways: an SRM feature is HaspSRM, NorriTor (edit
-    /// dialog), V2_0_0 (features list) and Version3 (product editor); a classic (HASP HL) one is Classic and Aladdin.
+    /// dialog), V2_0_0 (features list), Version3 (product editor) and HaspSrmContainer (Export definitions keeps these,
+    /// leaving the legacy ones out); a classic (HASP HL) one is Classic and Aladdin.
     /// </summary>
     public enum FeatureVersions
     {
-        HaspSRM, NorriTor = HaspSRM, V2_0_0 = HaspSRM, Version3 = HaspSRM,
-        Classic, Aladdin = Classic,
-        HaspSrmContainer
+        HaspSRM, NorriTor = HaspSRM, V2_0_0 = HaspSRM, Version3 = HaspSRM, HaspSrmContainer = HaspSRM,
+        Classic, Aladdin = Classic
     }
 
     public enum CustomerStatusType { CS_ALL = 0, CS_UNOBSOLETE = 1, CS_OBSOLETE = 2 }

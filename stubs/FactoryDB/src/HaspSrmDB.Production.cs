@@ -129,15 +129,21 @@ namespace Aladdin.VendorCenter.FactoryDB
             }
         }
 
-        /// <summary>Writes segment data (hex digits, or else plain text) into a memory image, growing it as needed.</summary>
+        /// <summary>
+        /// Writes segment data (base64, as 004's memory editor and memory files hold it; none when it is not) into a memory
+        /// image, growing it as needed.
+        /// </summary>
         private static byte[] Write(byte[] inImage, int inOffset, int inSize, string inData)
         {
-            string hex = new string((inData ?? string.Empty).Where(c => !char.IsWhiteSpace(c) && c != '-').ToArray());
             byte[] data;
-            if (hex.Length % 2 == 0 && hex.All(Uri.IsHexDigit))
-                data = Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
-            else
-                data = Encoding.UTF8.GetBytes(inData ?? string.Empty);
+            try
+            {
+                data = Convert.FromBase64String(inData ?? string.Empty);
+            }
+            catch (FormatException)
+            {
+                data = new byte[0];
+            }
             byte[] image = inImage ?? new byte[0];
             if (image.Length < inOffset + inSize)
                 Array.Resize(ref image, inOffset + inSize);
