@@ -59,7 +59,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         private static extern int EnableMenuItem(IntPtr hMenu, int wIDEnableItem, int wEnable);
         protected void EnableClose(bool inEnable)
         {
-            if (this._managedForm != null)
+            // user32 is Windows' own: elsewhere the close box stays as it is.
+            if (this._managedForm != null && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 int num = 1;
                 if (inEnable)
