@@ -260,7 +260,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             bool isValid = false;
 
-            if (inFilePath != String.Empty && !inFilePath.EndsWith("\\"))
+            if (inFilePath != String.Empty && !inFilePath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
             {
                 isValid = true;
             }

@@ -467,7 +467,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 if (AksProduceHASPUpdateForm.IsExe)
                 {
-                    outCreatedFilePath = string.Format("{0}\\HaspUpdate_{1}_{2}.exe",
+                    outCreatedFilePath = string.Format("{0}" + Path.DirectorySeparatorChar + "HaspUpdate_{1}_{2}.exe",
                         AksProduceHASPUpdateForm.GenerateFileFileLocation, _producedOrder.ID,
                         inKeyIdentifyer);
 
@@ -493,7 +493,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 }
                 else
                 {
-                    outCreatedFilePath = string.Format("{0}\\HaspUpdate_{1}_{2}.v2c",
+                    outCreatedFilePath = string.Format("{0}" + Path.DirectorySeparatorChar + "HaspUpdate_{1}_{2}.v2c",
                         AksProduceHASPUpdateForm.GenerateFileFileLocation, _producedOrder.ID,
                         inKeyIdentifyer);
                     try

@@ -191,7 +191,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 			AksProduceProductKeysForm form = _managedForm as AksProduceProductKeysForm;
 			if (form != null)
 			{
-                string pathToFile = string.Format("{0}\\{1}",form.GenerateFileFileLocation, form.GenerateFileFilename);
+                string pathToFile = string.Format("{0}" + System.IO.Path.DirectorySeparatorChar + "{1}",form.GenerateFileFileLocation, form.GenerateFileFilename);
                 string strToTrim = inStringBuilder.ToString().TrimEnd('\n').TrimEnd('\r');
                 if (Helpers.WriteTextToFile(pathToFile, strToTrim))
                 {

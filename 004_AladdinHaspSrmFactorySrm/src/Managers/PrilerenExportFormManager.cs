@@ -211,7 +211,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 string filePath = _exportForm.FilePath;
 
-                if (!filePath.EndsWith("\\"))
+                if (!filePath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 {
                     if (filePath.EndsWith(_extention_C) || filePath.EndsWith(_extention_c))
                     {
@@ -295,7 +295,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 dialogResult = saveFolderDialog.ShowDialog(_exportForm);
 
-                newFilePath = string.Format("{0}\\{1}.xml", saveFolderDialog.SelectedPath, _vendor.VendorIdentifier);
+                newFilePath = string.Format("{0}" + System.IO.Path.DirectorySeparatorChar + "{1}.xml", saveFolderDialog.SelectedPath, _vendor.VendorIdentifier);
                 newFilePath = AskToOverride(newFilePath);
             }
             else

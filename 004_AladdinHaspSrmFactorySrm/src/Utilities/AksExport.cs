@@ -46,7 +46,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 		//////////////////////////////////////////////////////////////////////
 		private static void WriteHeader(StringBuilder refSb, string inFilePath)
 		{
-			int tmpIndex = inFilePath.LastIndexOf("\\");
+			int tmpIndex = inFilePath.LastIndexOf(Path.DirectorySeparatorChar);
 			string fileName = inFilePath.Substring(tmpIndex + 1);
 			refSb.AppendLine("/*******************************************************************");
 			refSb.AppendLine("*              File Name: " + fileName);
