@@ -75,7 +75,6 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             this.uxCancelButton.DialogResult = DialogResult.Cancel;
             resources.ApplyResources(this.uxCancelButton, "uxCancelButton");
             this.uxCancelButton.Name = "uxCancelButton";
-            this.uxOKButton.DialogResult = DialogResult.OK;
             resources.ApplyResources(this.uxOKButton, "uxOKButton");
             this.uxOKButton.Name = "uxOKButton";
             this.uxOKButton.Click += new EventHandler(this.uxOKButton_Click);

@@ -102,6 +102,18 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             }
         }
 
+        // Mono's ShowDialog keeps the result of the form's last showing; .NET starts each showing with None.
+        public new DialogResult ShowDialog()
+        {
+            return ShowDialog(null);
+        }
+
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            DialogResult = DialogResult.None;
+            return base.ShowDialog(owner);
+        }
+
         #region Windows Forms Designer generated code
 
         /////////////////////////////////////////////////////////////////////////
