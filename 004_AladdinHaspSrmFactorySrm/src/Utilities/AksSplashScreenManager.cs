@@ -63,15 +63,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
         private void ThreadFunc()
         {
             // create
-            _splashScreen.HandleCreated += new EventHandler(_splashScreen_HandleCreated);
+            _splashScreen.Shown += new EventHandler(_splashScreen_Shown);
             _splashScreen.HandleDestroyed += new EventHandler(_splashScreen_HandleDestroyed);
             _splashScreen.ShowDialog();
             // destroy
-            _splashScreen.HandleCreated -= new EventHandler(_splashScreen_HandleCreated);
+            _splashScreen.Shown -= new EventHandler(_splashScreen_Shown);
             _splashScreen.HandleDestroyed -= new EventHandler(_splashScreen_HandleDestroyed);
         }
 
-        private void _splashScreen_HandleCreated(object sender, EventArgs e)
+        // Shown, not HandleCreated: under Mono the handle comes before the form's thread owns it, and a close
+        // requested then ends the dialog before it runs.
+        private void _splashScreen_Shown(object sender, EventArgs e)
         {
             if (_eventSplashScreenCreated != null)
                 _eventSplashScreenCreated.Set();
