@@ -182,7 +182,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 														? GetResourcesString(HaspSrmStringID.Disable)
 														: GetResourcesString(HaspSrmStringID.Enable);
 
-						form.SetProductKeyDetails(ability, availability, abilityButtonText, status, activations, activationLimit, orderId);
+						// The key's order names its customer; what is left is the limit less the activations made.
+						IOrder order;
+						var customerId = (_appContext.ContextInfo.HaspSrmDB.HaspGetOrderData(orderId, out order) == FdbReturnCode.RC_OK && order != null) ? order.CustomerID : 0;
+						form.SetProductKeyDetails(ability, availability, abilityButtonText, customerId, orderId, activationLimit, activationLimit - activations);
 					}
 					else
 					{
