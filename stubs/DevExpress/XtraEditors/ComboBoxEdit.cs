@@ -42,12 +42,14 @@ namespace DevExpress.XtraEditors
 
         private ComboBox Combo { get { return (ComboBox)InnerControl; } }
 
+        /// <summary>An index out of the list's range clears the selection.</summary>
         public int SelectedIndex
         {
             get { return _textOnly ? -1 : Combo.SelectedIndex; }
             set
             {
                 SyncItems();
+                if (value < -1 || value >= Combo.Items.Count) value = -1;
                 if (_textOnly && value == Combo.SelectedIndex) { _textOnly = false; OnSelectedIndexChanged(EventArgs.Empty); }
                 else Combo.SelectedIndex = value;
             }
@@ -72,15 +74,14 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// Inside Properties.BeginUpdate/EndUpdate the list is not rebuilt yet; a selection needs it now. A selected
-        /// item that is gone raises no event here: the selection being set does.
+        /// Inside Properties.BeginUpdate/EndUpdate the list is not rebuilt yet; a selection needs it now.
         /// </summary>
         private void SyncItems()
         {
             object[] items = Properties.Items.ToArray();
             bool same = Combo.Items.Count == items.Length;
             for (int i = 0; same && i < items.Length; i++) same = Equals(Combo.Items[i], items[i]);
-            if (!same) RebuildItems(false);
+            if (!same) RebuildItems();
         }
 
         /// <summary>The selected item; an object that is not in the list becomes the shown value.</summary>
@@ -129,31 +130,25 @@ namespace DevExpress.XtraEditors
             Combo.Enabled = !combo.ReadOnly;
         }
 
-        /// <summary>Shows Properties.Items again, keeping the selected item when it is still listed.</summary>
-        private void RebuildItems(bool inNotify = true)
+        /// <summary>
+        /// Shows Properties.Items again. The list is only what drops down: the edit value stays, shown as the
+        /// selected item while that is listed, and no change is raised.
+        /// </summary>
+        private void RebuildItems()
         {
-            object selected = Combo.SelectedIndex >= 0 ? Combo.SelectedItem : null;
-            int oldIndex = Combo.SelectedIndex;
-            string text = Combo.Text;
             _rebuilding = true;
             try
             {
                 Combo.BeginUpdate();
                 Combo.Items.Clear();
                 Combo.Items.AddRange(Properties.Items.ToArray());
-                int index = selected == null ? -1 : Combo.Items.IndexOf(selected);
-                Combo.SelectedIndex = index;
-                if (index < 0 && Combo.DropDownStyle == ComboBoxStyle.DropDown) Combo.Text = text;
+                SyncInner(false);
+                if (_textOnly) _textOnly = Combo.SelectedIndex >= 0;
                 Combo.EndUpdate();
             }
             finally
             {
                 _rebuilding = false;
-            }
-            if (inNotify && Combo.SelectedIndex != oldIndex)
-            {
-                OnInnerValueChanged();
-                OnSelectedIndexChanged(EventArgs.Empty);
             }
         }
     }

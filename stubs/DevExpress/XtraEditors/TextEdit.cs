@@ -1,6 +1,6 @@
 // Stand-in for DevExpress: TextEdit and the editors built on it. TextEdit hosts a borderless TextBox
 // (or the native control a subclass creates) inside its own frame; ButtonEdit adds the buttons of
-// Properties.Buttons at the side and raises ButtonClick.
+// Properties.Buttons at the side and raises ButtonClick, also while the text is read-only.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -81,12 +81,12 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Puts EditValue into the hosted control without treating that as an edit.</summary>
-        protected void SyncInner()
+        protected void SyncInner(bool raiseTextChanged = true)
         {
             _syncing = true;
             try { SetInnerValue(EditValue); }
             finally { _syncing = false; }
-            RaiseTextChangedIfNew();
+            if (raiseTextChanged) RaiseTextChangedIfNew();
         }
 
         /// <summary>The hosted control's value changed: offer it as the new EditValue, or put the old one back.</summary>
@@ -165,7 +165,7 @@ namespace DevExpress.XtraEditors
                 var b = new Button
                 {
                     Image = button.Image,
-                    Enabled = button.Enabled && !p.ReadOnly,
+                    Enabled = button.Enabled,
                     TabStop = false,
                     Tag = button,
                     BackColor = SystemColors.Control,
