@@ -2,6 +2,7 @@
 // picture, progress-bar and image list-box controls.
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -30,7 +31,21 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            return new NumericUpDown { BorderStyle = System.Windows.Forms.BorderStyle.None, Minimum = -Unlimited, Maximum = Unlimited };
+            return new SpinBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Minimum = -Unlimited, Maximum = Unlimited };
+        }
+
+        /// <summary>
+        /// A NumericUpDown takes typed text as an edit only while its ChangingText flag is down. Its own rewrite of
+        /// the text raises the flag and counts on the text change to lower it; a rewrite to the text already shown
+        /// changes nothing, so the flag stays up and the next keystroke is not taken. Here it is lowered after each.
+        /// </summary>
+        private class SpinBox : NumericUpDown
+        {
+            protected override void UpdateEditText()
+            {
+                base.UpdateEditText();
+                ChangingText = false;
+            }
         }
 
         protected override bool ShowsButtons { get { return false; } }
@@ -43,7 +58,19 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        protected override object InnerValue { get { return Spin.Value; } }
+        /// <summary>
+        /// The number the box shows, within the limits; text that is no number yet (while typing) changes nothing.
+        /// The hosted control itself takes the text only when Value is read.
+        /// </summary>
+        protected override object InnerValue
+        {
+            get
+            {
+                decimal d;
+                if (!decimal.TryParse(Spin.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out d)) return EditValue;
+                return Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, d));
+            }
+        }
 
         /// <summary>Shows the value, kept within the limits.</summary>
         protected override void SetInnerValue(object value)
