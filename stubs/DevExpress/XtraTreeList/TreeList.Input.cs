@@ -78,21 +78,20 @@ namespace DevExpress.XtraTreeList
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); Invalidate(); }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); OnLayoutChanged(); }
 
-        /// <summary>The MouseDown handlers run first; then a header click sorts, a click on a node selects
-        /// and focuses it (Ctrl toggles, Shift extends, a selected node keeps the selection), and a click in
-        /// an editable cell edits it.</summary>
+        /// <summary>A left click on a sortable header switches its sort order before the MouseDown handlers run,
+        /// so they read the new order. After the handlers, a click on a node selects and focuses it (Ctrl toggles,
+        /// Shift extends, a selected node keeps the selection), and a click in an editable cell edits it.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             CloseEditor(true);
             if (CanFocus) Focus();
             TreeListNode wasFocused = _focused;
+            TreeListHitInfo header = CalcHitInfo(e.Location);
+            if (header.HitInfoType == HitInfoType.Column && e.Button == MouseButtons.Left && header.Column != null && header.Column.OptionsColumn.AllowSort)
+                SortBy(header.Column);
             base.OnMouseDown(e);
             TreeListHitInfo hit = CalcHitInfo(e.Location);
-            if (hit.HitInfoType == HitInfoType.Column)
-            {
-                if (e.Button == MouseButtons.Left && hit.Column != null && hit.Column.OptionsColumn.AllowSort) SortBy(hit.Column);
-                return;
-            }
+            if (hit.HitInfoType == HitInfoType.Column) return;
             if (hit.Node == null || (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right)) return;
             if (hit.HitInfoType == HitInfoType.Button && e.Button == MouseButtons.Left)
             {
