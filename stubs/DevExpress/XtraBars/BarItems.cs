@@ -43,6 +43,21 @@ namespace DevExpress.XtraBars
         public Keys Key { get; }
     }
 
+    /// <summary>
+    /// A menu line of a bar. Mono finds the form of a shortcut by casting the top level of the control that got the
+    /// key to Form, for every menu item with a shortcut; a key typed in a drop-down (an editor's popup, a top level
+    /// that is no form) threw there. Such a key is no shortcut of a bar's form.
+    /// </summary>
+    internal class BarMenuItem : ToolStripMenuItem
+    {
+        protected override bool ProcessCmdKey(ref Message m, Keys keyData)
+        {
+            Control target = Control.FromHandle(m.HWnd);
+            if (target != null && target.TopLevelControl != null && !(target.TopLevelControl is Form)) return false;
+            return base.ProcessCmdKey(ref m, keyData);
+        }
+    }
+
     public abstract class BarItem : Component
     {
         private string _caption = string.Empty, _hint;
@@ -76,7 +91,7 @@ namespace DevExpress.XtraBars
 
         protected virtual ToolStripItem CreateItem(LinkPersistInfo link, bool inMenu)
         {
-            if (inMenu) return new ToolStripMenuItem();
+            if (inMenu) return new BarMenuItem();
             var button = new ToolStripButton();
             BarItemPaintStyle style = link != null && (link.UserDefines & BarLinkUserDefines.PaintStyle) != 0 ? link.PaintStyle : BarItemPaintStyle.Standard;
             button.DisplayStyle = style == BarItemPaintStyle.CaptionGlyph || _glyph == null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image;
@@ -157,7 +172,7 @@ namespace DevExpress.XtraBars
 
         protected override ToolStripItem CreateItem(LinkPersistInfo link, bool inMenu)
         {
-            ToolStripDropDownItem menu = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            ToolStripDropDownItem menu = inMenu ? (ToolStripDropDownItem)new BarMenuItem() : new ToolStripDropDownButton();
             Bar.AddLinks(menu.DropDownItems, LinksPersistInfo, true);
             return menu;
         }
