@@ -110,9 +110,15 @@ namespace DevExpress.XtraEditors
             SelectedIndexChanged?.Invoke(this, e);
         }
 
+        /// <summary>The selected item, or the text when that is no item's (the hosted list then keeps its old index).</summary>
         protected override object InnerValue
         {
-            get { return Combo.SelectedIndex >= 0 ? Combo.SelectedItem : Combo.Text; }
+            get
+            {
+                bool shown = Combo.SelectedIndex >= 0
+                    && (Combo.DropDownStyle == ComboBoxStyle.DropDownList || Combo.GetItemText(Combo.SelectedItem) == Combo.Text);
+                return shown ? Combo.SelectedItem : Combo.Text;
+            }
         }
 
         protected override void SetInnerValue(object value)
