@@ -73,8 +73,8 @@ namespace Aladdin.VendorCenter.LoginHaspSRM.Tests
             Assert.Equal(new[] { "127.0.0.1", "8443", "erin" }, new[] { server, port, user });
         }
 
-        [Fact]
-        public void SavedConnectionFillsTheNextDialog()
+        // A login of erin at 127.0.0.1:8443 as the manager saves it.
+        private static void SaveConnection()
         {
             using (var settings = AksConnectionSettings.GetAksSettings())
             {
@@ -84,11 +84,35 @@ namespace Aladdin.VendorCenter.LoginHaspSRM.Tests
                 settings.SetCurrentConnectionAsLast();
                 settings.Save();
             }
+        }
+
+        [Fact]
+        public void SavedConnectionFillsTheNextDialog()
+        {
+            SaveConnection();
 
             using (var manager = new LoginHaspSRMManager())
             {
                 ShowAndPressOk(manager, form => form.Password = "secret");
                 Assert.Equal("https://127.0.0.1:8443/HASPLogin", manager.URL);
+                Assert.Equal("erin", manager.UserName);
+            }
+        }
+
+        [Fact]
+        public void NewServerTypedAfterALoginLogsInThere()
+        {
+            SaveConnection();
+
+            // The user has no port saved for the new server: the port list is emptied and the port typed before stays.
+            using (var manager = new LoginHaspSRMManager())
+            {
+                Assert.Equal(DialogResult.OK, ShowAndPressOk(manager, form =>
+                {
+                    form.Password = "secret";
+                    form.Server = "localhost";
+                }));
+                Assert.Equal("https://localhost:8443/HASPLogin", manager.URL);
                 Assert.Equal("erin", manager.UserName);
             }
         }

@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Aladdin.CustomControls;
+using Aladdin.HaspSrm.FactorySrm.Controls;
+using Aladdin.HaspSrm.FactorySrm.Forms;
+using Aladdin.Utilities.Settings;
+using Aladdin.VendorCenter.FactoryDB;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace Aladdin.HaspSrm.FactorySrm.Tests
+{
+    // The jobs that rest on the editors: path boxes, number boxes, drop-down lists, sorted lists and drop-downs.
+    public class EditorTests : Session
+    {
+        [Fact]
+        public void UserPreferencesSaveAFolderChosenThroughTheReadOnlyPathBox()
+        {
+            MainAppContext context = SilentLogin();
+            using (Answer(f =>
+            {
+                var box = Field<ButtonEdit>(f, "uxTextBoxC2V");
+                Control page = box.Parent;
+                while (!(page is TabPage)) page = page.Parent;
+                ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                Assert.True(box.Properties.ReadOnly);
+                Later(f, () =>
+                {
+                    Inner<Button>(box).PerformClick();
+                    Field<SimpleButton>(f, "uxButtonSave").PerformClick();
+                });
+            }, dialog =>
+            {
+                // The user picks the home folder in the folder dialog.
+                TreeView folders = Inner<TreeView>(dialog);
+                folders.SelectedNode = folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Personal");
+                ((Button)dialog.AcceptButton).PerformClick();
+            }))
+                context.ShowUserPreferencesForm();
+
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            Assert.Equal(2, _shown.Count);
+            Assert.Equal(home, AksSettings.GetAksSettings().C2VSessionLocation);
+            Assert.Contains("<C2VPath>" + home + "</C2VPath>",
+                File.ReadAllText(Path.Combine(_dir, "config", "Aladdin", "FactorySrm", "userpreferences.xml")));
+        }
+
+        [Fact]
+        public void NewFeaturesGetTheSuggestedFreeNumberAndAnEditedFeatureKeepsItsNumber()
+        {
+            MainAppContext context = SilentLogin();
+            Control view = Open(context, Item(context, "Features"));
+            var numbers = new List<string>();
+            foreach (string name in new[] { "Spell checker", "Thesaurus" })
+                using (Answer(f =>
+                {
+                    var form = (PrilerenEditFeatureForm)f;
+                    numbers.Add(form.FeatureNumber);
+                    form.FeatureName = name;
+                    Later(form, form.AcceptButton.PerformClick);
+                }, Close))
+                    FirstAction(view);
+            Assert.Equal(new[] { "1", "2" }, numbers);
+
+            var list = Field<TreeList>(view, "uxFeaturesTreeList");
+            list.Selection.Set(list.Nodes.Cast<TreeListNode>().Single(n => Convert.ToString(n.GetValue(0)) == "1"));
+            using (Answer(f =>
+            {
+                var form = (PrilerenEditFeatureForm)f;
+                numbers.Add(form.FeatureNumber);
+                form.FeatureName = "Spell checker Pro";
+                Later(form, form.AcceptButton.PerformClick);
+            }, Close))
+                Act(view, 1);
+
+            Assert.Equal("1", numbers[2]);
+            Assert.Equal(new[] { "PrilerenEditFeatureForm", "PrilerenEditFeatureForm", "PrilerenEditFeatureForm" }, _shown);
+            Assert.Equal(new[] { "1 Spell checker Pro", "2 Thesaurus" },
+                Rows(Field<TreeList>(view, "uxFeaturesTreeList")).Select(r => r[0] + " " + r[1]).OrderBy(r => r));
+        }
+
+        [Fact]
+        public void TypedAlertDaysAreSavedAsTyped()
+        {
+            MainAppContext context = SilentLoginWithMail();
+            Control view = Open(context, Item(context, "Masters"));
+            using (Answer(f =>
+            {
+                TypeKeys(Field<Control>(f, "uxDaysAlertSpinEdit"), "98");
+                TypeKeys(Field<Control>(f, "uxSeatsAlertSpinEdit"), "5");
+                Later(f, Field<SimpleButton>(f, "uxButtonSave").PerformClick);
+            }, Close))
+                Act(view, 5);
+
+            decimal days = 0, seats = 0;
+            using (Answer(f =>
+            {
+                var form = (AksVendorMailNotificationPropertiesForm)f;
+                days = form.DaysAlert;
+                seats = form.SeatsAlert;
+                Close(f);
+            }))
+                Act(view, 5);
+            Assert.Equal(new[] { 98m, 5m }, new[] { days, seats });
+        }
+
+        [Fact]
+        public void AfterALoginANewServerTypedInTheLoginDialogLogsInThere()
+        {
+            var first = new MainAppContext();
+            using (Answer(Login("fdbadmin1")))
+                Assert.True(first.InitMainAppContext());
+
+            var context = new MainAppContext();
+            using (Answer(f =>
+            {
+                var login = (AksLoginHaspSRMForm)f;
+                // The last connection fills the dialog; the user gives a server with no port saved for it.
+                login.Password = "fdbadmin1";
+                login.Server = "localhost";
+                login.AcceptButton.PerformClick();
+            }, Close))
+                Assert.True(context.InitMainAppContext());
+            Assert.True(context.ShowApp());
+            Assert.Contains("localhost", context.StatusBarText);
+            Assert.Contains("8443", context.StatusBarText);
+        }
+
+        [Fact]
+        public void NewScheduleOpensTwiceInOneSession()
+        {
+            MainAppContext context = SilentLoginWithMail();
+            Control view = Open(context, Item(context, "Schedules"));
+            for (int i = 0; i < 2; i++)
+                using (Answer(Close, Close))
+                    FirstAction(view);
+            Assert.Equal(new[] { "PrilerenReportSchedulerForm", "PrilerenReportSchedulerForm" }, _shown);
+        }
+
+        [Fact]
+        public void HeaderClickSortsTheCustomersInTheDirectionTheArrowShows()
+        {
+            MainAppContext context = SilentLogin();
+            IVendor vendor = context.ContextInfo.CurrentVendor;
+            foreach (string name in new[] { "Mike Co", "Alpha Inc", "Zeta Ltd" })
+            {
+                ICustomer customer = context.ContextInfo.HaspSrmDB.HaspGetNewCustomer();
+                customer.Name = name;
+                Assert.Equal(FdbReturnCode.FDB_SUCCESS, context.ContextInfo.HaspSrmDB.HaspInsertCustomer(ref customer, ref vendor));
+            }
+            Control view = Open(context, Item(context, "Customers"));
+            var list = Field<TreeList>(view, "uxCustomersTreeList");
+
+            var sorted = new[] { "Alpha Inc", "Mike Co", "Zeta Ltd" };
+            foreach (SortOrder arrow in new[] { SortOrder.Ascending, SortOrder.Descending })
+            {
+                ClickHeader(list, 0);
+                Assert.Equal(arrow, list.Columns[0].SortOrder);
+                Assert.Equal(arrow == SortOrder.Ascending ? sorted : Enumerable.Reverse(sorted).ToArray(), Rows(list).Select(r => r[0]));
+            }
+        }
+
+        [Fact]
+        public void KeysTypedInTheOrdersCustomerDropDownReachIt()
+        {
+            MainAppContext context = SilentLogin();
+            Control view = Open(context, Item(context, "Orders"));
+            Exception thrown = null;
+            using (Answer(f =>
+            {
+                try
+                {
+                    var edit = Field<AksPopupControl>(f, "uxCustomerNameLookupEdit");
+                    // Keys pressed in the dropped-down customer list pass the main window's shortcut (Help, F1) first.
+                    edit.ShowPopup();
+                    TreeList customers = Inner<TreeList>(edit.Properties.PopupControl);
+                    customers.Focus();
+                    foreach (Keys key in new[] { Keys.Down, Keys.Tab })
+                    {
+                        Message m = Message.Create(customers.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                        customers.PreProcessMessage(ref m);
+                    }
+                    edit.ClosePopup();
+                }
+                catch (Exception e) { thrown = e; }
+                finally { Close(f); }
+            }, Close))
+                FirstAction(view);
+            Assert.Null(thrown);
+            Assert.Equal(new[] { "AksProductionOrderForm" }, _shown);
+        }
+
+        // Mail notices and schedules ask for an SMTP server first.
+        private MainAppContext SilentLoginWithMail()
+        {
+            MainAppContext context = SilentLogin();
+            string server = "127.0.0.1:25", user = "", password = "", sender = "factory@example.com";
+            context.ContextInfo.HaspSrmDB.HASPUpdateSMTPSetup(ref server, ref user, ref password, ref sender);
+            return context;
+        }
+
+        private static MissionBarItem Item(MainAppContext inContext, string inParam)
+        {
+            return MissionBarItems(inContext).Single(i => i.Param.ToString() == inParam);
+        }
+
+        // Clicks after the answer returns (no answer is given while one runs, and a click may show a message); a dialog
+        // that the click leaves open is then cancelled.
+        private static void Later(Form inForm, Action inClick)
+        {
+            inForm.BeginInvoke((Action)(() =>
+            {
+                bool closed = false;
+                inForm.VisibleChanged += (s, e) => closed |= !inForm.Visible;
+                inClick();
+                inForm.BeginInvoke((Action)(() => { if (!closed) Close(inForm); }));
+            }));
+        }
+
+        // Clicks the view's action at that place in its action bar.
+        private static void Act(Control inView, int inIndex)
+        {
+            Type type = inView.GetType();
+            while (type.GetMethod("uxActionBar_ItemClick", Private | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType;
+            var bar = (ActionBar)type.GetField("uxActionBar", Private).GetValue(inView);
+            type.GetMethod("uxActionBar_ItemClick", Private)
+                .Invoke(inView, new object[] { bar, new ActionBarEventArgs(bar.Actions[inIndex]) });
+        }
+
+        // The first control of the type inside the control.
+        private static T Inner<T>(Control inControl) where T : Control
+        {
+            foreach (Control child in inControl.Controls)
+            {
+                T found = child as T ?? Inner<T>(child);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        // Types over the box's text one key at a time, as the keyboard does.
+        private static void TypeKeys(Control inEdit, string inKeys)
+        {
+            TextBox box = Inner<TextBox>(inEdit);
+            box.SelectAll();
+            foreach (char key in inKeys) box.SelectedText = key.ToString();
+        }
+
+        // The cell texts of each node in the list's own order (the order the server gave).
+        private static List<string[]> Rows(TreeList inList)
+        {
+            return inList.Nodes.Cast<TreeListNode>()
+                .Select(n => Enumerable.Range(0, inList.Columns.Count).Select(i => Convert.ToString(n.GetValue(i))).ToArray()).ToList();
+        }
+
+        // A left click on the column's header, as the mouse gives it.
+        private static void ClickHeader(TreeList inList, int inColumn)
+        {
+            for (int y = 0; y < 40; y++)
+                for (int x = 0; x < inList.Width; x += 4)
+                {
+                    TreeListHitInfo hit = inList.CalcHitInfo(new Point(x, y));
+                    if (hit.HitInfoType != HitInfoType.Column || hit.Column != inList.Columns[inColumn]) continue;
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+                    typeof(Control).GetMethod("OnMouseDown", Private).Invoke(inList, new object[] { e });
+                    typeof(Control).GetMethod("OnMouseUp", Private).Invoke(inList, new object[] { e });
+                    return;
+                }
+            throw new InvalidOperationException("no header");
+        }
+    }
+}
