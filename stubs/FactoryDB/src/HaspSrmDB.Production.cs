@@ -26,8 +26,9 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// <summary>Key memory file of each product memory type (1 read/write, 2 read-only, 3 main).</summary>
         private static readonly Dictionary<int, int> MemoryFileIds = new Dictionary<int, int> { { 1, 65524 }, { 2, 65525 }, { 3, 65520 } };
 
-        /// <summary>The key ID of an update made for a container that does not exist yet (provisional, RUS).</summary>
-        private const string AnyContainer = "0";
+        /// <summary>The key ID of an update made for a container that does not exist yet (provisional, RUS): 0 in the 20
+        /// digits the RTE installer takes a provisional V2C's key ID to have.</summary>
+        private const string AnyContainer = "00000000000000000000";
 
         private bool MayProduce()
         {
