@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
+using System.IO;
 
 using Aladdin.HaspSrm.FactorySrm.Views;
 
@@ -302,8 +303,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     {
                         bRusEnded = true;
                         _appContext.ContextInfo.HaspSrmDB.HaspInsertActivity(vendor.VendorID, (int)ServerSideTextStrings.Activities.BrandingRUS);
-                        string fileName = _rusOutputFilePath.Substring(_rusOutputFilePath.LastIndexOf('\\') + 1);
-                        string dirName = _rusOutputFilePath.Remove(_rusOutputFilePath.LastIndexOf('\\'));
+                        string fileName = _rusOutputFilePath.Substring(_rusOutputFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                        string dirName = _rusOutputFilePath.Remove(_rusOutputFilePath.LastIndexOf(Path.DirectorySeparatorChar));
                         _rusErrorMessage = GetResourcesString(HaspSrmStringID.RND_View_RUS_Error_Message_Succeed);
                         _rusErrorMessage = string.Format(_rusErrorMessage, fileName, dirName);
                     }

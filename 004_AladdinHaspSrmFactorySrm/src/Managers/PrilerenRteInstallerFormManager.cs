@@ -130,7 +130,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         }
         if (!string.IsNullOrEmpty (rteForm.OutPath))
         {
-          string oldName = rteForm.OutPath.Substring (rteForm.OutPath.LastIndexOf (@"\") + 1);
+          string oldName = rteForm.OutPath.Substring (rteForm.OutPath.LastIndexOf (Path.DirectorySeparatorChar) + 1);
           rteForm.OutPath = rteForm.OutPath.Replace (oldName, newFileName);
         }
         if (_settings != null)
@@ -273,7 +273,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     {
       string outputFileName = string.Empty;
       if (inFilePath != null)
-        outputFileName = inFilePath.Substring (inFilePath.LastIndexOf (@"\") + 1);
+        outputFileName = inFilePath.Substring (inFilePath.LastIndexOf (Path.DirectorySeparatorChar) + 1);
 
       return outputFileName;
     }
@@ -281,7 +281,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     {
       string outputFilePath = string.Empty;
       if (inFilePath != null)
-        outputFilePath = inFilePath.Substring (0, inFilePath.LastIndexOf (@"\"));
+        outputFilePath = inFilePath.Substring (0, inFilePath.LastIndexOf (Path.DirectorySeparatorChar));
 
       return outputFilePath;
     }
@@ -345,7 +345,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
       string outputPath = GetOutputFilePath (inOutputDir);
       try
       {
-        string tempLocation = outputPath + @"\temp";
+        string tempLocation = outputPath + Path.DirectorySeparatorChar + "temp";
         Directory.CreateDirectory (tempLocation);
         result = (RteInstallerError) srminst_build_w (inPathToTemplate, tempLocation, inPathToV2C, inVendorFilePath);
         string pathToTemplate = string.Empty;
@@ -359,7 +359,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             pathToTemplate = _pkgTemplate; break;
           default: break;
         }
-        string pathToNewInstaller = string.Format (@"{0}\{1}", tempLocation, pathToTemplate);
+        string pathToNewInstaller = string.Format ("{0}{1}{2}", tempLocation, Path.DirectorySeparatorChar, pathToTemplate);
         File.Copy (pathToNewInstaller, inOutputDir, true);
         Directory.Delete (tempLocation, true);
       }
@@ -379,9 +379,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
       try
       {
         File.Copy (inPathToTemplate, inOutputDir, true);
-        Directory.CreateDirectory (@"HASP SRM RTE Installer.pkg\Contents\Resources");
-        string destV2CFileName = string.Format (@"HASP SRM RTE Installer.pkg\Contents\Resources\{0}", v2cFile);
-        string destVendorFileName = string.Format (@"HASP SRM RTE Installer.pkg\Contents\Resources\{0}", vendorFile);
+        Directory.CreateDirectory (Path.Combine ("HASP SRM RTE Installer.pkg", "Contents", "Resources"));
+        string destV2CFileName = Path.Combine ("HASP SRM RTE Installer.pkg", "Contents", "Resources", v2cFile);
+        string destVendorFileName = Path.Combine ("HASP SRM RTE Installer.pkg", "Contents", "Resources", vendorFile);
 
         File.Copy (inPathToV2C, destV2CFileName, true);
         File.Copy (inVendorFilePath, destVendorFileName, true);

@@ -9,10 +9,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
     {
         #region Definitions
         private const string BACKUP_DIR = "RusBackup";
-        private const string BACKUP_FILE_TEMPLATE = "{0}\\hasprus_{1}.{2}";
+        private static readonly string BACKUP_FILE_TEMPLATE = "{0}" + Path.DirectorySeparatorChar + "hasprus_{1}.{2}";
         private const string HASPRUS_BIN = @"..\Common\Factory\templates\hasprus.bin";
         private const string HASPRUS_EXE = "hasprus.exe";
-        private const string HTML_CURRENT_BACKUP = "{0}\\current.html";
+        private static readonly string HTML_CURRENT_BACKUP = "{0}" + Path.DirectorySeparatorChar + "current.html";
         private const string PATCHRUS_DLL = @"..\Common\Factory\patchrus.dll";
 
         public enum RusBrandingError : int
@@ -75,7 +75,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             RusBrandingError error = RusBrandingError.RUS_BRANDING_FILE_MISSING;
             uint _len = (uint)inV2C.Length;
 
-            if (File.Exists(PATCHRUS_DLL) && File.Exists(PATH_TO_HASPRUS_BIN))
+            if (File.Exists(Helpers.BuildAbsoluteAppPath(PATCHRUS_DLL)) && File.Exists(PATH_TO_HASPRUS_BIN))
             {
                 try
                 { 
