@@ -62,8 +62,8 @@ namespace HaspBssSample
             this.labelDescription = new Label();
             this.labelReference = new Label();
             this.comboBoxType = new ComboBox();
-            this.numericNumberOfKeys = new NumericUpDown();
-            this.numericMaxActivations = new NumericUpDown();
+            this.numericNumberOfKeys = new TypedNumericUpDown();
+            this.numericMaxActivations = new TypedNumericUpDown();
             this.textBoxDescription = new TextBox();
             this.textBoxReference = new TextBox();
             this.buttonInsertOrder = new Button();

@@ -69,9 +69,9 @@ namespace HaspBssSample
             this.labelConcurrency = new Label();
             this.comboBoxLicenseType = new ComboBox();
             this.dateTimePickerExpirationDate = new DateTimePicker();
-            this.numericNumberOfDays = new NumericUpDown();
-            this.numericExecutionCount = new NumericUpDown();
-            this.numericConcurrency = new NumericUpDown();
+            this.numericNumberOfDays = new TypedNumericUpDown();
+            this.numericExecutionCount = new TypedNumericUpDown();
+            this.numericConcurrency = new TypedNumericUpDown();
             this.buttonOK = new Button();
             this.buttonCancel = new Button();
             this.SuspendLayout();

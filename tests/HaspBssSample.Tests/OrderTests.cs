@@ -46,13 +46,19 @@ namespace HaspBssSample.Tests
         }
 
         [Fact]
-        public void AnOrderWithoutKeysIsRefusedAndTheFormStaysOpen()
+        public void AnOrderWithoutKeysIsRefusedAndTheFormStaysOpenForTheNumberTypedNext()
         {
             Main();
             var insert = new InsertOrderForm();
-            Ui.Get<NumericUpDown>(insert, "numericNumberOfKeys").Value = 0;
+            Ui.Type(insert, "numericNumberOfKeys", "0");
             Assert.Equal("Error occurred: HASP_BSS_INVALID_PARAMETER", Message(Ui.Click(insert, "buttonInsertOrder_Click")));
             Assert.NotEqual(DialogResult.OK, insert.DialogResult);
+            Ui.Type(insert, "numericNumberOfKeys", "2");
+            Ui.SetText(insert, "textBoxReference", "retried");
+            Assert.StartsWith("Order inserted", Message(Ui.Click(insert, "buttonInsertOrder_Click")));
+            Order[] orders;
+            Service.GetAllOrders(WorkingBatchCode, "retried", out orders);
+            Assert.Equal(2, orders.Single().NumberOfKeys);
         }
 
         [Fact]

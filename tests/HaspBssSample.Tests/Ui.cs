@@ -32,6 +32,14 @@ namespace HaspBssSample.Tests
             Get<Control>(form, box).Text = text;
         }
 
+        /// <summary>Puts text in a number box's own text box, as one keystroke there does.</summary>
+        public static void Type(object form, string box, string text)
+        {
+            foreach (Control inner in Get<NumericUpDown>(form, box).Controls)
+                if (inner is TextBox)
+                    inner.Text = text;
+        }
+
         /// <summary>Calls a private handler with these arguments.</summary>
         public static void Invoke(object form, string handler, object sender, EventArgs e)
         {
