@@ -3,9 +3,9 @@
  * saves the same array back. The freeParameters array is the shared state: row i matches array
  * element i, because rows are added in array order and the grid allows no adding, deleting or
  * sorting of rows. Text edits in the Value column are copied into the array on CellEndEdit.
- * Parameters of the license type get an "Edit License" button, and the result of its dialog
- * updates both the cell Tag and the array. Save sends the whole array and closes on success;
- * Cancel closes without sending.
+ * Parameters of the license type show "Edit License" in a read-only Value cell whose click opens
+ * the license dialog, and the result of that dialog updates both the cell Tag and the array. Save
+ * sends the whole array and closes on success; Cancel closes without sending.
  */
 using System;
 using System.ComponentModel;
@@ -55,15 +55,15 @@ namespace HaspBssSample
                     gridViewFreeParameters.Rows.Add(viewRow);
 
 
-                    // For license parameters the text Value cell is replaced by a button that
-                    // carries the license in its Tag, so that value is edited through the dialog
-                    // rather than typed.
+                    // For license parameters the row's own Value cell carries the license in its
+                    // Tag and is read-only, so that value is edited through the dialog its click
+                    // opens rather than typed.
                     if (freeParameter.Type == HaspBssSample.www.aladdin.com.FreeParameterType.LICENSE_PROPERTIES)
                     {
-                        DataGridViewButtonCell cell = new DataGridViewButtonCell();
+                        DataGridViewCell cell = gridViewFreeParameters.Rows[gridViewFreeParameters.Rows.Count - 1].Cells["Value"];
                         cell.Tag = freeParameter.License;
                         cell.Value = "Edit License";
-                        gridViewFreeParameters.Rows[gridViewFreeParameters.Rows.Count - 1].Cells["Value"] = cell;
+                        cell.ReadOnly = true;
                     }
                 }
             }
@@ -134,7 +134,7 @@ namespace HaspBssSample
                 {
                     DataGridViewCell cell = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-                    if (cell is DataGridViewButtonCell && cell.Tag != null && cell.Tag is HaspBssSample.www.aladdin.com.LicenseProperties)
+                    if (cell.Tag is HaspBssSample.www.aladdin.com.LicenseProperties)
                     {
                         HaspBssSample.www.aladdin.com.LicenseProperties license = cell.Tag as HaspBssSample.www.aladdin.com.LicenseProperties;
 

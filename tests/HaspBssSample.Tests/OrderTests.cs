@@ -138,20 +138,31 @@ namespace HaspBssSample.Tests
         }
 
         [Fact]
-        public void FreeParametersAreEditedAndSaved()
+        public void FreeParametersAreShownUnderTheirHeadingsEditedAndSaved()
         {
             Main();
             Order order = NewOrder(OrderType.REGULAR, 1, 1);
             var form = new FreeParametersForm(order);
             DataGridView grid = Ui.Get<DataGridView>(form, "gridViewFreeParameters");
-            Assert.Equal(3, grid.Rows.Count);
             var parameters = Ui.Get<FreeParameter[]>(form, "freeParameters");
-            parameters[1].License = new LicenseProperties { LicenseType = "EXECUTIONS", ExecutionCount = 5 };
+            Assert.Equal(3, grid.Rows.Count);
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                Assert.Equal(grid.Columns.Count, row.Cells.Count);
+                Assert.Equal(new object[] { FreeParameterType.LICENSE_PROPERTIES, "Edit License", "DEFAULT", parameters[row.Index].FeatureID, parameters[row.Index].FeatureName },
+                    new[] { "Type", "Value", "Status", "FeatureID", "FeatureName" }.Select(c => row.Cells[c].Value));
+            }
+            Ui.Dialogs(() => Ui.Invoke(form, "gridViewFreeParameters_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Value"].Index, 0)), license =>
+            {
+                Ui.Type(license, "numericConcurrency", "3");
+                Ui.Type(license, "numericExecutionCount", "7");
+                Ui.Get<Button>(license, "buttonOK").PerformClick();
+            });
             Assert.Empty(Ui.Click(form, "buttonSaveFreeParameters_Click"));
             FreeParameter[] saved;
             Service.GetOrderFreeParameters(order.ID, out saved);
-            Assert.Equal(5, saved[1].License.ExecutionCount);
-            Assert.Equal("SET", saved[1].Status);
+            Assert.Equal(new[] { 3, 7 }, new[] { saved[0].License.Concurrency, saved[0].License.ExecutionCount });
+            Assert.Equal("SET", saved[0].Status);
         }
 
         [Fact]

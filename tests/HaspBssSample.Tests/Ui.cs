@@ -52,8 +52,11 @@ namespace HaspBssSample.Tests
             return Dialogs(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty }));
         }
 
-        /// <summary>Runs action and closes each modal dialog it opens, recording it before it closes.</summary>
-        public static List<Shown> Dialogs(Action action)
+        /// <summary>
+        /// Runs action and closes each modal dialog it opens, recording it before it closes; a form
+        /// other than a message box goes to answer instead, when one is given.
+        /// </summary>
+        public static List<Shown> Dialogs(Action action, Action<Form> answer = null)
         {
             var shown = new List<Shown>();
             var seen = new HashSet<Form>();
@@ -72,7 +75,10 @@ namespace HaspBssSample.Tests
                     seen.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any);
                     shown.Add(new Shown { Caption = f.Text, Message = text == null ? null : (string)text.GetValue(f), Form = f });
-                    f.Close();
+                    if (answer != null && text == null)
+                        answer(f);
+                    else
+                        f.Close();
                 }
             };
             timer.Start();
