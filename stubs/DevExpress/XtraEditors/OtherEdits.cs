@@ -2,8 +2,8 @@
 // picture, progress-bar and image list-box controls.
 using System;
 using System.ComponentModel;
-using System.Globalization;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
