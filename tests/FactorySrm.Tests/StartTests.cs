@@ -144,7 +144,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
                 view = Open(context, users);
             Assert.Equal(2, _shown.Count);
             var strings = new System.Resources.ResourceManager("Aladdin.HaspSrm.FactorySrm.FactorySrmResultStrings", typeof(MainAppContext).Assembly);
-            Assert.Contains(strings.GetString("SESSION_TIMOUT_Operation_Not_Possible"), _shown[0]);
+            Assert.Contains(string.Format(strings.GetString("SESSION_TIMOUT_Operation_Not_Possible"),
+                FactorySrmResultMapper.ErrorMessage(FactorySrmResult.BSAPP_FDB_SERVER_SESSION_TIME_RUN_OUT)).TrimEnd('.'), _shown[0]);
             Assert.Equal("login", _shown[1]);
             Assert.Contains("8443", context.StatusBarText);
             Assert.Contains("admin", Listed(Open(context, users)));

@@ -84,7 +84,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             string c2v = File.ReadAllText(path);
             if (c2v.Trim().Length == 0)
             {
-                LogError(form, HaspSrmStringID.VIEW_CONTAINER_Error_C2v_Empty);
+                LogError(form, HaspSrmStringID.VIEW_CONTAINER_Error_C2v_Empty, path);
                 return;
             }
             CheckIn(form, c2v, null);
@@ -228,20 +228,21 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 ShowErrorMsg(FactorySrmResultMapper.Translate(rc), GetResourcesString(HaspSrmStringID.VIEW_CONTAINER_Title_Format_Key),
                              GetResourcesString(HaspSrmStringID.VIEW_CONTAINER_Error_Format_Failed));
-                LogError(form, HaspSrmStringID.VIEW_CONTAINER_Error_Format_Failed);
+                LogError(form, HaspSrmStringID.VIEW_CONTAINER_Error_Format_Failed, FactorySrmResultMapper.ErrorMessage(FactorySrmResultMapper.Translate(rc)));
                 return;
             }
 
             if (_checkedInContainer != null)
             {
                 string ack = string.Empty;
-                if (_checkedInContainer.Update(v2c, ref ack) == HaspError.HASP_STATUS_OK)
+                HaspError updateError = _checkedInContainer.Update(v2c, ref ack);
+                if (updateError == HaspError.HASP_STATUS_OK)
                 {
                     form.StatusLogAppendLine(GetResourcesString(HaspSrmStringID.VIEW_CONTAINER_Info_Success_Format_Key));
                 }
                 else
                 {
-                    LogError(form, HaspSrmStringID.VIEW_CONTAINER_Error_Format_Failed);
+                    LogError(form, HaspSrmStringID.VIEW_CONTAINER_Error_Format_Failed, FactorySrmResultMapper.ErrorMessage(FactorySrmResultMapper.Translate(updateError)));
                 }
                 return;
             }
@@ -311,9 +312,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             return names;
         }
 
-        private static void LogError(AksViewContainerForm inForm, HaspSrmStringID inMessage)
+        private static void LogError(AksViewContainerForm inForm, HaspSrmStringID inMessage, params object[] inValues)
         {
-            inForm.StatusLogAppendLine(GetResourcesString(inMessage), true, Color.Red, true);
+            inForm.StatusLogAppendLine(string.Format(GetResourcesString(inMessage), inValues), true, Color.Red, true);
         }
 
         /// <summary>The features a C2V reports, for the key details.</summary>
