@@ -89,7 +89,10 @@ namespace DevExpress.XtraPrinting
                     PageLayout.Draw(Pages[next++], new GdiCanvas(e.Graphics));
                     e.HasMorePages = next < Pages.Count;
                 };
-                if (Pages.Count > 0 && dialog.ShowDialog() == DialogResult.OK) document.Print();
+                if (Pages.Count == 0 || dialog.ShowDialog() != DialogResult.OK) return;
+                // As the system's print dialog does, a machine without a printer says so instead of printing.
+                try { document.Print(); }
+                catch (InvalidPrinterException e) { MessageBox.Show(e.Message, dialog.Document.DocumentName); }
             }
         }
     }
