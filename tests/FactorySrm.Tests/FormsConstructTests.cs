@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -55,6 +56,81 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
         }
       }
       Assert.True(types.Count > 80, $"only {types.Count} forms and controls found");
+      Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+    }
+  
+    // Every shown control inside its parent's visible area, not cut to a few pixels (a line of 4 pixels or less
+    // that holds nothing is a separator), and as wide as its text; the form itself fits a 1024x768 screen.
+    internal static List<string> Faults(Control inRoot) {
+      var faults = new List<string>();
+      if (inRoot is Form && (inRoot.Width > 1024 || inRoot.Height > 768))
+        faults.Add($"{inRoot.Name} is {inRoot.Size}, larger than a 1024x768 screen");
+      Check(inRoot, inRoot.Name, faults);
+      return faults;
+    }
+
+    static void Check(Control inParent, string inPath, List<string> outFaults) {
+      foreach (Control child in inParent.Controls) {
+        if (!child.Visible) continue;
+        string path = inPath + "/" + (child.Name.Length > 0 ? child.Name : child.GetType().Name);
+        Rectangle area = inParent.ClientRectangle, bounds = child.Bounds;
+        bool scrolls = inParent is ScrollableControl && ((ScrollableControl)inParent).AutoScroll;
+        bool line = child is Splitter || (bounds.Width <= 4 || bounds.Height <= 4) && child.Controls.Count == 0 && child.Text.Length == 0;
+        int needed = child.Text.Length == 0 || child.AutoSize || !(child is ButtonBase || child is Label || child is DevExpress.XtraEditors.LabelControl) ? 0
+          : TextRenderer.MeasureText(child.Text, child.Font).Width + (child is CheckBox ? 18 : 0)
+            + (child is ButtonBase && ((ButtonBase)child).Image != null ? ((ButtonBase)child).Image.Width : 0);
+        if (!scrolls && !Rectangle.Inflate(area, 1, 1).Contains(bounds))
+          outFaults.Add($"{path} at {bounds} lies outside {area}");
+        else if (!line && (bounds.Width < 8 || bounds.Height < 8))
+          outFaults.Add($"{path} is cut to {bounds.Size}");
+        else if (needed > bounds.Width + 2 && bounds.Height < 2 * child.Font.Height)
+          outFaults.Add($"{path} is {bounds.Width} wide, its text \"{child.Text}\" needs {needed}");
+        // Editors, lists and charts draw their own insides.
+        if (child is ContainerControl || child is Panel || child is TabControl || child is TabPage || child is SplitContainer)
+          Check(child, path, outFaults);
+      }
+    }
+
+    // The states that the forms' and controls' own code sets, as calls of their public methods; each state on a
+    // fresh instance.
+    static readonly Dictionary<string, string[]> States = new Dictionary<string, string[]> {
+      ["PrilerenEditFeatureForm"] = new[] { "ShowAdvancedDialogSection(True)", "ShowAdvancedDialogSection(True); ShowAdvancedDialogSection(False)" },
+      ["PrilerenLicenseEditorForm"] = new[] { "SetExecutionsMode(False)", "SetTimeMode(False)", "SetExpirationMode(False)",
+        "SetExpirationAddMode(False)", "LicenseSetMode(False)", "SetOrderMode(True); SetExpirationMode(False)", "SetSlOnlyMode(1, 1)",
+        "SetProvisionalMode(True, terms)" },
+      ["AksEditProductForm"] = new[] { "SetBaseProductMode()", "SetProvisionalProductMode()", "SetModificationProductMode()",
+        "SetCancelProductMode()", "SelectMemorySegmentsPage()" },
+      ["AksProductionOrderForm"] = new[] { "SelectKeysOrderType()", "SelectProductKeysOrderType()", "SelectUpdateOrderType()" },
+      ["AksViewContainerForm"] = new[] { "ShowKeyDetailes(True)", "ShowKeyDetailes(True); ShowKeyDetailes(False)" },
+      ["AksReportsGenerationForm"] = new[] { "ShowReportData(False)", "ShowReportData(False); ShowReportData(True)" },
+    };
+
+    static void Call(Control inControl, string inCall) {
+      string name = inCall.Substring(0, inCall.IndexOf('('));
+      string[] args = inCall.Substring(name.Length + 1).TrimEnd(')').Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries);
+      MethodInfo method = inControl.GetType().GetMethods().Single(m => m.Name == name && m.GetParameters().Length == args.Length);
+      method.Invoke(inControl, method.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
+    }
+
+    [Fact]
+    public void EveryFormAndControlShowsItsControlsWholeInEachState() {
+      var faults = new List<string>();
+      foreach (var type in Assembly.Load("FactorySrm").GetTypes()
+        .Where(t => (typeof(ContainerControl).IsAssignableFrom(t) || typeof(Panel).IsAssignableFrom(t))
+          && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null)) {
+        string[] states;
+        States.TryGetValue(type.Name, out states);
+        foreach (string state in new[] { "" }.Concat(states ?? new string[0])) {
+          var control = (Control)Activator.CreateInstance(type);
+          Form form = control as Form ?? new Form { ClientSize = control.Size, Controls = { control } };
+          using (form) {
+            form.Show();
+            foreach (string call in state.Split(new[] { "; " }, StringSplitOptions.RemoveEmptyEntries)) Call(control, call);
+            Application.DoEvents();
+            faults.AddRange((control is Form ? Faults(form) : Faults(control)).Select(f => $"{type.Name} {state}: {f}"));
+          }
+        }
+      }
       Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
     }
   }

@@ -66,7 +66,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             // 
             this.uxAksHelpButton.Location = new System.Drawing.Point(8, 8);
             this.uxAksHelpButton.Name = "uxAksHelpButton";
-            this.uxAksHelpButton.Size = new System.Drawing.Size(24, 24);
+            this.uxAksHelpButton.Size = new System.Drawing.Size(90, 24);
             this.uxAksHelpButton.TabIndex = 1;
             this.uxAksHelpButton.TopicID = Aladdin.HaspSrm.FactorySrm.Utilities.AksHelpTopicIDMapper.HelpTopicID.KeyDetails;
             // 
