@@ -58,9 +58,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
       Assert.True(types.Count > 80, $"only {types.Count} forms and controls found");
       Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
     }
-  
-    // Every shown control inside its parent's visible area, not cut to a few pixels (a line of 4 pixels or less
-    // that holds nothing is a separator), and as wide as its text; the form itself fits a 1024x768 screen.
+
+    // Every shown control inside its parent's visible area, not cut to a few pixels, as wide as its text and not
+    // covered by a sibling (separators and empty frames aside); the form itself fits a 1024x768 screen.
     internal static List<string> Faults(Control inRoot) {
       var faults = new List<string>();
       if (inRoot is Form && (inRoot.Width > 1024 || inRoot.Height > 768))
@@ -70,25 +70,35 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
     }
 
     static void Check(Control inParent, string inPath, List<string> outFaults) {
-      foreach (Control child in inParent.Controls) {
-        if (!child.Visible) continue;
+      List<Control> shown = inParent.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+      foreach (Control child in shown) {
         string path = inPath + "/" + (child.Name.Length > 0 ? child.Name : child.GetType().Name);
         Rectangle area = inParent.ClientRectangle, bounds = child.Bounds;
         bool scrolls = inParent is ScrollableControl && ((ScrollableControl)inParent).AutoScroll;
-        bool line = child is Splitter || (bounds.Width <= 4 || bounds.Height <= 4) && child.Controls.Count == 0 && child.Text.Length == 0;
         int needed = child.Text.Length == 0 || child.AutoSize || !(child is ButtonBase || child is Label || child is DevExpress.XtraEditors.LabelControl) ? 0
           : TextRenderer.MeasureText(child.Text, child.Font).Width + (child is CheckBox ? 18 : 0)
             + (child is ButtonBase && ((ButtonBase)child).Image != null ? ((ButtonBase)child).Image.Width : 0);
         if (!scrolls && !Rectangle.Inflate(area, 1, 1).Contains(bounds))
           outFaults.Add($"{path} at {bounds} lies outside {area}");
-        else if (!line && (bounds.Width < 8 || bounds.Height < 8))
+        else if (!Frame(child) && (bounds.Width < 8 || bounds.Height < 8))
           outFaults.Add($"{path} is cut to {bounds.Size}");
         else if (needed > bounds.Width + 2 && bounds.Height < 2 * child.Font.Height)
           outFaults.Add($"{path} is {bounds.Width} wide, its text \"{child.Text}\" needs {needed}");
+        else {
+          Control covering = Frame(child) ? null
+            : shown.FirstOrDefault(o => o != child && !Frame(o) && o.Bounds.IntersectsWith(Rectangle.Inflate(bounds, -1, -1)));
+          if (covering != null) outFaults.Add($"{path} at {bounds} overlaps {covering.Name} at {covering.Bounds}");
+        }
         // Editors, lists and charts draw their own insides.
         if (child is ContainerControl || child is Panel || child is TabControl || child is TabPage || child is SplitContainer)
           Check(child, path, outFaults);
       }
+    }
+
+    // A separator line or an empty frame drawn around other controls.
+    static bool Frame(Control inControl) {
+      return inControl is Splitter || inControl.Controls.Count == 0 && inControl.Text.Length == 0
+        && (inControl is Panel || inControl.Width <= 4 || inControl.Height <= 4);
     }
 
     // The states that the forms' and controls' own code sets, as calls of their public methods; each state on a
