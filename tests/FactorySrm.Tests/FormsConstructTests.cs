@@ -7,10 +7,14 @@ using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
+using Aladdin.VendorCenter.FactoryDB;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
 namespace Aladdin.HaspSrm.FactorySrm.Tests {
-  public class FormsConstructTests {
+  public class FormsConstructTests : Session {
     const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
     // The non-empty "<control>.Text" entries of the class's own layout (.resx), if it has one.
@@ -74,11 +78,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
       foreach (Control child in shown) {
         string path = inPath + "/" + (child.Name.Length > 0 ? child.Name : child.GetType().Name);
         Rectangle area = inParent.ClientRectangle, bounds = child.Bounds;
-        bool scrolls = inParent is ScrollableControl && ((ScrollableControl)inParent).AutoScroll;
         int needed = child.Text.Length == 0 || child.AutoSize || !(child is ButtonBase || child is Label || child is DevExpress.XtraEditors.LabelControl) ? 0
           : TextRenderer.MeasureText(child.Text, child.Font).Width + (child is CheckBox ? 18 : 0)
             + (child is ButtonBase && ((ButtonBase)child).Image != null ? ((ButtonBase)child).Image.Width : 0);
-        if (!scrolls && !Rectangle.Inflate(area, 1, 1).Contains(bounds))
+        if (!Rectangle.Inflate(area, 1, 1).Contains(bounds))
           outFaults.Add($"{path} at {bounds} lies outside {area}");
         else if (!Frame(child) && (bounds.Width < 8 || bounds.Height < 8))
           outFaults.Add($"{path} is cut to {bounds.Size}");
@@ -141,6 +144,37 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
           }
         }
       }
+      Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+    }
+  
+    // The report window of each report, with the inputs its manager builds, and the scheduler in each frequency.
+    [Fact]
+    public void ReportWindowsAndTheSchedulerShowTheirInputsWhole() {
+      var faults = new List<string>();
+      Action<Form> check = f => faults.AddRange(Faults(f).Select(x => f.Text + ": " + x));
+      List<IReport> reports;
+      using (Answer(Close)) {
+        MainAppContext context = SilentLogin();
+        string server = "localhost", user = "", password = "", sender = "factory@example.com";
+        context.ContextInfo.HaspSrmDB.HASPUpdateSMTPSetup(ref server, ref user, ref password, ref sender);
+        context.ContextInfo.HaspSrmDB.HASPGetAvailableReportsList(out reports);
+        Control view = Open(context, MissionBarItems(context).Single(i => i.Param.ToString() == "Reports"));
+        var list = Field<TreeList>(view, "uxReportsTreeList");
+        foreach (TreeListNode report in list.Nodes.Cast<TreeListNode>().SelectMany(n => n.Nodes.Cast<TreeListNode>())) {
+          list.SetFocusedNode(report);
+          using (Answer(f => { check(f); Close(f); })) FirstAction(view);
+        }
+        Assert.Equal(reports.Count, _shown.Count);
+        view = Open(context, MissionBarItems(context).Single(i => i.Param.ToString() == "Schedules"));
+        using (Answer(f => {
+          foreach (string frequency in new[] { "uxDailycheckEdit", "uxWeeklyCheckEdit", "uxMonthlyCheckEdit" }) {
+            ((CheckEdit)f.Controls.Find(frequency, true)[0]).Checked = true;
+            check(f);
+          }
+          Close(f);
+        })) FirstAction(view);
+      }
+      Assert.Equal(reports.Count + 1, _shown.Count);
       Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
     }
   }
