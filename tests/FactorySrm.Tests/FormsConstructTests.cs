@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Aladdin.VendorCenter.FactoryDB;
+using Aladdin.HaspSrm.FactorySrm.Managers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -130,11 +131,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
       var faults = new List<string>();
       foreach (var type in Assembly.Load("FactorySrm").GetTypes()
         .Where(t => (typeof(ContainerControl).IsAssignableFrom(t) || typeof(Panel).IsAssignableFrom(t))
-          && !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null)) {
+          && !t.IsAbstract && !t.ContainsGenericParameters)) {
+        ConstructorInfo ctor = type.GetConstructors(Members & ~BindingFlags.DeclaredOnly).OrderBy(c => c.GetParameters().Length).First();
         string[] states;
         States.TryGetValue(type.Name, out states);
         foreach (string state in new[] { "" }.Concat(states ?? new string[0])) {
-          var control = (Control)Activator.CreateInstance(type);
+          var control = (Control)ctor.Invoke(ctor.GetParameters().Select(p => p.ParameterType == typeof(string) ? "" : null).ToArray());
           Form form = control as Form ?? new Form { ClientSize = control.Size, Controls = { control } };
           using (form) {
             form.Show();
@@ -147,9 +149,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
       Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
     }
   
-    // The report window of each report, with the inputs its manager builds, and the scheduler in each frequency.
+    // The report window of each report, with the inputs its manager builds, the scheduler in each frequency, and
+    // About with the texts its manager gives.
     [Fact]
-    public void ReportWindowsAndTheSchedulerShowTheirInputsWhole() {
+    public void ReportWindowsTheSchedulerAndAboutShowTheirInputsWhole() {
       var faults = new List<string>();
       Action<Form> check = f => faults.AddRange(Faults(f).Select(x => f.Text + ": " + x));
       List<IReport> reports;
@@ -173,8 +176,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
           }
           Close(f);
         })) FirstAction(view);
+        using (Answer(f => { check(f); Close(f); })) new PrilerenAboutManager(context).ShowAbout();
       }
-      Assert.Equal(reports.Count + 1, _shown.Count);
+      Assert.Equal(reports.Count + 2, _shown.Count);
       Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
     }
   }
