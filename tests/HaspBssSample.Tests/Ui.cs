@@ -32,6 +32,14 @@ namespace HaspBssSample.Tests
             Get<Control>(form, box).Text = text;
         }
 
+        /// <summary>Puts text in a number box's own text box, as one keystroke there does.</summary>
+        public static void Type(object form, string box, string text)
+        {
+            foreach (Control inner in Get<NumericUpDown>(form, box).Controls)
+                if (inner is TextBox)
+                    inner.Text = text;
+        }
+
         /// <summary>Calls a private handler with these arguments.</summary>
         public static void Invoke(object form, string handler, object sender, EventArgs e)
         {
@@ -44,8 +52,11 @@ namespace HaspBssSample.Tests
             return Dialogs(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty }));
         }
 
-        /// <summary>Runs action and closes each modal dialog it opens, recording it before it closes.</summary>
-        public static List<Shown> Dialogs(Action action)
+        /// <summary>
+        /// Runs action and closes each modal dialog it opens, recording it before it closes; a form
+        /// other than a message box goes to answer instead, when one is given.
+        /// </summary>
+        public static List<Shown> Dialogs(Action action, Action<Form> answer = null)
         {
             var shown = new List<Shown>();
             var seen = new HashSet<Form>();
@@ -64,7 +75,10 @@ namespace HaspBssSample.Tests
                     seen.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", Any);
                     shown.Add(new Shown { Caption = f.Text, Message = text == null ? null : (string)text.GetValue(f), Form = f });
-                    f.Close();
+                    if (answer != null && text == null)
+                        answer(f);
+                    else
+                        f.Close();
                 }
             };
             timer.Start();
