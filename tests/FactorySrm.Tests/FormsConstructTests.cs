@@ -86,6 +86,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
           outFaults.Add($"{path} at {bounds} lies outside {area}");
         else if (!Frame(child) && (bounds.Width < 8 || bounds.Height < 8))
           outFaults.Add($"{path} is cut to {bounds.Size}");
+        else if (child is Button && child.Text.Length == 0 && ((Button)child).Image == null && child.BackgroundImage == null)
+          outFaults.Add($"{path} is a button with neither text nor picture");
         else if (needed > bounds.Width + 2 && bounds.Height < 2 * child.Font.Height)
           outFaults.Add($"{path} is {bounds.Width} wide, its text \"{child.Text}\" needs {needed}");
         else {
@@ -115,6 +117,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests {
       ["AksEditProductForm"] = new[] { "SetBaseProductMode()", "SetProvisionalProductMode()", "SetModificationProductMode()",
         "SetCancelProductMode()", "SelectMemorySegmentsPage()" },
       ["AksProductionOrderForm"] = new[] { "SelectKeysOrderType()", "SelectProductKeysOrderType()", "SelectUpdateOrderType()" },
+      ["PrilerenMemorySegmentEditForm"] = new[] { "SetForProvisionalProduct(True)" },
       ["AksViewContainerForm"] = new[] { "ShowKeyDetailes(True)", "ShowKeyDetailes(True); ShowKeyDetailes(False)" },
       ["AksReportsGenerationForm"] = new[] { "ShowReportData(False)", "ShowReportData(False); ShowReportData(True)" },
     };
