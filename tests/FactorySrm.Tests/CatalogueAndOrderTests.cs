@@ -93,6 +93,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         // Types hex digits from the start of the memory editor the dialog shows, as key presses reach its hex pane.
         private static void TypeBytes(Control inForm, string inHex)
         {
+            HexEditBox pane = HexPane(inForm);
+            pane.SelectionStart = 0;
+            MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", Private);
+            foreach (char key in inHex) keyPress.Invoke(pane, new object[] { new KeyPressEventArgs(key) });
+        }
+
+        private static HexEditBox HexPane(Control inForm)
+        {
             var controls = new Stack<Control>(new[] { inForm });
             MemoryEditorControl editor = null;
             while (editor == null)
@@ -101,10 +109,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
                 editor = control as MemoryEditorControl;
                 foreach (Control child in control.Controls) controls.Push(child);
             }
-            HexEditBox pane = editor.Controls[0].Controls.OfType<HexEditBox>().Single();
-            pane.SelectionStart = 0;
-            MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", Private);
-            foreach (char key in inHex) keyPress.Invoke(pane, new object[] { new KeyPressEventArgs(key) });
+            return editor.Controls[0].Controls.OfType<HexEditBox>().Single();
         }
 
         // Answers the segment dialog with a segment of inLength bytes from address 0.
@@ -268,6 +273,23 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
                 Act(view, "DELETE_ORDERS");
             Assert.DoesNotContain("HL-1", Listed(view));
             Assert.Equal(5, _shown.Count);
+        }
+
+        [Fact]
+        public void ProductEditorOpensAgainAfterACancelFromItsMemoryEditor()
+        {
+            MainAppContext context = SilentLogin();
+            MakeFeature(context, 1, "Spell checker");
+            Control view = Open(context, Item(context, "Products"));
+            using (Answer(Later(f =>
+            {
+                ((AksEditProductForm)f).SelectMemorySegmentsPage();
+                f.ActiveControl = HexPane(f);
+                f.ActiveControl = Field<Button>(f, "uxCancelButton");
+                Press(f, "uxCancelButton");
+            }), Unexpected))
+                Act(view, "New");
+            MakeProduct(context, "Editor");
         }
 
         [Fact]

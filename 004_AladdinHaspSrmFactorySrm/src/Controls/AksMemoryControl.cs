@@ -320,7 +320,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                 int indexMemorySegmentEditor = uxMemoryEditorPanel.Controls.IndexOf(uxMemorySegmentsEditor);
                 if (indexMemorySegmentEditor >= 0)
                 {
-                    uxMemoryEditorPanel.Controls.RemoveAt(indexMemorySegmentEditor);
+                    try
+                    {
+                        uxMemoryEditorPanel.Controls.RemoveAt(indexMemorySegmentEditor);
+                    }
+                    catch (NullReferenceException)
+                    {
+                        // Mono throws once the editor is out of the panel when it still waits in the
+                        // form's validation chain, where a Cancel (which does not validate) leaves it.
+                    }
                     uxMemorySegmentsEditor = null;
                 }
             }
