@@ -570,8 +570,8 @@ namespace Aladdin.VendorCenter.FactoryDB
         }
 
         /// <summary>
-        /// Makes the product keys of a finalized product-keys order up to its key count. A key is the first 25
-        /// hexadecimal digits of a new GUID: the manual activation box takes 25 characters.
+        /// Makes the product keys of a finalized product-keys order up to its key count. A key is a 19-digit number:
+        /// the manual activation box takes 25 characters and the locate box a number that fits a UInt64.
         /// </summary>
         public FdbReturnCode HASPGenerateProductKeys(int inOrderId)
         {
@@ -588,7 +588,7 @@ namespace Aladdin.VendorCenter.FactoryDB
                 if (missing <= 0)
                     return FdbReturnCode.FDB_E_ZERO_AMOUNT_PRODUCT_KEYS_REQUESTED;
                 for (int i = 0; i < missing; i++)
-                    order.Add(new XElement("ProductKey", new XAttribute("Code", Guid.NewGuid().ToString("N").Substring(0, 25)), new XAttribute("Enabled", "true"),
+                    order.Add(new XElement("ProductKey", new XAttribute("Code", (BitConverter.ToUInt64(Guid.NewGuid().ToByteArray(), 0) % 9000000000000000000UL + 1000000000000000000UL).ToString()), new XAttribute("Enabled", "true"),
                         new XAttribute("Activations", 0), new XAttribute("Limit", Math.Max(1, Store.Int(order, "MaxActivations")))));
                 Store.Set(order, "Status", OrderStatusType.KeysGenerated);
                 return FdbReturnCode.FDB_SUCCESS;
