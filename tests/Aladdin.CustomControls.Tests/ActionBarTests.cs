@@ -3,6 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
+// WinForms and GDI+ under Mono are not safe across threads: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Aladdin.CustomControls.Tests
 {
     public class ActionBarTests
