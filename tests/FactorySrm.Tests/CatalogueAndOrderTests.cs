@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Aladdin.CustomControls;
 using Aladdin.HaspSrm.FactorySrm.CustomControls;
 using Aladdin.HaspSrm.FactorySrm.Forms;
@@ -449,6 +450,81 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             string update = File.ReadAllText(v2c);
             Assert.Contains("hasp id=\"7700123\"", update);
             Assert.Contains("feature id=\"5\"", update);
+        }
+
+        // Makes the product Editor and places its product-keys order PK-1 in Order taking; gives the view and its product key.
+        private AksOrderTakingView ProductKeyOrder(out MainAppContext outContext, out string outProductKey)
+        {
+            MainAppContext context = outContext = SilentLogin();
+            MakeFeature(context, 5, "Spell checker");
+            MakeProduct(context, "Editor");
+            var view = (AksOrderTakingView)Open(context, Item(context, "Orders"));
+            using (Answer(NewOrder("PK-1", f => f.SelectProductKeysOrderType(), "uxPlaceOrderButton")))
+                Act(view, "NEW_ORDER");
+            System.Text.StringBuilder keys;
+            context.ContextInfo.HaspSrmDB.HASPGenerateProductKeys(Order(context, "PK-1").ID);
+            context.ContextInfo.HaspSrmDB.HASPGetProductKeys(Order(context, "PK-1").ID, out keys);
+            outProductKey = keys.ToString().Trim();
+            return view;
+        }
+
+        [Fact]
+        public void KeyActivatedByProductKeyIsLocatedByItAndJoinsAnUpdateOrderThatIsProduced()
+        {
+            MainAppContext context;
+            string productKey, v2c;
+            List<IPendingOrder> pending;
+            AksOrderTakingView view = ProductKeyOrder(out context, out productKey);
+            HaspSrmDB db = context.ContextInfo.HaspSrmDB;
+            Assert.Equal(FdbReturnCode.FDB_SUCCESS, db.HaspActivate(productKey, C2V, out v2c, out pending));
+            using (Answer(NewOrder("UPD-1", f => f.SelectUpdateOrderType(), "uxSaveForLaterButton")))
+                Act(view, "NEW_ORDER");
+            view.SetSelectedOrderByOrderId(Order(context, "UPD-1").ID);
+            using (Answer(Later(f =>
+            {
+                Raise(f, "_orderDetailsHaspUpdateControl_LocateHaspsButtonClick");
+                Finish(f, "uxPlaceOrderButton");
+            }), Later(f =>
+            {
+                Field<CheckBox>(f, "uxProductKeyCheckEdit").Checked = true;
+                ((AksLocateHaspKeysForm)f).ProductKey = productKey;
+                Press(f, "uxLocateButton");
+                var located = Field<TreeList>(f, "uxLocateTreeList");
+                located.SetFocusedNode(located.Nodes[0]);
+                Press(f, "uxAddToListButton");
+                Press(f, "uxOkButton");
+            }), Unexpected))
+                Act(view, "EDIT_ORDER");
+            Assert.Equal(FdbReturnCode.FDB_SUCCESS, db.HASPProduceOrder(Order(context, "UPD-1").ID, 7700123UL, false, "", out v2c));
+            Assert.Contains("feature id=\"5\"", v2c);
+        }
+
+        [Fact]
+        public void EmptyContainerGivenToManualActivationIsTerminatedByTheV2CItsDialogWrites()
+        {
+            MainAppContext context;
+            string productKey;
+            ProductKeyOrder(out context, out productKey);
+            string c2v = Path.Combine(_dir, "empty.c2v"), v2c = Path.Combine(_dir, "terminate.v2c");
+            File.WriteAllText(c2v, C2V.Replace("<feature id=\"0\" />", ""));
+            using (Answer(Later(f =>
+            {
+                var form = (AksManualClientActivationForm)f;
+                form.ProductActivationKey = productKey;
+                Press(form, "uxButtonDetails");
+                object manager = Field<Delegate>(form, "_generateFileButtonClickEvent").Target;
+                manager.GetType().GetField("_pathToC2V", Private).SetValue(manager, c2v);
+                manager.GetType().GetField("_pathToV2C", Private).SetValue(manager, v2c);
+                form.C2VFilename = c2v;
+                form.OutputV2CFilename = v2c;
+                Finish(form, "uxGenerateFileButton");
+            }), Later(f => Finish(f, "uxGenerateButton")), f => Close(f, DialogResult.OK), Unexpected))
+                Act(Open(context, Item(context, "Customers")), "ManualClientActivation");
+            Assert.Equal(new[] { "AksManualClientActivationForm", "PrilerenTerminateContainerForm",
+                                 string.Format(Text("ACTIVATION_Clearing_Success"), v2c) }, _shown.Skip(3));
+            Assert.Contains("clear=\"true\"", File.ReadAllText(v2c));
+            Assert.Equal("true", (string)XElement.Load(Path.Combine(_dir, "store", "127.0.0.1_8443.xml")).Descendants("Key")
+                .Single(k => (string)k.Attribute("Identifier") == "7700123").Attribute("Terminated"));
         }
     }
 }

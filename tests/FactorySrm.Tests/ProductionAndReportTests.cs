@@ -298,6 +298,54 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.Null(context.ContextInfo.HaspSrmDB);
         }
 
+        [Fact]
+        public void ReportRunAgainFromPageTwoWithFewerRowsShowsThem()
+        {
+            MainAppContext context = SilentLogin();
+            HaspSrmDB db = context.ContextInfo.HaspSrmDB;
+            List<IKey> key = ProducedKey(context);
+            string v2c;
+            List<IPendingOrder> pending;
+            for (int i = 0; i < 21; i++)
+                db.HASPProduceOrder(PlacedOrder(context, OrderType.kOrderUpdateKeys, key).ID, 700001UL, false, "", out v2c);
+            IOrder other = PlacedOrder(context, OrderType.kOrderProductionKeys);
+            db.HASPProduceOrder(other.ID, -1, "<hasp_info><haspscope><hasp id=\"700002\" vendor_id=\"10573\" type=\"HASP-HL\" key_model=\"Max\">"
+                + "<feature id=\"0\" /></hasp></haspscope></hasp_info>", 0, false, false, "", out v2c, out pending);
+            List<IReport> reports;
+            db.HASPGetAvailableReportsList(out reports);
+            var pages = new List<List<string>>();
+            Func<Form, bool> shown = f => Field<Control>(f, "uxCloseButton").Visible;
+            Action<Form, string, Action> run = (f, haspId, next) =>
+            {
+                Field<Dictionary<InputName, BaseControl>>(((AksReportsGenerationForm)f).InputsControl, "_editors")[InputName.HaspID].Text = haspId;
+                Click(f, "uxRunReportButton");
+                When(() => shown(f), next);
+            };
+            // Key 700001: 22 orders, page 2 holds two; key 700002: one order.
+            using (Answer(f => Soon(() => run(f, "700001", () =>
+            {
+                Field<Controls.PrilerenPagingOptions>(f, "uxAksPagingOptions").LaunchNextArrow();
+                When(() => shown(f), () =>
+                {
+                    pages.Add(Listed(Field<Control>(f, "uxReportDataTreeList")));
+                    run(f, "700002", () =>
+                    {
+                        pages.Add(Listed(Field<Control>(f, "uxReportDataTreeList")));
+                        Close(f);
+                    });
+                });
+            }))))
+            {
+                object manager = Internal("Forms.AksReportsGenerationFormManager", context, Point.Empty, new Size(900, 700));
+                manager.GetType().GetMethod("RunReportsGeneration")
+                    .Invoke(manager, new object[] { reports.Single(r => r.Type == ReportType.InfoOrdersPertainingHaspID) });
+            }
+
+            Assert.Equal(14, pages[0].Count);
+            Assert.Equal(7, pages[1].Count);
+            Assert.Equal(other.ID.ToString(), pages[1][0]);
+        }
+
         // A placed order of the seeded vendor for one product that holds feature 17 under a perpetual licence; an
         // update order gets the keys named.
         private IOrder PlacedOrder(MainAppContext inContext, OrderType inType, List<IKey> inKeys = null, int inCustomerId = 0)

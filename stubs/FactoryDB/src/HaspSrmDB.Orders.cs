@@ -677,7 +677,7 @@ namespace Aladdin.VendorCenter.FactoryDB
             return _store.Rows("Keys").FirstOrDefault(k => Store.Str(k, "Identifier") == inIdentifier);
         }
 
-        /// <summary>The keys attached to (update orders) or produced by the order; an empty list when none.</summary>
+        /// <summary>The keys attached to (update orders), produced by or activated with the order's product keys; an empty list when none.</summary>
         public FdbReturnCode HASPGetOrderKeysList(int inOrderId, out List<IKey> outKeys)
         {
             List<IKey> keys = new List<IKey>();
@@ -686,8 +686,9 @@ namespace Aladdin.VendorCenter.FactoryDB
                 XElement row = OrderRow(inOrderId);
                 if (row == null)
                     return FdbReturnCode.FDB_ORDER_DOES_NOT_EXIST;
-                keys = row.Elements("Key").Select(k => _store.Row("Keys", Store.Int(k, "ID"))).Where(k => k != null)
-                    .Select(k => (IKey)ToKey(k)).ToList();
+                keys = row.Elements("Key").Select(k => _store.Row("Keys", Store.Int(k, "ID")))
+                    .Concat(row.Elements("ProductKey").Elements("Activation").Select(a => KeyRow(Store.Str(a, "Key")))).Where(k => k != null)
+                    .Distinct().Select(k => (IKey)ToKey(k)).ToList();
                 return FdbReturnCode.FDB_SUCCESS;
             });
             outKeys = keys;

@@ -675,7 +675,8 @@ namespace Aladdin.VendorCenter.FactoryDB
         /// <summary>
         /// Activates a product key on the container whose C2V is given: the V2C adds the order's features and
         /// memory. A second activation on the same container answers RC_PK_ALREADY_ACTIVATED_NO_PENDING_ORDERS
-        /// (with the updates still pending for it).
+        /// (with the updates still pending for it); a container that holds no licence at all (no feature, not even
+        /// feature 0, and no memory) answers RC_PK_CONTAINER_IS_EMPTY, for the client to terminate it.
         /// </summary>
         public FdbReturnCode HaspActivate(string inProductKey, string inC2V, out string outV2C, out List<IPendingOrder> outPendingOrders)
         {
@@ -698,6 +699,8 @@ namespace Aladdin.VendorCenter.FactoryDB
                 FdbReturnCode result = ReadC2V(inC2V, out key, out vendor);
                 if (result != FdbReturnCode.FDB_SUCCESS)
                     return result;
+                if (key.Features.Count == 0 && key.Memory.Count == 0)
+                    return FdbReturnCode.RC_PK_CONTAINER_IS_EMPTY;
                 if (Store.Int(vendor, "ID") != Store.Int(order, "VendorID"))
                     return FdbReturnCode.FDB_SERVER_VENDOR_MISSMATCH_IN_ORDER_AND_C2V;
                 XElement keyRow = KeyRow(key.Id);

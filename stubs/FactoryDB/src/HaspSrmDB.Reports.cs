@@ -60,7 +60,8 @@ namespace Aladdin.VendorCenter.FactoryDB
 
         /// <summary>
         /// Runs a report with its inputs. The table holds the page that refPaging asks for (StartRow from 1, PageSize rows,
-        /// all rows when PageSize is 0), sorted by OrderBy; the chart holds all rows; TotalRows is set.
+        /// all rows when PageSize is 0; the last page when StartRow is past the last row), sorted by OrderBy; the chart
+        /// holds all rows; TotalRows is set, and StartRow and CurrentPage to the page given.
         /// </summary>
         public FdbReturnCode HASPRunReport(IReport inReport, out Dictionary<OutputName, List<string>> outChart,
                                            out Dictionary<OutputName, List<string>> outTable, out Dictionary<OutputName, int> outSummary,
@@ -95,7 +96,14 @@ namespace Aladdin.VendorCenter.FactoryDB
                 paging.TotalRows = (uint)rows.Count;
                 IEnumerable<string[]> page = rows;
                 if (paging.PageSize > 0)
-                    page = rows.Skip((int)Math.Max(1, paging.StartRow) - 1).Take((int)paging.PageSize);
+                {
+                    int size = (int)paging.PageSize, start = (int)Math.Max(1, paging.StartRow) - 1;
+                    if (start >= rows.Count)
+                        start = Math.Max(0, rows.Count - 1) / size * size;
+                    paging.StartRow = (uint)start + 1;
+                    paging.CurrentPage = (uint)(start / size) + 1;
+                    page = rows.Skip(start).Take(size);
+                }
                 List<string[]> pageRows = page.ToList();
                 for (int i = 0; i < definition.Table.Length; i++)
                     table[definition.Table[i]] = pageRows.Select(r => r[i]).ToList();
