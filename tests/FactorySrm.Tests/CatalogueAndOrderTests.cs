@@ -276,6 +276,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void CheckedInKeyIsCleanedThenFormattedTwice()
+        {
+            MainAppContext context = SilentLogin();
+            string code;
+            context.ContextInfo.HaspSrmDB.HaspGetVendorCode(context.ContextInfo.CurrentVendor.VendorID, out code);
+            string key = Path.Combine(Directory.CreateDirectory(Path.Combine(_dir, "keys")).FullName, "7700123.xml");
+            File.WriteAllText(key, C2V.Replace(" type=", " vendor_code=\"" + code + "\" version=\"3.25\" type="));
+            using (Answer(Later(f =>
+            {
+                ((AksViewContainerForm)f).CheckInKeyChecked = true;
+                foreach (string button in new[] { "uxCheckInKeyButton", "uxCleanButton", "uxFormatKeyButton", "uxFormatKeyButton" })
+                    Press(f, button);
+                Close(f);
+            }), f => Close(f, DialogResult.Yes), f => Close(f, DialogResult.Yes), Unexpected))
+                Act(Open(context, Item(context, "Orders")), "CHECKIN_C2V");
+            Assert.Equal("3", (string)System.Xml.Linq.XElement.Load(key).Descendants("hasp").Single().Attribute("update_counter"));
+        }
+
+        [Fact]
         public void ProductEditorOpensAgainAfterACancelFromItsMemoryEditor()
         {
             MainAppContext context = SilentLogin();
@@ -333,6 +352,42 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.Equal(new byte[] { 1, 2, 0 }, Convert.FromBase64String(segments.Single().MemoryData).Take(3));
             Assert.Equal(new[] { "AksEditProductForm", "PrilerenMemorySegmentEditForm", "PrilerenMemorySegmentEditForm",
                                  "AksProductionOrderForm", "PrilerenSelectProductForm", "AksEditOrderMemoryForm" }, _shown);
+        }
+
+        [Fact]
+        public void OrderMemoryTypedOnceOutlivesTwoSavesAndReachesTheV2C()
+        {
+            MainAppContext context = SilentLogin();
+            MakeFeature(context, 1, "Spell checker");
+            MakeProduct(context, "Editor", form =>
+            {
+                form.SelectMemorySegmentsPage();
+                form.MemorySelectorSelectItemByIndex(0);
+                Raise(form, "uxMemoryControl_SegmentEditorCreateSegmentButtonClick");
+            }, Segment(16, true));
+            var view = (AksOrderTakingView)Open(context, Item(context, "Orders"));
+            using (Answer(NewOrder("HL-1", f =>
+            {
+                f.SelectKeysOrderType();
+                Raise(f, "uxAksOrderProductsTreeListControl_EditMemoryButtonClick");
+            }, "uxSaveForLaterButton", f =>
+            {
+                TypeBytes(f, "0102");
+                Press(f, "uxOkButton");
+            })))
+                Act(view, "NEW_ORDER");
+            int id = Order(context, "HL-1").ID;
+            foreach (string button in new[] { "uxSaveForLaterButton", "uxPlaceOrderButton" })
+            {
+                view.SetSelectedOrderByOrderId(id);
+                using (Answer(Later(f => Finish(f, button)), Unexpected))
+                    Act(view, "EDIT_ORDER");
+            }
+            string v2c;
+            List<IPendingOrder> pending;
+            context.ContextInfo.HaspSrmDB.HASPProduceOrder(id, -1, C2V, 0, false, false, "", out v2c, out pending);
+            string memory = System.Xml.Linq.XElement.Parse(v2c).Descendants("memory").Single().Value;
+            Assert.Equal(new byte[] { 1, 2, 0 }, Convert.FromBase64String(memory).Take(3));
         }
 
         [Fact]

@@ -129,6 +129,32 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void OrdersInfoByHaspIdReportExportsWithItsTwoInputs()
+        {
+            MainAppContext context = SilentLogin();
+            ProducedKey(context);
+            List<IReport> reports;
+            context.ContextInfo.HaspSrmDB.HASPGetAvailableReportsList(out reports);
+            string file = Path.Combine(_dir, "report.pdf");
+            using (Answer(f => Soon(() =>
+            {
+                Field<Dictionary<InputName, BaseControl>>(Field<Control>(f, "uxReportInputsControl"), "_editors")[InputName.HaspID].Text = "700001";
+                Click(f, "uxRunReportButton");
+                When(() => Field<Control>(f, "uxCloseButton").Visible, () =>
+                {
+                    Click(f, "uxExportButton");
+                    When(() => Field<Control>(f, "uxCloseButton").Visible, () => Close(f));
+                });
+            }), f => Choose(f, file, 2), f => Close(f, DialogResult.OK)))
+            {
+                object manager = Internal("Forms.AksReportsGenerationFormManager", context, Point.Empty, new Size(900, 700));
+                manager.GetType().GetMethod("RunReportsGeneration").Invoke(manager, new object[] { reports.Single(r => r.Type == ReportType.InfoOrdersPertainingHaspID) });
+            }
+
+            Assert.Equal("%PDF", File.ReadAllText(file).Substring(0, 4));
+        }
+
+        [Fact]
         public void ProduceProductKeysWritesTheKeysFileIntoTheChosenFolder()
         {
             MainAppContext context = SilentLogin();

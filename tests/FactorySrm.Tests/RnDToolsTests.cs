@@ -47,6 +47,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.Contains(ServerSideTextStrings.GetActivityString(ServerSideTextStrings.Activities.BrandingRUS), Listed(view));
         }
 
+        [Fact]
+        public void ProvisionalBundleGenerateFileIsOffUntilAFileIsChosen()
+        {
+            MainAppContext context = SilentLogin();
+            object manager = Activator.CreateInstance(typeof(MainAppContext).Assembly.GetType(
+                "Aladdin.HaspSrm.FactorySrm.Managers.AksProduceProvisionalOrderFormManager"), context);
+            var enabled = new System.Collections.Generic.List<bool>();
+            using (Answer(f =>
+            {
+                enabled.Add(Field<Control>(f, "uxGenerateFileButton").Enabled);
+                ((AksProduceProvisionalOrderForm)f).GenerateFileFileLocation = Path.Combine(_dir, "bundle.v2c");
+                enabled.Add(Field<Control>(f, "uxGenerateFileButton").Enabled);
+                Close(f);
+            }))
+                manager.GetType().GetMethod("Produce").Invoke(manager, new object[] { context.ContextInfo.CurrentVendor,
+                    context.ContextInfo.HaspSrmDB.HaspGetNewOrder(), false });
+            Assert.Equal(new[] { false, true }, enabled);
+        }
+
         [Theory]
         [InlineData(PrilerenRteInstallerForm.RteFileType.Exe, "haspdinst.exe")]
         [InlineData(PrilerenRteInstallerForm.RteFileType.Tar, "HASP SRM RTE Installer.tar")]

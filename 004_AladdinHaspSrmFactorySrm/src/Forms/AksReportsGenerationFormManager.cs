@@ -31,7 +31,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 if (b == InputName.InputDescription)
                     return 1;
 
-                return 0;
+                return a.CompareTo(b);
             }
         }
         #endregion

@@ -51,9 +51,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         private bool _provisional;
         private bool _spectatorMode;
         /// <summary>
-        /// Free segments with the bytes captured at the last OK. The list outlives each dialog run
-        /// and is filtered by product on each InitEditOrderMemoryForm. It overlays contents
-        /// whenever editors are filled, and GetSegmentsToAdd turns it into database objects.
+        /// Free segments with the bytes captured at the last OK or editor fill. The list outlives
+        /// each dialog run and is filtered by product on each InitEditOrderMemoryForm. It overlays
+        /// contents whenever editors are filled, and GetSegmentsToAdd turns it into database objects.
         /// </summary>
         private List<MemorySegmentInfo> _memorySegmentsToAdd = new List<MemorySegmentInfo>();
 
@@ -124,8 +124,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         /// <summary>
         /// Rebuilds the working and backup lists from scratch, stores the order flags, and builds
-        /// the editor only from products marked InOrder. A null product list gives an empty product
-        /// set and leaves the kept segments unchanged.
+        /// the editor only from products marked InOrder. The filled editor's free segments are then
+        /// kept, so a save without the dialog keeps the order's stored contents. A null product list
+        /// gives an empty product set.
         /// </summary>
         public void InitEditOrderMemoryForm(List<ProductInfo> inOrderProducts, bool inProvisional, bool inSpectatorMode, FactoryDB.IOrder inIorder)
         {
@@ -157,6 +158,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             if (orderMemoryForm != null)
             {
                 InitializeMemoryEditorForm(orderProducts);
+                LoadSegmentsDataFromForm();
             }
         }
 

@@ -238,6 +238,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 HaspError updateError = _checkedInContainer.Update(v2c, ref ack);
                 if (updateError == HaspError.HASP_STATUS_OK)
                 {
+                    _checkedInContainer.GetC2V(ref _checkedInC2V);
                     form.StatusLogAppendLine(GetResourcesString(HaspSrmStringID.VIEW_CONTAINER_Info_Success_Format_Key));
                 }
                 else
