@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -126,6 +127,41 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.Equal("%PDF", File.ReadAllText(Path.Combine(_dir, files[1])).Substring(0, 4));
             Assert.Contains("Base,1", File.ReadAllText(Path.Combine(_dir, files[2])));
             Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, File.ReadAllBytes(Path.Combine(_dir, files[3])).Take(4));
+        }
+
+        [Fact]
+        public void ReportPrintsTheChartOnItsChartPage()
+        {
+            MainAppContext context = SilentLogin();
+            PlacedOrder(context, OrderType.kOrderProductionKeys);
+            List<IReport> reports;
+            context.ContextInfo.HaspSrmDB.HASPGetAvailableReportsList(out reports);
+            IReport report = reports.Single(r => r.Type == ReportType.ProductTypeDistribution);
+            var pages = new List<Bitmap>();
+            using (Answer(f => Soon(() =>
+            {
+                Click(f, "uxRunReportButton");
+                When(() => Field<Control>(f, "uxCloseButton").Visible, () =>
+                {
+                    Click(f, "uxPrintButton");
+                    When(() => pages.Count > 0 && Field<Control>(f, "uxCloseButton").Visible, () => Close(f));
+                });
+            }), f =>
+            {
+                pages.AddRange(PrintedPages(Member<PrintDialog>(f, "owner").Document));
+                Close(f);
+            }))
+            {
+                object manager = Internal("Forms.AksReportsGenerationFormManager", context, Point.Empty, new Size(900, 700));
+                manager.GetType().GetMethod("RunReportsGeneration").Invoke(manager, new object[] { report });
+            }
+
+            Assert.Equal(2, pages.Count);
+            int coloured = 0;
+            for (int x = 0; x < pages[1].Width; x += 4)
+                for (int y = 0; y < pages[1].Height; y += 4)
+                    if (pages[1].GetPixel(x, y).GetSaturation() > 0.5) coloured++;
+            Assert.True(coloured > 1000, coloured + " coloured points on the chart page");
         }
 
         [Fact]
@@ -417,6 +453,22 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Member<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = inFilterIndex - 1;
             Member<ComboBox>(dialog, "fileNameComboBox").Text = inPath;
             Member<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
+        // The document's pages as PrintDocument.Print draws them, each on a picture as a print controller that needs no
+        // print queue would give them (Mono's Print asks the queue for the paper size, whatever the controller).
+        private static List<Bitmap> PrintedPages(PrintDocument inDocument)
+        {
+            var pages = new List<Bitmap>();
+            typeof(PrintDocument).GetMethod("OnBeginPrint", Private).Invoke(inDocument, new object[] { new PrintEventArgs() });
+            PrintPageEventArgs page;
+            do
+            {
+                pages.Add(new Bitmap(827, 1169));
+                page = new PrintPageEventArgs(Graphics.FromImage(pages.Last()), Rectangle.Empty, Rectangle.Empty, null);
+                typeof(PrintDocument).GetMethod("OnPrintPage", Private).Invoke(inDocument, new object[] { page });
+            } while (page.HasMorePages);
+            return pages;
         }
 
         // A field of the object, declared by its class or a base class.

@@ -80,12 +80,18 @@ namespace DevExpress.XtraPrinting
             using (var document = new PrintDocument())
             using (var dialog = new PrintDialog { Document = document, UseEXDialog = true })
             {
-                document.DefaultPageSettings.Landscape = Landscape;
                 document.BeginPrint += (s, e) => next = 0;
                 document.PrintPage += (s, e) =>
                 {
-                    e.Graphics.PageUnit = GraphicsUnit.Inch;
-                    e.Graphics.PageScale = 1 / 96f;
+                    // In points, scaled from the layout's 1/96 inch as the PDF export draws (Mono's printer graphics
+                    // draw text in points whatever the page unit, and no picture or box at a page scale; one graphics
+                    // serves all the pages). A landscape page is turned onto the portrait paper here: Mono would have
+                    // the print queue turn every page after the first once more.
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.ResetTransform();
+                    if (Landscape) e.Graphics.TranslateTransform(PageSize.Height * 0.75f, 0);
+                    if (Landscape) e.Graphics.RotateTransform(90);
+                    e.Graphics.ScaleTransform(0.75f, 0.75f);
                     PageLayout.Draw(Pages[next++], new GdiCanvas(e.Graphics));
                     e.HasMorePages = next < Pages.Count;
                 };
@@ -213,7 +219,10 @@ namespace DevExpress.XtraPrinting
 
         public void Text(string line, Font font, Color color, float x, float y)
         {
-            using (var brush = new SolidBrush(color)) _g.DrawString(line, font, brush, x, y, StringFormat.GenericTypographic);
+            // The font in layout units (its size in 1/96 inch), as the PDF export sizes it.
+            using (var brush = new SolidBrush(color))
+            using (var layoutFont = new Font(font.FontFamily, font.SizeInPoints * 96 / 72, font.Style, GraphicsUnit.World))
+                _g.DrawString(line, layoutFont, brush, x, y, StringFormat.GenericTypographic);
         }
 
         public void Image(Image image, RectangleF rect)
