@@ -12,6 +12,7 @@ using Aladdin.Utilities.Settings;
 using Aladdin.VendorCenter.FactoryDB;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
@@ -195,6 +196,95 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
                 FirstAction(view);
             Assert.Null(thrown);
             Assert.Equal(new[] { "AksProductionOrderForm" }, _shown);
+        }
+
+        [Fact]
+        public void ScheduleRemoveWithNoRecipientSelectedKeepsThemAndWithOneSelectedRemovesIt()
+        {
+            MainAppContext context = SilentLoginWithMail();
+            Control view = Open(context, Item(context, "Schedules"));
+            var counts = new List<int>();
+            Exception thrown = null;
+            Action<Form> recipient = dialog =>
+            {
+                TypeKeys(Field<Control>(dialog, "uxRecipientNameTextEdit"), "Dana");
+                TypeKeys(Field<Control>(dialog, "uxRecipientTextEdit"), "dana@example.com");
+                Later(dialog, Field<SimpleButton>(dialog, "uxOKButton").PerformClick);
+            };
+            using (Answer(f => Later(f, () =>
+            {
+                var mailing = Field<Control>(f, "uxMailingListSelection");
+                Field<SimpleButton>(mailing, "uxAddMailButton").PerformClick();
+                Field<SimpleButton>(mailing, "uxAddMailButton").PerformClick();
+                var list = Field<TreeList>(mailing, "uxMailsTreeList");
+                try
+                {
+                    list.Selection.Clear();
+                    Field<SimpleButton>(mailing, "uxRemoveButton").PerformClick();
+                    counts.Add(list.Nodes.Count);
+                    list.Selection.Set(list.Nodes[0]);
+                    Field<SimpleButton>(mailing, "uxRemoveButton").PerformClick();
+                    counts.Add(list.Nodes.Count);
+                }
+                catch (Exception e) { thrown = e; }
+            }), recipient, recipient))
+                FirstAction(view);
+            Assert.Null(thrown);
+            Assert.Equal(new[] { 2, 1 }, counts);
+        }
+
+        [Fact]
+        public void ReportsFontFromFarDownTheDropDownIsShownWholeAndSaved()
+        {
+            // The common settings are read once a process, as at the program's start: here from this session's folder.
+            typeof(AksCommonSettings).GetField("_singleton", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            MainAppContext context = SilentLogin();
+            string chosen = null;
+            bool whole = false;
+            using (Answer(f => Later(f, () =>
+            {
+                var edit = Field<PopupContainerEdit>(f, "uxPopupContainerEdit");
+                var fonts = Field<ImageListBoxControl>(f, "uxImageListBoxFont");
+                edit.ShowPopup();
+                Control popup = edit.Properties.PopupControl;
+                whole = popup.Parent.RectangleToScreen(popup.Parent.ClientRectangle).Contains(popup.RectangleToScreen(popup.ClientRectangle));
+                fonts.SelectedIndex = fonts.Items.Count - 1;
+                chosen = fonts.SelectedValue.ToString();
+                fonts.GetType().GetMethod("OnClick", Private).Invoke(fonts, new object[] { EventArgs.Empty });
+                Field<SimpleButton>(f, "uxButtonSaveFont").PerformClick();
+            })))
+                context.ShowSystemSettingsForm();
+            Assert.True(whole);
+            Assert.Contains(">" + chosen + "<",
+                File.ReadAllText(Path.Combine(_dir, "config", "Aladdin", "FactorySrm", "commonsettings.xml")));
+        }
+
+        [Fact]
+        public void HexAddressesTypedWithoutThePrefixGoThereAndMakeTheSegmentThere()
+        {
+            MainAppContext context = SilentLogin();
+            Control view = Open(context, Item(context, "Products"));
+            var addresses = new List<string>();
+            using (Answer(f => Later(f, () =>
+            {
+                var form = (AksEditProductForm)f;
+                form.SelectMemorySegmentsPage();
+                form.MemorySelectorSelectItemByIndex(0);
+                TypeKeys(Field<Control>(Field<Control>(f, "uxMemoryControl"), "uxGotoAddressButtonEdit"), "12");
+                addresses.Add(form.SegmentEditorGetGotoAddress());
+                f.GetType().GetMethod("uxMemoryControl_SegmentEditorCreateSegmentButtonClick", Private).Invoke(f, new object[] { null, EventArgs.Empty });
+                Control editor = Field<Control>(Field<Control>(f, "uxMemoryControl"), "uxMemorySegmentsEditor");
+                addresses.AddRange(Field<TreeList>(editor, "uxSegmentsEditorTreeList").Nodes.Cast<TreeListNode>()
+                    .Select(n => n.GetDisplayText(Field<TreeListColumn>(editor, "uxFromColumn"))));
+            }), segment =>
+            {
+                TypeKeys(Field<Control>(segment, "uxFromAddressTextEdit"), "4");
+                TypeKeys(Field<Control>(segment, "uxLengthTextEdit"), "8");
+                addresses.Add(Field<Control>(segment, "uxFromAddressTextEdit").Text);
+                Later(segment, Field<SimpleButton>(segment, "uxOkButton").PerformClick);
+            }, Close))
+                FirstAction(view);
+            Assert.Equal(new[] { "0x12", "0x4", "0x4" }, addresses);
         }
 
         // Mail notices and schedules ask for an SMTP server first.

@@ -27,7 +27,7 @@ namespace DevExpress.XtraEditors
 
         private bool IsPopupOpen { get { return _dropDown != null && _dropDown.Visible; } }
 
-        /// <summary>Shows the popup control under the editor unless QueryPopUp cancels.</summary>
+        /// <summary>Shows the popup control under the editor, at the popup's origin, unless QueryPopUp cancels.</summary>
         public void ShowPopup()
         {
             PopupContainerControl content = Properties.PopupControl;
@@ -50,6 +50,7 @@ namespace DevExpress.XtraEditors
                 _dropDown.Items.Add(host);
             }
             host.Size = content.Size;
+            content.Location = Point.Empty;
             content.Visible = true;
             content.OwnerEdit = this;
             Popup?.Invoke(this, EventArgs.Empty);

@@ -102,6 +102,16 @@ namespace DevExpress.XtraEditors
 
         private void OnInnerTextChanged(object sender, EventArgs e)
         {
+            // The mask's fixed characters go in before a typed one; the caret stays after it.
+            var box = InnerControl as TextBox;
+            string completed = box == null || _syncing ? null : Properties.Mask.Complete(box.Text);
+            if (completed != null && completed != box.Text)
+            {
+                int fromEnd = box.TextLength - box.SelectionStart;
+                box.Text = completed;
+                box.SelectionStart = completed.Length - fromEnd;
+                return;
+            }
             OnInnerValueChanged();
             RaiseTextChangedIfNew();
         }

@@ -155,7 +155,7 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>The selected nodes. A tree's own Selection is live: changing it selects nodes in the tree;
-    /// one made with new is a plain list to hand to Selection.Set.</summary>
+    /// one made with new is a plain list to hand to Selection.Set. An index with no node gives null.</summary>
     public class TreeListMultiSelection : IEnumerable
     {
         private readonly List<TreeListNode> _nodes = new List<TreeListNode>();
@@ -171,7 +171,7 @@ namespace DevExpress.XtraTreeList
         }
 
         public int Count { get { return _nodes.Count; } }
-        public TreeListNode this[int index] { get { return _nodes[index]; } }
+        public TreeListNode this[int index] { get { return index >= 0 && index < _nodes.Count ? _nodes[index] : null; } }
 
         /// <summary>Adds the node; without multi-selection the tree's selection becomes that node, focused.</summary>
         public void Add(TreeListNode node)

@@ -1,5 +1,6 @@
-// Stand-in for DevExpress: edit masks. A RegEx mask rejects any edit after which the text can no longer
-// grow into a match of the expression; the other mask types are kept as settings.
+// Stand-in for DevExpress: edit masks. A RegEx mask fills in the fixed characters the expression forces
+// before a typed character and rejects any edit after which the text can no longer grow into a match of
+// the expression; the other mask types are kept as settings.
 using System.Collections.Generic;
 
 namespace DevExpress.XtraEditors.Mask
@@ -29,6 +30,13 @@ namespace DevExpress.XtraEditors.Mask
             if (MaskType != MaskType.RegEx || _editMask.Length == 0) return true;
             if (_tokens == null) _tokens = Parse(_editMask);
             return _tokens.Count == 0 || IsPrefix(_tokens, 0, text ?? string.Empty, 0);
+        }
+
+        /// <summary>The text with the fixed characters the expression forces filled in before a typed character
+        /// (with \0x[0-9a-fA-F]{1,4}, "12" gives "0x12"); null when the mask takes the text neither way.</summary>
+        internal string Complete(string text)
+        {
+            return Accepts(text) ? text : Fill(_tokens, 0, text, 0);
         }
 
         /// <summary>One element of the expression: a set of characters and how often it may repeat.</summary>
@@ -147,6 +155,23 @@ namespace DevExpress.XtraEditors.Mask
                 if (k >= t.Min && IsPrefix(tokens, ti + 1, text, pos + k)) return true;
                 if (pos + k == text.Length) return true;
                 if (k == t.Max || !t.Matches(text[pos + k])) return false;
+            }
+        }
+
+        /// <summary>As IsPrefix, but a one-character token that the text lacks there is put in; the text so made, or null.</summary>
+        private static string Fill(List<Token> tokens, int ti, string text, int pos)
+        {
+            if (pos == text.Length) return text;
+            if (ti == tokens.Count) return null;
+            Token t = tokens[ti];
+            if (t.Min == 1 && t.Max == 1 && !t.Negated && t.Chars != null && t.Chars.Length == 1 && text[pos] != t.Chars[0])
+                return Fill(tokens, ti + 1, text.Insert(pos, t.Chars), pos + 1);
+            for (int k = 0; ; k++)
+            {
+                string filled = k >= t.Min ? Fill(tokens, ti + 1, text, pos + k) : null;
+                if (filled != null) return filled;
+                if (pos + k == text.Length) return text;
+                if (k == t.Max || !t.Matches(text[pos + k])) return null;
             }
         }
     }
