@@ -29,14 +29,14 @@ namespace DevExpress.XtraEditors.Mask
         {
             if (MaskType != MaskType.RegEx || _editMask.Length == 0) return true;
             if (_tokens == null) _tokens = Parse(_editMask);
-            return _tokens.Count == 0 || IsPrefix(_tokens, 0, text ?? string.Empty, 0);
+            return _tokens.Count == 0 || Match(_tokens, 0, text ?? string.Empty, 0, false) != null;
         }
 
         /// <summary>The text with the fixed characters the expression forces filled in before a typed character
         /// (with \0x[0-9a-fA-F]{1,4}, "12" gives "0x12"); null when the mask takes the text neither way.</summary>
         internal string Complete(string text)
         {
-            return Accepts(text) ? text : Fill(_tokens, 0, text, 0);
+            return Accepts(text) ? text : Match(_tokens, 0, text, 0, true);
         }
 
         /// <summary>One element of the expression: a set of characters and how often it may repeat.</summary>
@@ -144,31 +144,18 @@ namespace DevExpress.XtraEditors.Mask
             return c.ToString();
         }
 
-        /// <summary>Whether text[pos..] can be matched by tokens[ti..] up to the end of the text.</summary>
-        private static bool IsPrefix(List<Token> tokens, int ti, string text, int pos)
-        {
-            if (pos == text.Length) return true;
-            if (ti == tokens.Count) return false;
-            Token t = tokens[ti];
-            for (int k = 0; ; k++)
-            {
-                if (k >= t.Min && IsPrefix(tokens, ti + 1, text, pos + k)) return true;
-                if (pos + k == text.Length) return true;
-                if (k == t.Max || !t.Matches(text[pos + k])) return false;
-            }
-        }
-
-        /// <summary>As IsPrefix, but a one-character token that the text lacks there is put in; the text so made, or null.</summary>
-        private static string Fill(List<Token> tokens, int ti, string text, int pos)
+        /// <summary>The text when text[pos..] can be matched by tokens[ti..] up to the end of the text, else null; with
+        /// fill, a one-character token that the text lacks there is put in, and the text so made is given.</summary>
+        private static string Match(List<Token> tokens, int ti, string text, int pos, bool fill)
         {
             if (pos == text.Length) return text;
             if (ti == tokens.Count) return null;
             Token t = tokens[ti];
-            if (t.Min == 1 && t.Max == 1 && !t.Negated && t.Chars != null && t.Chars.Length == 1 && text[pos] != t.Chars[0])
-                return Fill(tokens, ti + 1, text.Insert(pos, t.Chars), pos + 1);
+            if (fill && t.Min == 1 && t.Max == 1 && !t.Negated && t.Chars != null && t.Chars.Length == 1 && text[pos] != t.Chars[0])
+                return Match(tokens, ti + 1, text.Insert(pos, t.Chars), pos + 1, true);
             for (int k = 0; ; k++)
             {
-                string filled = k >= t.Min ? Fill(tokens, ti + 1, text, pos + k) : null;
+                string filled = k >= t.Min ? Match(tokens, ti + 1, text, pos + k, fill) : null;
                 if (filled != null) return filled;
                 if (pos + k == text.Length) return text;
                 if (k == t.Max || !t.Matches(text[pos + k])) return null;
