@@ -411,7 +411,6 @@ namespace Aladdin.HaspSrm.RenmeRel
                         {
                             ActionRoot.AppendChild(ConRoot);
                         }
-                        ReturnNode.AppendChild(ConRoot);
                     }
                 }
                 else if (ActionNode!=null)
