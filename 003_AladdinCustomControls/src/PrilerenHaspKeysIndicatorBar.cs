@@ -61,6 +61,10 @@ namespace Aladdin.CustomControls
 
         protected override void Dispose(bool disposing)
         {           
+            if (disposing)
+            {
+                _tooltipCtrl.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
