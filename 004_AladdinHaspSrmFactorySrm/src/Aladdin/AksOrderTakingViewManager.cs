@@ -356,6 +356,7 @@ namespace Aladdin
             private void ReopenSelectedProductionOrders()
             {
                 bool selectAll = true;
+                FactorySrmResult reopenRes = FactorySrmResult.BSAPP_OK;
 
                 AksOrderTakingView view = _view as AksOrderTakingView;
                 if (view != null)
@@ -368,9 +369,14 @@ namespace Aladdin
                         if (result != FdbReturnCode.FDBRET_OK)
                         {
                             selectAll = false;
-                            break;
+                            reopenRes = FactorySrmResultMapper.Translate(result);
                         }
                     }
+                }
+
+                if (reopenRes != FactorySrmResult.BSAPP_OK)
+                {
+                    this.ShowErrorMsg(reopenRes, AksToolbox.GetString(HaspSrmStringID.AXNB_ReopenOrder), AksToolbox.GetString(HaspSrmStringID.ORDERS_Message_Update_Order));
                 }
 
                 InitOrderTakingTreeList(selectAll, 0);
