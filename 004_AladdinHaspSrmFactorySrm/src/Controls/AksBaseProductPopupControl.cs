@@ -37,7 +37,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AksBaseProductPopupControl));
-            this.Properties = new RepositoryItemPopupContainerEdit();
+            this.Properties = base.Properties;
             this.uxPopupContainerControl = new PopupContainerControl();
             this.uxBaseProductSearchControl = new AksBaseProductSearchControl();
             ((ISupportInitialize) this.Properties).BeginInit();
