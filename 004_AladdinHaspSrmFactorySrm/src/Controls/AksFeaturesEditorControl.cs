@@ -570,9 +570,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                         if (isDefineButtonEnabled)
                         {
                             var checkMultiEditingArgs = new CheckMultipleEditingEventArgs(selectedInfoList);
-                            // A handler must be attached to CheckMultipleEditingAction before this
-                            // path can run, because the delegate is invoked directly.
-                            _checkMultipleEditingEvent.Invoke(checkMultiEditingArgs);
+                            // When no handler is attached to CheckMultipleEditingAction, the
+                            // default value held by the event arguments decides.
+                            if (_checkMultipleEditingEvent != null)
+                            {
+                                _checkMultipleEditingEvent.Invoke(checkMultiEditingArgs);
+                            }
                             var isEditingAllowed = checkMultiEditingArgs.IsMultipleEditAllowed;
                             isDefineButtonEnabled = isEditingAllowed;
                         }
