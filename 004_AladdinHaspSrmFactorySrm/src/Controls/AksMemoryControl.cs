@@ -378,14 +378,28 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
         /// <summary>
         /// Empties the selector and removes the shown editor from the panel. The editors owned by
-        /// the removed items are not disposed here.
+        /// the removed items are disposed.
         /// </summary>
         public void MemorySelectorClearAllItems()
         {
+            int itemCount = uxMemoryEditorSelectorComboBoxEdit.Properties.Items.Count;
+            object[] removedItems = new object[itemCount];
+            for (int i = 0; i < itemCount; i++)
+            {
+                removedItems[i] = uxMemoryEditorSelectorComboBoxEdit.Properties.Items[i];
+            }
             uxMemoryEditorSelectorComboBoxEdit.Properties.Items.Clear();
             // With no selected item, the forwarding methods below find no editor and do nothing.
             uxMemoryEditorSelectorComboBoxEdit.SelectedItem = null;
             ReplaceMemorySegmentEditorInForm(null);
+            foreach (object removedItem in removedItems)
+            {
+                MemoryEditorItemInfo removedInfo = removedItem as MemoryEditorItemInfo;
+                if (removedInfo != null && removedInfo.MemorySegmentEditorControl != null)
+                {
+                    removedInfo.MemorySegmentEditorControl.Dispose();
+                }
+            }
         }
 
         /// <summary>
@@ -920,8 +934,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             if (uxHexadecimalDisplayCheckEdit.Checked != inActive)
             {
                 uxHexadecimalDisplayCheckEdit.Checked = inActive;
-                _hexAddressModeActive = inActive;
-                UpdateGotoAddressTextbox();
+                if (_hexAddressModeActive != inActive)
+                {
+                    _hexAddressModeActive = inActive;
+                    UpdateGotoAddressTextbox();
+                }
             }
         }
 
@@ -942,35 +959,36 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         /// </summary>
         private void UpdateGotoAddressTextbox()
         {
+            string text = uxGotoAddressButtonEdit.Text;
             if (_hexAddressModeActive)
             {
-                // convert from decimal to hex text
-                if (uxGotoAddressButtonEdit.Text != string.Empty)
-                {
-                    int gotoAddress = (int)AksConvert.ToInt32(uxGotoAddressButtonEdit.Text, 0);
-                    // The "X" format gives uppercase hex digits without leading zeros.
-                    uxGotoAddressButtonEdit.Text = gotoAddress.ToString("X");
-                }
-                // Update the mask...
+                // Update the mask first, so the new text is taken in the new notation...
                 uxGotoAddressButtonEdit.Properties.Mask.EditMask = @"\0x[0-9a-fA-F]{1,4}";
                 uxGotoAddressButtonEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
                 uxGotoAddressButtonEdit.Properties.Mask.PlaceHolder = '0';
                 uxGotoAddressButtonEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
+                // convert from decimal to hex text
+                if (text != string.Empty)
+                {
+                    int gotoAddress = (int)AksConvert.ToInt32(text, 0);
+                    // The "X" format gives uppercase hex digits without leading zeros.
+                    uxGotoAddressButtonEdit.Text = gotoAddress.ToString("X");
+                }
             }
             else
             {
-                // convert to decimal text
-                if (uxGotoAddressButtonEdit.Text != string.Empty)
-                {
-                    int gotoAddress = AksConvert.HexToInt32(uxGotoAddressButtonEdit.Text, 0);
-                    // The value read as hex is written back in plain decimal digits.
-                    uxGotoAddressButtonEdit.Text = gotoAddress.ToString();
-                }
-                // Update the mask...
+                // Update the mask first, so the new text is taken in the new notation...
                 uxGotoAddressButtonEdit.Properties.Mask.EditMask = "[0-9]{1,4}";
                 uxGotoAddressButtonEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
                 uxGotoAddressButtonEdit.Properties.Mask.PlaceHolder = '0';
                 uxGotoAddressButtonEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
+                // convert to decimal text
+                if (text != string.Empty)
+                {
+                    int gotoAddress = AksConvert.HexToInt32(text, 0);
+                    // The value read as hex is written back in plain decimal digits.
+                    uxGotoAddressButtonEdit.Text = gotoAddress.ToString();
+                }
             }
         }
 
