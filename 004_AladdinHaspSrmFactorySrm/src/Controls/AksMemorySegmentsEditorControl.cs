@@ -634,6 +634,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                     e.Graphics.DrawString( val.ToString(), f, Brushes.Black, r, drawFormat );
                     segmentColorBrush.Dispose();
                     bForeGround.Dispose();
+                    drawFormat.Dispose();
                 }
             }
         }
@@ -922,6 +923,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             this.uxSegmentsEditorTreeList.MouseDown += new System.Windows.Forms.MouseEventHandler( this.uxSegmentsEditorTreeList_MouseDown );
             this.uxSegmentsEditorTreeList.CustomDrawNodeCell += new DevExpress.XtraTreeList.CustomDrawNodeCellEventHandler( this.uxSegmentsEditorTreeList_CustomDrawNodeCell );
             this.uxSegmentsEditorTreeList.MouseClick += new System.Windows.Forms.MouseEventHandler( this.uxSegmentsEditorTreeList_MouseClick );
+            this.uxSegmentsEditorTreeList.FocusedNodeChanged += delegate { this.uxSegmentsEditorTreeList_MouseClick( this.uxSegmentsEditorTreeList, null ); };
             this.uxSegmentsEditorTreeList.CellValueChanging += new DevExpress.XtraTreeList.CellValueChangedEventHandler( this.uxSegmentsEditorTreeList_CellValueChanging );
             this.uxSegmentsEditorTreeList.DoubleClick += new System.EventHandler( this.uxSegmentsEditorTreeList_DoubleClick );
             this.uxSegmentsEditorTreeList.CellValueChanged += new DevExpress.XtraTreeList.CellValueChangedEventHandler( this.uxSegmentsEditorTreeList_CellValueChanged );
