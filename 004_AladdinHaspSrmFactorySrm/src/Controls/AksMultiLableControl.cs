@@ -155,6 +155,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             if (position >= 0 && position < _labelsList.Count)
             {
                 Controls.Remove(_labelsList[position]);
+                _labelsList[position].Dispose();
                 _labelsList.Remove(_labelsList[position]);
             }
             ArrangeLabels();
