@@ -31,6 +31,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.uxPopupContainerControl != null))
+            {
+                this.uxPopupContainerControl.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -41,6 +41,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                 {
                     components.Dispose();
                 }
+                if (uxPopupControl != null)
+                {
+                    uxPopupControl.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
