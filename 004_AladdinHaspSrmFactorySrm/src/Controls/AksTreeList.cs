@@ -288,7 +288,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             TreeListHitInfo hi = CalcHitInfo(pt);
             if (hi.HitInfoType == HitInfoType.Column && hi.Column != null && e.Button == MouseButtons.Left) 
             {
-                Rectangle r = new Rectangle(_headerCheckEditWidthOffset, _headerCheckEditHightOffset, 12, 12);
+                Rectangle r = new Rectangle(_headerCheckEditHightOffset, _headerCheckEditWidthOffset, 12, 12);
 
                 if ((_addCheckBoxToHeader && _selectAllCheckEdit.Enabled) && r.Contains(pt))
                 {
