@@ -25,6 +25,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
 
         private int _lableWidth;
 
+        private decimal _minConcurrencyValue;
+
         #endregion
 
         #region Constructors
@@ -38,6 +40,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
 
             // set text width
             _lableWidth = (uxConcurrencyUsersRadioEdit.Width);
+
+            // keep the minimum used in update mode
+            _minConcurrencyValue = this.uxConcurrencyUsersSpinEdit.Properties.MinValue;
 
             LicenseSetMode(true);
         }
@@ -162,8 +167,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
         /// </summary>
         private void UpdateAllControls()
         {
-            decimal minValue = this.uxConcurrencyUsersSpinEdit.Properties.MinValue;
-            MinimunConcurrencyValue = (_setMode || _isOrderFullFreeMode) ? DEFAULT_MIN_SEATS : minValue;
+            decimal minValue = _minConcurrencyValue;
+            uxConcurrencyUsersSpinEdit.Properties.MinValue = (_setMode || _isOrderFullFreeMode) ? DEFAULT_MIN_SEATS : minValue;
             uxConcurrencySpecifyAtOrderTimeRadioEdit.Visible = (!_orderMode && !_isOrderFullFreeMode);
         }
 
@@ -318,7 +323,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Licensing
         /// </summary>
         public decimal MinimunConcurrencyValue
         {
-            set  { uxConcurrencyUsersSpinEdit.Properties.MinValue = value; }
+            set
+            {
+                _minConcurrencyValue = value;
+                uxConcurrencyUsersSpinEdit.Properties.MinValue = value;
+            }
         }
 
         /// <summary>
