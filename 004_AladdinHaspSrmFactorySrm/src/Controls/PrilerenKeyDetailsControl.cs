@@ -162,7 +162,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
 		private void uxFeaturesInContainerTreeList_CompareNodeValues(object sender, DevExpress.XtraTreeList.CompareNodeValuesEventArgs e)
 		{
-			if(e.Column.AbsoluteIndex == 1)
+			if(e.Column.AbsoluteIndex == 3)
 			{
 				int value1 = Aladdin.Utilities.AksUtils.AksConvert.ToInt32(e.NodeValue1.ToString(), 0);
 				int value2 = Aladdin.Utilities.AksUtils.AksConvert.ToInt32(e.NodeValue2.ToString(), 0);
