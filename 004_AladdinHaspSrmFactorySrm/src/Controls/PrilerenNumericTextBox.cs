@@ -63,6 +63,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                 }
                 else
                 {
+                    e.Cancel = true;
                     this.Refresh();
                 }
             }
