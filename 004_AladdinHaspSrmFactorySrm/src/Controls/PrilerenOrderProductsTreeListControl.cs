@@ -853,7 +853,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 					// With two or more candidates the subscriber decides whether they can be
 					// edited together, through args.IsMultipleEditAllowed.
 					CheckMultipleEditingFeatureFreeParamsEventArgs args = new CheckMultipleEditingFeatureFreeParamsEventArgs(features);
-					_checkMultipleEditingFeatureFreeParamsEventHandler(args);
+					if (_checkMultipleEditingFeatureFreeParamsEventHandler != null)
+					{
+						_checkMultipleEditingFeatureFreeParamsEventHandler(args);
+					}
 					bool isMultipleEditAllowed = args.IsMultipleEditAllowed;
                     uxFeatureFreeParamsButton.Enabled = isMultipleEditAllowed;
 				}
@@ -1070,7 +1073,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                             // parameters left to edit after this change.
                             var hasFreeParams = HasFreeParams();
                             var args = new ExcludeFeatureEventArgs(hasFreeParams);
-                            _excludeFeatureEventHandler(args);
+                            if (_excludeFeatureEventHandler != null)
+                            {
+                                _excludeFeatureEventHandler(args);
+                            }
 
                             // Redraws the rows so the changed exclusion shows at once.
                             uxOrderProductsTreeList.Refresh();
