@@ -99,6 +99,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
 
     Point _openOrderButtonLocation;
+    bool _openOrderButtonMoved = false;
     /// <summary>
     /// Show the <c>View Order Keys</c> button.
     /// </summary>
@@ -109,13 +110,18 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
       if (inVisible == false)
       {
-        _openOrderButtonLocation = uxOpenOrderButton.Location;
+        if (!_openOrderButtonMoved)
+        {
+          _openOrderButtonLocation = uxOpenOrderButton.Location;
+          _openOrderButtonMoved = true;
+        }
 
         uxOpenOrderButton.Location = uxOrderKeysButton.Location;
       }
-      else
+      else if (_openOrderButtonMoved)
       {
         uxOpenOrderButton.Location = _openOrderButtonLocation;
+        _openOrderButtonMoved = false;
       }
 
     }
@@ -154,6 +160,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
 
       Font myFont = new Font("Tahoma", 8.25f);
       graph.DrawString(_orderTypeText, myFont, System.Drawing.Brushes.Black, tr, drawFormat);
+      myFont.Dispose();
+      drawFormat.Dispose();
     }
 
     private void uxOpenOrderButton_Click(object sender, EventArgs e)
