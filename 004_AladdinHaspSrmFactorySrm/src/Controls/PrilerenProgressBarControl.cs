@@ -31,6 +31,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         {
             components = new System.ComponentModel.Container();
             this.SuspendLayout();
+            this.ResumeLayout(false);
         }
         #endregion
 
