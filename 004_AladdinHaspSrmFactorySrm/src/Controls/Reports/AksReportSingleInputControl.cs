@@ -179,22 +179,24 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
         //przesunięcie etykiety
         public void SubstituteInputControl(Int32 index, List<AksReportSingleInputControl> inputs)
         {
-            Graphics graphics = CreateGraphics();
-            Int32 length = 0;
-            AksReportSingleInputControl previousControl = inputs[index-1];
-            if (previousControl != null) { 
-                Int32 resultX = previousControl.GetLabel().Location.X;
-                SizeF gLength = graphics.MeasureString(previousControl.GetLabel().Text, previousControl.GetLabel().Font);
-                Int32 panelContrPosX = previousControl.GetPanel().Location.X;
-                length = panelContrPosX - resultX - (Int32)gLength.Width;
-            }
-            if (length > 0)
+            using (Graphics graphics = CreateGraphics())
             {
-                Int32 resultLocation;
-                SizeF length2 = graphics.MeasureString(this.nameLabel.Text, this.nameLabel.Font);
-                nameLabel.Location = new Point(0, nameLabel.Location.Y);
-                resultLocation = (this.panelControl.Location.X - nameLabel.Location.X);
-                nameLabel.Location = new Point(resultLocation - (length +(Int32)(length2.Width)), nameLabel.Location.Y);
+                Int32 length = 0;
+                AksReportSingleInputControl previousControl = inputs[index-1];
+                if (previousControl != null) { 
+                    Int32 resultX = previousControl.GetLabel().Location.X;
+                    SizeF gLength = graphics.MeasureString(previousControl.GetLabel().Text, previousControl.GetLabel().Font);
+                    Int32 panelContrPosX = previousControl.GetPanel().Location.X;
+                    length = panelContrPosX - resultX - (Int32)gLength.Width;
+                }
+                if (length > 0)
+                {
+                    Int32 resultLocation;
+                    SizeF length2 = graphics.MeasureString(this.nameLabel.Text, this.nameLabel.Font);
+                    nameLabel.Location = new Point(0, nameLabel.Location.Y);
+                    resultLocation = (this.panelControl.Location.X - nameLabel.Location.X);
+                    nameLabel.Location = new Point(resultLocation - (length +(Int32)(length2.Width)), nameLabel.Location.Y);
+                }
             }
         }
     }
