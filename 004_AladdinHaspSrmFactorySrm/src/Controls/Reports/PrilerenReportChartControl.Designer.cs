@@ -476,11 +476,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 		}
 		private int DetermineFactor(string text, Font font)
 		{
-			Graphics graphics = base.CreateGraphics();
-			SizeF sizeF = graphics.MeasureString("WWWWWWWWWWWWWWW", font);
-			for (SizeF sizeF2 = graphics.MeasureString(text, font); sizeF2.Width > sizeF.Width; sizeF2 = graphics.MeasureString(text, font))
+			using (Graphics graphics = base.CreateGraphics())
 			{
-				text = text.Substring(0, text.Length - 1);
+				SizeF sizeF = graphics.MeasureString("WWWWWWWWWWWWWWW", font);
+				for (SizeF sizeF2 = graphics.MeasureString(text, font); sizeF2.Width > sizeF.Width; sizeF2 = graphics.MeasureString(text, font))
+				{
+					text = text.Substring(0, text.Length - 1);
+				}
 			}
 			return text.Length;
 		}
@@ -758,7 +760,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			{
 				int num = PrilerenReportChartControl.GetBarMaxValue(chart);
 				int num2 = num % 5;
-				num += ((num2 != 0) ? num2 : 5);
+				num += ((num2 != 0) ? (5 - num2) : 5);
 				int gridSpacing = 1;
 				if (num == 5 || num == 10)
 				{
@@ -766,13 +768,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 				}
 				else
 				{
-					if (num > 10 && num < 50)
+					if (num > 10 && num <= 50)
 					{
 						gridSpacing = 5;
 					}
 					else
 					{
-						if (num > 50 && num < 200)
+						if (num > 50 && num <= 200)
 						{
 							gridSpacing = 10;
 						}
