@@ -210,7 +210,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule
                 this.uxMonthlyFramePanel.BorderStyle = BorderStyles.NoBorder;
                 System.Drawing.Size size = new System.Drawing.Size();
                 size.Height = this.uxDailyPanel.Size.Height;
-                size.Width = this.uxDailyPanel.Size.Width + 5;
+                size.Width = Math.Min( this.uxDailyPanel.Size.Width, Math.Min( this.uxWeeklyPanel.Size.Width, this.uxMonthlyPanel.Size.Width ) ) + 5;
                 this.uxDailyPanel.Size = size;
                 size.Width = this.uxDailyPanel.Size.Width - 5;
                 this.uxWeeklyPanel.Size = size;
@@ -240,7 +240,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule
                 this.uxMonthlyFramePanel.BorderStyle = BorderStyles.NoBorder;
                 System.Drawing.Size size = new System.Drawing.Size();
                 size.Height = this.uxWeeklyPanel.Size.Height;
-                size.Width = this.uxWeeklyPanel.Size.Width + 5;
+                size.Width = Math.Min( this.uxDailyPanel.Size.Width, Math.Min( this.uxWeeklyPanel.Size.Width, this.uxMonthlyPanel.Size.Width ) ) + 5;
                 this.uxWeeklyPanel.Size = size;
                 size.Width = this.uxWeeklyPanel.Size.Width - 5;
                 this.uxDailyPanel.Size = size;
@@ -268,7 +268,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule
                 this.uxMonthlyFramePanel.BorderStyle = BorderStyles.Default;
                 System.Drawing.Size size = new System.Drawing.Size();
                 size.Height = this.uxMonthlyPanel.Size.Height;
-                size.Width = this.uxMonthlyPanel.Size.Width + 5;
+                size.Width = Math.Min( this.uxDailyPanel.Size.Width, Math.Min( this.uxWeeklyPanel.Size.Width, this.uxMonthlyPanel.Size.Width ) ) + 5;
                 this.uxMonthlyPanel.Size = size;
                 size.Width = this.uxMonthlyPanel.Size.Width - 5;
                 this.uxDailyPanel.Size = size;
