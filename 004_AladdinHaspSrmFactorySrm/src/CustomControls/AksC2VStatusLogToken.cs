@@ -273,6 +273,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
             : base()
         {
             InitializeDefaults();
+            _font.Dispose();
             _font = inFont;
         }
 
@@ -297,6 +298,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
         {
             InitializeDefaults();
             _text = inText;
+            _font.Dispose();
             _font = inFont;
             _foreColor = inForeColor;
             _backColor = inBackColor;
@@ -335,6 +337,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
             System.Drawing.SolidBrush textBrush = new System.Drawing.SolidBrush(_foreColor);
             e.Graphics.DrawString(_text, _font, textBrush, textRectangle, stringFormat);
             textBrush.Dispose();
+            stringFormat.Dispose();
 
             e.Graphics.Restore(originalGraphicsState);
 
