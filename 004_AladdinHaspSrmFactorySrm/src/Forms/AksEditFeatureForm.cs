@@ -406,7 +406,6 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       this.MinimizeBox = false;
       this.Name = "AksEditFeatureForm";
       this.Load += new System.EventHandler(this.AksEditFeatureForm_Load);
-      this.Click += new System.EventHandler(this.uxOkButton_Click);
       ((System.ComponentModel.ISupportInitialize)(this.uxTopPanel)).EndInit();
       this.uxTopPanel.ResumeLayout(false);
       this.uxTopPanel.PerformLayout();
@@ -652,7 +651,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       }
       else if(uxFeatureNumberSpinEdit.Value < 1)
       {
-          uxFeatureNumberSpinEdit.Value = 0;
+          uxFeatureNumberSpinEdit.Value = 1;
       }
     }
 
