@@ -418,15 +418,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
                 if (isUserReportRow != null)
                 {
+                    bool wasReportChecked = (bool)isUserReportRow.GetValue(0);
+
                     // Se actualiza el estado de la fila de rol dependiente de Admin
                     isUserReportRow.SetValue(0, isAdminChecked);
 
-                    if (isAdminChecked)
+                    if (isAdminChecked && !wasReportChecked)
                     {
                         // El Check se marcó
                         m_checkedSystemRolesCount++;
                     }
-                    else
+                    else if (!isAdminChecked && wasReportChecked)
                     {
                         // Se desmarcó el Check
                         m_checkedSystemRolesCount--;
