@@ -245,7 +245,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                     string txt;
                     if (uxPortBox.SelectedText != String.Empty)
                     {
-                        txt = uxPortBox.Text.Replace(uxPortBox.SelectedText, e.KeyChar.ToString());
+                        txt = uxPortBox.Text.Remove(uxPortBox.SelectionStart, uxPortBox.SelectedText.Length)
+                            .Insert(uxPortBox.SelectionStart, e.KeyChar.ToString());
                     }
                     else
                     {
@@ -379,6 +380,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         {
             uxUserNameBox.Text = new String(Char.MinValue,0);
             uxPasswordBox.Text = new String(Char.MinValue,0);
+            base.Dispose();
         }
 
         #endregion
