@@ -134,9 +134,9 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 				{
 					if(_dontScrollFlag) break;
 					base.WndProc(ref m);
-					if((m.WParam.ToInt32() & 0xFFFF) == SB_THUMBTRACK)
+					if((m.WParam.ToInt64() & 0xFFFF) == SB_THUMBTRACK)
 						OnVScroll(EventArgs.Empty);
-					if((m.WParam.ToInt32() & 0xFFFF) == SB_THUMBPOSITION)
+					if((m.WParam.ToInt64() & 0xFFFF) == SB_THUMBPOSITION)
 						OnVScroll(EventArgs.Empty);
 					break; 
 				}
@@ -144,9 +144,9 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 				case WM_HSCROLL: 
 				{
 					base.WndProc(ref m);
-					if((m.WParam.ToInt32() & 0xFFFF) == SB_THUMBTRACK)
+					if((m.WParam.ToInt64() & 0xFFFF) == SB_THUMBTRACK)
 						OnHScroll(EventArgs.Empty);
-					if((m.WParam.ToInt32() & 0xFFFF) == SB_THUMBPOSITION)
+					if((m.WParam.ToInt64() & 0xFFFF) == SB_THUMBPOSITION)
 						OnHScroll(EventArgs.Empty);
 					break; 
 				}

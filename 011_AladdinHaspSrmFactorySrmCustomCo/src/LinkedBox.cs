@@ -296,7 +296,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 
 		public void Scroll(ref Message m)
 		{
-			HexEditBase.SendMessage(new HandleRef(this, this.Handle), m.Msg, m.WParam.ToInt32(), m.LParam.ToInt32());
+			HexEditBase.SendMessage(new HandleRef(this, this.Handle), m.Msg, (int)m.WParam.ToInt64(), (int)m.LParam.ToInt64());
 		}
 	}
 }

@@ -85,7 +85,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public bool PreFilterMessage(ref Message msg)
         {
-            var key = (Keys) (int) msg.WParam & Keys.KeyCode;
+            var key = (Keys) (msg.WParam.ToInt64() & (long) Keys.KeyCode);
             if ((msg.Msg == WM_KEYDOWN) && (!OpenFormExists()))
             {
                 if (key == Keys.Left)
@@ -423,7 +423,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 }
                 else
                 {
-                    if (!_vendorsComboBoxTimerIsRunning)
+                    if (!_filterSearchTimerIsRunning)
                     {
                         _filterSearchTimer.Start();
                         _filterSearchTimerIsRunning = true;
