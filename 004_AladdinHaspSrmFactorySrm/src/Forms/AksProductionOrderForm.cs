@@ -250,6 +250,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _orderDetailsKeysControl.Dispose();
+                _orderDetailsProductKeysControl.Dispose();
+                _orderDetailsHaspUpdateControl.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion
@@ -801,6 +807,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 uxBatchCodeLabel.Enabled = false;
                 uxBatchCodeValueLabel.Enabled = false;
             }
+            if (!_spectatorModeActive && !_batchCodeSelectorLocked)
+            {
+                uxBatchCodeLabel.Enabled = _batchCodesEnabled;
+                uxBatchCodeValueLabel.Enabled = _batchCodesEnabled;
+            }
 
             uxAksOrderProductsTreeListControl.UpdateAllControls();
             bool enableSaveForLater = (!_spectatorModeActive) || _allowDescriptionUpdateModeActive;
@@ -853,6 +864,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         public void EnableBatchCodes(bool inEnable)
         {
+            _batchCodesEnabled = inEnable;
             uxBatchCodeLabel.Enabled = inEnable;
             uxBatchCodeValueLabel.Enabled = inEnable;
             UpdateAllControls();
@@ -2061,6 +2073,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private bool _hlKeysRadioButtonEnabled = true;
         private bool _placeOrderButtonEnabled = true;
         private bool _produceNowButtonEnabled = true;
+        private bool _batchCodesEnabled = true;
 
     }
 }
