@@ -289,7 +289,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private void UpdateAllControls()
         {
             bool TMP_produceNowEnabled = _produceNowButtonEnabled;
-            bool TMP_orderDetailsEnabled = uxOrderDetailsGroup.Enabled;
+            bool TMP_orderDetailsEnabled = true;
 
             if (_spectatorModeActive)
             {
