@@ -434,9 +434,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     {
       if (e.Column.VisibleIndex == 0)
       {
-        Font drawFont = new Font("Tahoma", 8.25F, FontStyle.Bold);
-        Brush drawBrush = new SolidBrush(e.Appearance.ForeColor);
-        e.Graphics.DrawString(_summaryString, drawFont, drawBrush, e.Bounds.X + 2, e.Bounds.Y + 2);
+        using (Font drawFont = new Font("Tahoma", 8.25F, FontStyle.Bold))
+        using (Brush drawBrush = new SolidBrush(e.Appearance.ForeColor))
+        {
+          e.Graphics.DrawString(_summaryString, drawFont, drawBrush, e.Bounds.X + 2, e.Bounds.Y + 2);
+        }
         e.Handled = true;
       }
     }
@@ -542,6 +544,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
       {
         CompositeLink compositeLink = GetPrintableLink(reportPrintProperties);
         compositeLink.PrintDlg();
+        compositeLink.PrintingSystem.Dispose();
       }
       catch (Win32Exception exception)
       {
@@ -581,20 +584,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
           case ReportExportFileTypes.Doc:
             CompositeLink compositeLinkDoc = GetPrintableLink(reportPrintProperties);
             compositeLinkDoc.PrintingSystem.ExportToRtf(stream);
+            compositeLinkDoc.PrintingSystem.Dispose();
             break;
           case ReportExportFileTypes.Pdf:
             CompositeLink compositeLinkPdf = GetPrintableLink(reportPrintProperties);
             var options = new PdfExportOptions();
             options.DocumentOptions.Title = reportPrintProperties.Name;
+            long startPosition = stream.Position;
             try
             {
               compositeLinkPdf.PrintingSystem.ExportToPdf(stream, options);
             }
             catch (DevExpress.XtraPrinting.Export.Pdf.PdfException)
             {
+              stream.SetLength(startPosition);
+              stream.Position = startPosition;
               options.NeverEmbeddedFonts = options.NeverEmbeddedFonts + ";" + reportPrintProperties.FontName;
               compositeLinkPdf.PrintingSystem.ExportToPdf(stream, options);
             }
+            compositeLinkPdf.PrintingSystem.Dispose();
             break;
           case ReportExportFileTypes.Csv:
             CompositeLink compositeLinkCsv = GetPrintableLink(reportPrintProperties);
@@ -604,12 +612,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             optionsCsv.EncodingType = EncodingType.Unicode;
 
             compositeLinkCsv.PrintingSystem.ExportToCsv(stream, optionsCsv);
+            compositeLinkCsv.PrintingSystem.Dispose();
             break;
           case ReportExportFileTypes.Xls:
             CompositeLink compositeLinkXls = GetPrintableLink(reportPrintProperties);
             var optionsXls = new XlsExportOptions();
             optionsXls.ShowGridLines = false;
             compositeLinkXls.PrintingSystem.ExportToXls(stream, optionsXls);
+            compositeLinkXls.PrintingSystem.Dispose();
             break;
         }
       }
@@ -622,10 +632,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             _printIoExceptionEvent(null, new EventArgs());
           }
         }
-      }
-        catch(Exception)
+        else
         {
-        
+          throw new IOException(exception.Message, exception);
+        }
+      }
+        catch(Exception exception)
+        {
+          throw new IOException(exception.Message, exception);
         }
     }
     
