@@ -225,11 +225,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
             lock (_reportProgressLocker)
             {
-                _reportProgress = ReportProgress.ReadyForDisplay;
+                if (_reportProgress == ReportProgress.BeingGenerated)
+                {
+                    _returnCode = code;
+                    _reportProgress = ReportProgress.ReadyForDisplay;
+                }
             }
 
             _disableDisplayModeChanging = true;
-            _returnCode = code;
         }
 
         private bool ValidateInputs(HaspSrmStringID error)
@@ -370,7 +373,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                     AksSettings.GetAksSettings().ExportSessionLocation = Helpers.GetDirectoryFromFileName(browser.FileName);
 
                     _exportFileType = DetermineFileType(browser);
-                    browser.FileName = browser.FileName.Replace("\\\\", @"\");
+                    browser.FileName = browser.FileName.StartsWith(@"\\") ? @"\\" + browser.FileName.Substring(2).Replace("\\\\", @"\") : browser.FileName.Replace("\\\\", @"\");
                     _exportFilePath = browser.FileName;
 
                     FillReportInputs();
@@ -382,6 +385,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
                     FormTimerTickEvent(this, new EventArgs());
                 }
+
+                browser.Dispose();
             }
         }
 
@@ -400,7 +405,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
                 for(int i = 0; i < exportTypes.Count; i++)
                 {
-                    if (i > 0)
+                    if (result.Length > 0 && exportTypes[i].Type != ReportExportFileTypes.Rtf)
                     {
                         result.Append("|");
                     }
@@ -447,11 +452,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
             lock (_reportProgressLocker)
             {
-                _reportProgress = ReportProgress.ReadyForExportEnd;
+                if (_reportProgress == ReportProgress.BeingGenerated)
+                {
+                    _returnCode = code;
+                    _reportProgress = ReportProgress.ReadyForExportEnd;
+                }
             }
 
             _disableDisplayModeChanging = true;
-            _returnCode = code;
         }
 
         private void PrintReport()
@@ -468,11 +476,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
             lock (_reportProgressLocker)
             {
-                _reportProgress = ReportProgress.ReadyForPrintEnd;
+                if (_reportProgress == ReportProgress.BeingGenerated)
+                {
+                    _returnCode = code;
+                    _reportProgress = ReportProgress.ReadyForPrintEnd;
+                }
             }
 
             _disableDisplayModeChanging = true;
-            _returnCode = code;
         }
 
         private static ReportFormatType DetermineFileType(FileDialog browser)
@@ -749,6 +760,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                                 _reportProgress = ReportProgress.None;
                                 _form.StopReportTimer();
                                 _form.ReportGenerationMode(false);
+                                _form.ShowCancelButton(false);
+                                _form.ShowCloseButton(true);
                                 EnableClosing(true);
                             }
                             break;
