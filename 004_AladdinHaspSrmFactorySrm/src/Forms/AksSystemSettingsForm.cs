@@ -814,9 +814,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 {
                     try
                     {
-                        var font = new Font(FontFamily.Families[i].Name, 8.0f);
                         var name = FontFamily.Families[i].Name;
                         Image img = new Bitmap(30, 16);
+                        using (var font = new Font(FontFamily.Families[i].Name, 8.0f))
                         using (var g = Graphics.FromImage(img))
                         {
                             g.FillRectangle(Brushes.White, rc);
