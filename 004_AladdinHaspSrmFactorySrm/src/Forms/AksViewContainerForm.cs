@@ -164,9 +164,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 			_defaultFont = uxAksC2VStatusLogViewer.Font;
 
 			_spacer = new Bitmap(13, 10);
-			Graphics g = Graphics.FromImage(_spacer);
-			SolidBrush backBrush = new SolidBrush(Color.White);
-			g.FillRectangle(backBrush, 0, 0, 13, 10);
+			using (Graphics g = Graphics.FromImage(_spacer))
+			using (SolidBrush backBrush = new SolidBrush(Color.White))
+			{
+				g.FillRectangle(backBrush, 0, 0, 13, 10);
+			}
             NoKeysErrorOn = string.Empty;
 
 			_hight = this.Height;
@@ -189,6 +191,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 				if (components != null)
 				{
 					components.Dispose();
+				}
+				if (_spacer != null)
+				{
+					_spacer.Dispose();
 				}
 			}
 
