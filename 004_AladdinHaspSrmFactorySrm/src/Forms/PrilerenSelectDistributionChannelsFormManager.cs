@@ -109,10 +109,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 _form.BeginUpdateDistributionChannels();
 
                 int ccount = 0;
+                int scount = 0;
 
                 foreach (DistributionChannelData cd in distributionChannels)
                 {
                     ccount++;
+                    if (cd.Selected)
+                    {
+                        scount++;
+                    }
                     _form.AddDistributionChannel(cd);
                 }
 
@@ -122,7 +127,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
                 {
                     _form.HeaderCheckEditEnabled = false;
                 }
-                else if ((selectedDistributionChannels != null) && (ccount == selectedDistributionChannels.Count))
+                else if (ccount == scount)
                 {
                     _form.HeaderCheckBoxChecked = true;
                 }
