@@ -77,6 +77,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         public void ClearAllMailRecipients()
         {
             uxMailingListSelection.ClearAllMailRecipients();
+            UpdateAllControls();
         }
 
         public void BeginAddMailRecipients()
