@@ -242,7 +242,7 @@ namespace Aladdin.HaspSrm.FactorySrm
                                 _contextInfo.ReloginOnAppExit = true;
                             }
                         }
-                        else if(_silentMode == SilentModeEnum.Silenttest)
+                        else if(_silentMode != SilentModeEnum.Regular)
                         {
                             _contextInfo.ReloginOnAppExit = false;
                         }
@@ -471,7 +471,7 @@ namespace Aladdin.HaspSrm.FactorySrm
                 _loginManager.Password = args[3];
                 return;
             }
-            if (_silentMode == SilentModeEnum.Silenttest)
+            if (_silentMode == SilentModeEnum.Silenttest && args.Length >= 6)
             {
                 _loginManager.URL = args[3];
                 _loginManager.UserName = args[4];
