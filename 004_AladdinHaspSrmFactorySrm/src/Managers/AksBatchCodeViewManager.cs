@@ -164,6 +164,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             batchCodesView.AddMaster(master.HaspID, productionDate.ToShortDateString(), isLocal, master);
           }
         }
+        else
+        {
+          SetCursorBack();
+        }
         batchCodesView.EndAddMasters();
 
         // restore selection
