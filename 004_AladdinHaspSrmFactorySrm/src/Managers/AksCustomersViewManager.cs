@@ -152,6 +152,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                             //Init Action-bar items by selected Customer
                             InitActionBarItemsBySelectedCustomer();
                         }
+                        else
+                        {
+                            customersView.EndAddCustomers();
+                        }
                         SetCursorBack();
                     }
                 }
