@@ -353,6 +353,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     {
                         // This is the edit-mode message. The event stays cancelled from the
                         // default set before validation.
+                        _appContext.ContextInfo.HaspSrmDB.HaspEndUpdateCustomer(ref _editedCustomer);
                         ShowValidateCustomerDataError_Update(resultCustomerData);
                     }
                 }
