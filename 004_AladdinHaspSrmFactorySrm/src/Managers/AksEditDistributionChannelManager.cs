@@ -162,6 +162,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     {
                         channel.ProductsAction = new List<ActionObject>();
                     }
+                    else
+                    {
+                        channel.ProductsAction.Clear();
+                    }
 
                     // Add delete products actions
                     if (channel.ChannelProducts != null)
@@ -294,16 +298,19 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                                 _editedChannel.Name != null &&
                                 prd.ChannelsCommaSeperatedNames != null)
                             {
-                                int index = prd.ChannelsCommaSeperatedNames.IndexOf(_editedChannel.Name);
                                 int count = _editedChannel.Name.Length;
-                                if (index != -1 && count > 0)
+                                if (count > 0)
                                 {
-                                    name = prd.ChannelsCommaSeperatedNames.Remove(index, count);
-                                    if (name.Length > 0 && index < name.Length)
+                                    List<string> kept = new List<string>();
+                                    foreach (string part in prd.ChannelsCommaSeperatedNames.Split(','))
                                     {
-                                        name = name.Remove(index, 1);
+                                        if (part.Trim() != _editedChannel.Name)
+                                        {
+                                            kept.Add(part);
+                                        }
                                     }
-                                    name = name.Trim(',');
+                                    name = string.Join(",", kept.ToArray());
+                                    name = name.Trim(',', ' ');
                                 }
                             }
                             if (prd.Status != StatusType.Deleted)
