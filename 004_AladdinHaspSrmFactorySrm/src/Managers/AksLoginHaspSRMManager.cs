@@ -190,7 +190,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
     {
       String server = _server;
 
-      if (String.Compare(_server, 0, HTTP, 0, 4, true) != 0)
+      if (String.Compare(_server, 0, HTTP, 0, HTTP.Length, true) != 0 &&
+          String.Compare(_server, 0, "http://", 0, 7, true) != 0)
       {
         server = String.Format("{0}{1}", HTTP, _server);
       }
