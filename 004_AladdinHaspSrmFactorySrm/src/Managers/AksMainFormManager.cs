@@ -895,7 +895,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             _featuresViewManager = null;
             _splashViewManager = null;
             _batchCodeViewManager = null;
-            _rnDActivitiesViewManager = null;		
+            _rnDActivitiesViewManager = null;
+            _reportsViewManager = null;
+            _schedulesViewManager = null;
+            _chanelsViewManager = null;
         }
 
         public void ReloadView()
