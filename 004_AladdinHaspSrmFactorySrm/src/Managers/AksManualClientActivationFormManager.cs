@@ -345,7 +345,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				}
 			}
 
-			HandlePKReturnCode(rc, pendingOrders.Count, _pathToC2V, GetResourcesString(HaspSrmStringID.ACTIVATION_Title), GetResourcesString(HaspSrmStringID.ACTIVATION_Failure));
+			if (rc == FdbReturnCode.RC_OK && !success)
+			{
+				ShowErrorMsg(GetResourcesString(HaspSrmStringID.ACTIVATION_Title), GetResourcesString(HaspSrmStringID.ACTIVATION_Failure));
+			}
+			else
+			{
+				HandlePKReturnCode(rc, pendingOrders.Count, _pathToC2V, GetResourcesString(HaspSrmStringID.ACTIVATION_Title), GetResourcesString(HaspSrmStringID.ACTIVATION_Failure));
+			}
 
 			return success;
 		}
@@ -363,7 +370,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				Helpers.WriteTextToFile(_pathToV2C, v2C);
 			}
 
-			HandleTerminationReturnCode(rc);
+			if (rc == FdbReturnCode.RC_OK && !success)
+			{
+				ShowErrorMsg(GetResourcesString(HaspSrmStringID.ACTIVATION_Clearing_Title), GetResourcesString(HaspSrmStringID.ACTIVATION_Clearing_Failure));
+			}
+			else
+			{
+				HandleTerminationReturnCode(rc);
+			}
 
 			return success;
 		}
