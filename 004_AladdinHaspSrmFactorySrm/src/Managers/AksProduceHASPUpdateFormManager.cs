@@ -311,6 +311,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 foreach (IKey key in keysList)
                 {
                     string haspUpdateFromServer;
+                    fdbReturnCode = FdbReturnCode.RC_BSAPP_FAILED;
                     serverReturnCode = _appContext.ContextInfo.HaspSrmDB.HASPProduceOrder(_producedOrder.ID, key.KeyIdentifier, clearKeyFeatures, _productionComment, out haspUpdateFromServer);
                     factorySrmResult = FactorySrmResultMapper.Translate(serverReturnCode);
                    
@@ -477,7 +478,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     {
                         try
                         {
-                            using (FileStream fileStream = new FileStream(outCreatedFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                            using (FileStream fileStream = new FileStream(outCreatedFilePath, FileMode.Create, FileAccess.Write))
                             {
                                 using (BinaryWriter writer = new BinaryWriter(fileStream))
                                 {
@@ -498,7 +499,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         inKeyIdentifyer);
                     try
                     {
-                        using (FileStream fileStream = new FileStream(outCreatedFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        using (FileStream fileStream = new FileStream(outCreatedFilePath, FileMode.Create, FileAccess.Write))
                         {
                             using (StreamWriter writer = new StreamWriter(fileStream))
                             {
