@@ -124,6 +124,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 			
 			_produceKeysFormCurrentState = ProduceKeysFormState.defaultState; 
 			
+			_burnedKeysCount = 0;
+			_remainingKeysToBurn = inOrder.KeyCount;
+			_burnNextKeyID = 1;
 			CalculateBurnKeysCounters();
 			_produceKeysFormCurrentState = CalculateStateByKeysCounters();
 
@@ -254,9 +257,13 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 		{
 			if (_producedOrder != null)
 			{
-				_appContext.ContextInfo.HaspSrmDB.HaspGetOrderProducedKeysNumber(_producedOrder.ID, out _burnedKeysCount);
-				_remainingKeysToBurn = _producedOrder.KeyCount - _burnedKeysCount;
-				_burnNextKeyID = _burnedKeysCount + 1;
+				int burnedKeysCount;
+				if (_appContext.ContextInfo.HaspSrmDB.HaspGetOrderProducedKeysNumber(_producedOrder.ID, out burnedKeysCount) == FdbReturnCode.OK)
+				{
+					_burnedKeysCount = burnedKeysCount;
+					_remainingKeysToBurn = _producedOrder.KeyCount - _burnedKeysCount;
+					_burnNextKeyID = _burnedKeysCount + 1;
+				}
 			}
 		}
 		
@@ -587,7 +594,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				// 30 - GENERATE PRODUCE C2V ===================================================
 				if (fdbReturnCode == FdbReturnCode.OK && haspReturnCode == HaspError.None && burnedContainer != null)
 				{
-					managedProduceKeysForm.BeginInvoke(new BeginBurnUpdateFormDelegate(BeginBurnUpdateForm));
+					managedProduceKeysForm.Invoke(new BeginBurnUpdateFormDelegate(BeginBurnUpdateForm));
 					
 					burnedContainer.BlinkOn();
 					
@@ -622,19 +629,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 						}
 						SetCursorBack();
 						
-						burnedContainer.BlinkOff();
-						burnedContainer.Logout();
 					}
+					burnedContainer.BlinkOff();
+					burnedContainer.Logout();
 				}
 			}
 
 			_haspError = haspReturnCode;
 			_returnCode = fdbReturnCode;
-
-			lock (_burnProgressLocker)
-			{
-				_burnProgress = burnProgress;
-			}
 			
 			if (haspReturnCode != HaspError.None || fdbReturnCode != FdbReturnCode.OK)
 			{
@@ -643,6 +645,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 					_produceKeysFormCurrentState = ProduceKeysFormState.defaultState; 
 					_burnResault = BurnResult.Failure;
 				}
+			}
+
+			lock (_burnProgressLocker)
+			{
+				_burnProgress = burnProgress;
 			}
 		}
 
