@@ -419,6 +419,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     AksProduceHASPUpdateForm.GenerateFileFileLocation = folderBrowserDialog.SelectedPath;
                 }
             }
+            folderBrowserDialog.Dispose();
         }
 
         private void FormSetV2CFileTypeEvent(object sender, EventArgs e)

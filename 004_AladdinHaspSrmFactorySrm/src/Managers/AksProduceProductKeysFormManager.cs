@@ -234,6 +234,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     form.GenerateFileFilename = GetFileName();
                 }
             }
+            folderBrowser.Dispose();
         }
 
         /// <summary>

@@ -258,6 +258,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         produceForm.GenerateFileFileLocation = openDlg.FileName;
                 }
             }
+            openDlg.Dispose();
         }
 
         private string FormatDefaultDestFileName()
