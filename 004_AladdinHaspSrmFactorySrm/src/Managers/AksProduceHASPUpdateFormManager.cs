@@ -491,6 +491,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         {
                             fdbReturnCode = FdbReturnCode.RC_BSAPP_FILE_ALREADY_EXISTS;
                         }
+                        catch (UnauthorizedAccessException)
+                        {
+                            fdbReturnCode = FdbReturnCode.FDBR_ERROR_FILE_IO;
+                        }
                     }
                 }
                 else
@@ -512,6 +516,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     catch (IOException)
                     {
                         fdbReturnCode = FdbReturnCode.RC_BSAPP_FILE_ALREADY_EXISTS;
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        fdbReturnCode = FdbReturnCode.FDBR_ERROR_FILE_IO;
                     }
                 }
             }

@@ -143,7 +143,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     {
                         try
                         {
-                            using (FileStream fs = new FileStream(outCreatedFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                            using (FileStream fs = new FileStream(outCreatedFilePath, FileMode.Create, FileAccess.Write))
                             {
                                 using (BinaryWriter bw = new BinaryWriter(fs))
                                 {
@@ -152,6 +152,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                             }
                         }
                         catch (IOException)
+                        {
+                            res = FdbReturnCode.FDBR_ERROR_FILE_IO;
+                        }
+                        catch (UnauthorizedAccessException)
+                        {
+                            res = FdbReturnCode.FDBR_ERROR_FILE_IO;
+                        }
+                        catch (ArgumentException)
                         {
                             res = FdbReturnCode.FDBR_ERROR_FILE_IO;
                         }
@@ -164,7 +172,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                     try
                     {
-                        using (FileStream fs = new FileStream(outCreatedFilePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        using (FileStream fs = new FileStream(outCreatedFilePath, FileMode.Create, FileAccess.Write))
                         {
                             using (StreamWriter sw = new StreamWriter(fs))
                             {
@@ -174,6 +182,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                         }
                     }
                     catch (IOException)
+                    {
+                        res = FdbReturnCode.FDBR_ERROR_FILE_IO;
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        res = FdbReturnCode.FDBR_ERROR_FILE_IO;
+                    }
+                    catch (ArgumentException)
                     {
                         res = FdbReturnCode.FDBR_ERROR_FILE_IO;
                     }
@@ -248,7 +264,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
             if (openRet == DialogResult.OK)
             {
-                openDlg.FileName = openDlg.FileName.Replace("\\\\", "\\");
+                bool isUncPath = openDlg.FileName.StartsWith("\\\\");
+                openDlg.FileName = (isUncPath ? "\\" : string.Empty) + openDlg.FileName.Replace("\\\\", "\\");
                 _destFileName = openDlg.FileName;
                 AksSettings.GetAksSettings().V2CSessionLocation = Helpers.GetDirectoryFromFileName(openDlg.FileName);
 
@@ -276,7 +293,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private string FormatDestFileName(string inFileName)
         {
-            string fileName = inFileName.Remove(inFileName.LastIndexOf("."));
+            string fileName = Path.ChangeExtension(inFileName, null);
 
             if (_fileTypeExe)
                 fileName = fileName + ".exe";

@@ -440,7 +440,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 	        outPathToVendor = Helpers.BuildAbsoluteAppDataPath (licenseFileName, Helpers.DataFoldersType.Generated);
            try
            {
-	      FileStream newFile = File.Open (outPathToVendor, FileMode.OpenOrCreate);
+	      FileStream newFile = File.Open (outPathToVendor, FileMode.Create);
               BinaryWriter writer = new BinaryWriter (newFile);
               writer.Write (licenseContent);
               writer.Close ();
