@@ -75,6 +75,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				AksSettings.GetAksSettings().ExportSessionLocation =
 					Helpers.GetDirectoryFromFileName(fileDialog.FileName);
 			}
+			fileDialog.Dispose();
 		}
 	}
 }
