@@ -233,6 +233,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             if (result == DialogResult.OK)
             {
                 _rusOutputFilePath = mgr.FilePath;
+                _rusErrorMessage = GetResourcesString(HaspSrmStringID.RND_View_RUS_Error_Message_Cant_Find);
                 string htmlEditorAppPath = Helpers.BuildAbsoluteAppPath(HTML_EDITOR);
                 _htmlFilePath = Helpers.BuildAbsoluteAppDataPath(HTML_FILE, Helpers.DataFoldersType.ReportsDir);
                 string parameters = "\"" + _htmlFilePath + "\"";
@@ -315,6 +316,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 AksRnDActivitiesView view = _view as AksRnDActivitiesView;
                 if (view != null)
                 {
+                    view.Invoke(new UnSetCursorWaiting(UnSetWaitingMode));
                     view.Invoke(new RusBrandingFailedEnableView(EnableTheApplication));
                 }    
             }
