@@ -119,7 +119,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 if (result == DialogResult.Yes)
                 {
-                    _appContext.ContextInfo.HaspSrmDB.HASPDeleteScheduledReport(schedule.ID);
+                    FdbReturnCode returnCode = _appContext.ContextInfo.HaspSrmDB.HASPDeleteScheduledReport(schedule.ID);
+
+                    if (returnCode != FdbReturnCode.RC_OK)
+                    {
+                        ShowErrorMsg(
+                            FactorySrmResultMapper.Translate(returnCode),
+                            title,
+                            GetResourcesString(HaspSrmStringID.SCHEDULE_ScheduledReport_Default_Error)
+                            );
+                    }
+
                     ReinitializeSchedulesList();
                 }
             }
@@ -141,7 +151,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 if (result == DialogResult.Yes)
                 {
-                    _appContext.ContextInfo.HaspSrmDB.HASPSuspendScheduledReport(schedule);
+                    FdbReturnCode returnCode = _appContext.ContextInfo.HaspSrmDB.HASPSuspendScheduledReport(schedule);
+
+                    if (returnCode != FdbReturnCode.RC_OK)
+                    {
+                        ShowErrorMsg(
+                            FactorySrmResultMapper.Translate(returnCode),
+                            title,
+                            GetResourcesString(HaspSrmStringID.SCHEDULE_ScheduledReport_Default_Error)
+                            );
+                    }
+
                     ReinitializeSchedulesList();
                 }
             }
@@ -163,7 +183,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                 if (result == DialogResult.Yes)
                 {
-                    _appContext.ContextInfo.HaspSrmDB.HASPReactivateScheduledReport(schedule);
+                    FdbReturnCode returnCode = _appContext.ContextInfo.HaspSrmDB.HASPReactivateScheduledReport(schedule);
+
+                    if (returnCode != FdbReturnCode.RC_OK)
+                    {
+                        ShowErrorMsg(
+                            FactorySrmResultMapper.Translate(returnCode),
+                            title,
+                            GetResourcesString(HaspSrmStringID.SCHEDULE_ScheduledReport_Default_Error)
+                            );
+                    }
+
                     ReinitializeSchedulesList();
                 }
             }
