@@ -52,6 +52,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         private bool _globalFormatStatus = true;
 
+        private int _formatedKeysCount = 0;
+
+        private FormatKeyData _lastFormatedKeyData = null;
+
         private string _keyReadyMsg = string.Empty;
         private string _noKeysMsg = string.Empty;
         private string _noKeysSelectedMsg = string.Empty;
@@ -152,6 +156,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     if (dialogResult == DialogResult.Yes)
                     {
                         _globalFormatStatus = true;
+                        _formatedKeysCount = 0;
+                        _lastFormatedKeyData = null;
 
                         //show progress bar
                         string keyState = GetResourcesString(HaspSrmStringID.FORMAT_Format_Key_Started);
@@ -307,6 +313,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     if (fdbError == FdbReturnCode.FDB_SUCCESS && v2cFromServer != string.Empty)
                     {
                         hlError = keyData.KeyHandler.ApplyV2C(v2cFromServer);
+                    }
+                    else if (fdbError == FdbReturnCode.FDB_SUCCESS)
+                    {
+                        fdbError = FdbReturnCode.FDB_GENERAL_ERROR;
                     }
                 }
 
@@ -525,6 +535,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             if (keyData.NeedFormat)
             {
                 keyData.NeedFormat = false;
+                _formatedKeysCount++;
+                _lastFormatedKeyData = keyData;
                 keyData.Status = false;
                 keyData.FormatMaessage = _keyFormatted;
                 keyData.DispalyIcon = _chackMark;
@@ -571,8 +583,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             {
                 FormatForm.ProgressBarActivate(false);
 
-                int formatedKeysCount = 0;
-                FormatKeyData formatedKeyData = null;
+                int formatedKeysCount = _formatedKeysCount;
+                FormatKeyData formatedKeyData = _lastFormatedKeyData;
+                _formatedKeysCount = 0;
+                _lastFormatedKeyData = null;
                 //update to refresh the new valus
                 foreach (FormatKeyData formatKeyData in _connectedKeys)
                 {
