@@ -364,7 +364,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                     }
                 }
 
-                if ((!isConcurrencyTypeChecked) && (!isConcurrencyTypeChecked))
+                if ((!isConcurrencyTypeChecked) && (!isConcurrencyTypeAtOrderTime))
                 {
                     isConcurrencyTypeUnlimitedChecked = true;
                 }
