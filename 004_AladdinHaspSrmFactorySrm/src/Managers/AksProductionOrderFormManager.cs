@@ -857,7 +857,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
 		private void InitCustomersList(int inCustomerId, string inSearchString, uint inPage, string inOrderByString)
 		{
-			int vendorID = _appContext.ContextInfo.CurrentVendor.VendorID;
+			int vendorID = _currentVendor.VendorID;
 			PagingData customer = new PagingData();
 			customer.ContainId = inCustomerId;
 			customer.CurrentPage = 1;

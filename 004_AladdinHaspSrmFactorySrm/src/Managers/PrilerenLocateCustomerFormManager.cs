@@ -95,7 +95,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         {
             bool _initResult = false;
             List<ICustomer> customers = new List<ICustomer>();
-            int vendorId = _appContext.ContextInfo.CurrentVendor.VendorID;
+            int vendorId = _vendor.VendorID;
 
             // Load paging defs
             PagingData pageData = new PagingData();
