@@ -387,6 +387,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             if (cv != null)
             {
                 _pagingData.SearchString = cv.SearchString;
+                _pagingData.CurrentPage = 1;
                 InitializeCustomersList(0);
             }
         }

@@ -490,6 +490,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
             if (productionQueueView != null)
             {
                 _pagingData.SearchString = productionQueueView.SearchString;
+                _pagingData.CurrentPage = 1;
 
                 InitializeProductionQueueList();
             }
