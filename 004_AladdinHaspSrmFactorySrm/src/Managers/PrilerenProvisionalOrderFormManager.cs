@@ -163,11 +163,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 _editedOrder.AutoDelivery   = true;
 
 				returnRes = AddProductsListToOrder();
-                if(_insertedOrder == null)
+                if(returnRes == FdbReturnCode.RC_OK && _insertedOrder == null)
                 {
                     returnRes = _appContext.ContextInfo.HaspSrmDB.HaspInsertOrder(ref _editedOrder, ref _currentVendor);
                 }
-                else
+                else if(returnRes == FdbReturnCode.RC_OK)
                 {
                     returnRes = FdbReturnCode.RC_OK;
                 }
