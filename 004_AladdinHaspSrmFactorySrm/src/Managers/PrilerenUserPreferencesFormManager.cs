@@ -122,6 +122,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 EnableSaveButton();
             }
 
+            folderBrowserDialog.Dispose();
+
             _userPreferencesForm.DisperseFocus();
         }
 
@@ -142,6 +144,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 _userPreferencesForm.V2CPath = folderBrowserDialog.SelectedPath;
                 EnableSaveButton();
             }
+
+            folderBrowserDialog.Dispose();
 
             _userPreferencesForm.DisperseFocus();
 
@@ -165,6 +169,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 EnableSaveButton();
             }
 
+            folderBrowserDialog.Dispose();
+
             _userPreferencesForm.DisperseFocus();
 
         }
@@ -186,6 +192,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                 _userPreferencesForm.ExportFeaturesPath = folderBrowserDialog.SelectedPath;
                 EnableSaveButton();
             }
+
+            folderBrowserDialog.Dispose();
 
             _userPreferencesForm.DisperseFocus();
 
