@@ -27,7 +27,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             _appContext = inAppContext;
             _vendorsList = inVendorsList;
             _connectedKeys = new Dictionary<long, PrilerenKeyHandler>();
-            GetConnectedKeysList();
+            _haspError = GetConnectedKeysList();
         }
 
         #endregion Constructors
@@ -118,6 +118,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                         }
 
                     }
+                }
+                // Another vendor with no key connected does not hide the keys found for one before it.
+                if (haspError == HaspError.HASP_NO_KEYS_FOUND && _connectedKeys.Count > 0)
+                {
+                    haspError = HaspError.HASP_STATUS_OK;
                 }
                 return haspError;
 		}
