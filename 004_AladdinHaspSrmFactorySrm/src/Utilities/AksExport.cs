@@ -249,14 +249,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 			sbCSV.AppendLine(CSV_HEADER_FEATURES);
 			foreach (IFeature singleFeature in inFeatures)
 			{
-				string stringToWrite = string.Format("\"{0}\",{1}", singleFeature.Name, singleFeature.Identifier);
+				string stringToWrite = string.Format("\"{0}\",{1}", (singleFeature.Name ?? string.Empty).Replace("\"", "\"\""), singleFeature.Identifier);
                 sbCSV.AppendLine(stringToWrite);
 			}
             sbCSV.AppendLine("");
             sbCSV.AppendLine(CSV_HEADER_PRODUCTS);
 			foreach (IProduct singleProduct in inProducts)
 			{
-                string stringToWrite = string.Format("\"{0}\",{1}", singleProduct.Name, singleProduct.ProductScope);
+                string stringToWrite = string.Format("\"{0}\",{1}", (singleProduct.Name ?? string.Empty).Replace("\"", "\"\""), singleProduct.ProductScope);
                 sbCSV.AppendLine(stringToWrite);
 			}
             bool isExported = Helpers.WriteTextToFile(inFilePath, sbCSV.ToString());
