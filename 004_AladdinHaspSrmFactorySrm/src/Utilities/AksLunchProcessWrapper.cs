@@ -108,6 +108,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                         _processEndedUnexpectedlyEventHandler(this, e);
                     }
                 }
+                finally
+                {
+                    _process.Dispose();
+                }
             }
         }
 
