@@ -18,6 +18,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             {
                 _splashScreen.Dispose();
             }
+            if (_eventSplashScreenCreated != null)
+            {
+                _eventSplashScreenCreated.Close();
+            }
             _eventSplashScreenCreated = null;
         }
 
@@ -36,7 +40,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                 _thread.Start();
                 this._eventSplashScreenCreated.WaitOne();
                 this._eventSplashScreenCreated.Reset();
-                bRetValue = _thread.ThreadState == ThreadState.Running;
+                bRetValue = _thread.IsAlive;
             }
             return bRetValue;
         }
