@@ -150,7 +150,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
       }
       Rectangle tr = e.ClipRectangle;
       tr.X += 1 + imageWidth + 1;
-      tr.Width -= imageWidth - 1;
+      tr.Width -= 1 + imageWidth + 1;
 
       StringFormat drawFormat = new StringFormat();
       drawFormat.Alignment = StringAlignment.Near;

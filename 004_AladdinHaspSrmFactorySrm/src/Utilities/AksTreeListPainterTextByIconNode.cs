@@ -67,7 +67,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             //--- Prepare for Drawing the node text
             Rectangle rc = e.Bounds;
             rc.X += 1 + iIconWidth + 1;
-            rc.Width -= (iIconWidth - 1);
+            rc.Width -= (1 + iIconWidth + 1);
 
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Near;
@@ -83,6 +83,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                 e.Graphics.DrawString(nodeValue.ToString(), nodeFont, sbNodeText, rc, stringFormat);
             }
 
+            stringFormat.Dispose();
             sbSelectionColor.Dispose();
             sbNodeText.Dispose();
             e.Handled = true;
