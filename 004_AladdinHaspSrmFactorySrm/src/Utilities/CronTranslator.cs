@@ -242,6 +242,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 				int minute;
 				int.TryParse(info.GetMinute(), out minute);
 				DateTime time = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hour, minute, 0);
+				DateTime baseTime = time;
 				SchedulerTimeZone tz = new SchedulerTimeZone();
 				tz.Id = (TimeZoneId)timeZoneId;
 				System.Globalization.DaylightTime daylightChanges = tz.GetDaylightChanges(DateTime.Now.Year);
@@ -255,6 +256,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 
 				info.SetHour(time.Hour);
 				info.SetMinute(time.Minute);
+
+				int dayShift = (time.Date - baseTime.Date).Days;
+				DailySchedulingInfo dailyInfo = info as DailySchedulingInfo;
+				if (dayShift != 0 && dailyInfo != null && dailyInfo.GetScheduledDays() != null)
+					dailyInfo.SetDayOfWeek(dailyInfo.GetScheduledDays().ConvertAll(day => (day + dayShift + 7) % 7));
+				WeeklySchedulingInfo weeklyInfo = info as WeeklySchedulingInfo;
+				if (dayShift != 0 && weeklyInfo != null && weeklyInfo.GetScheduledDay() >= 0)
+					weeklyInfo.SetDayOfWeek((weeklyInfo.GetScheduledDay() + dayShift + 7) % 7);
+				MonthlySchedulingInfo monthlyInfo = info as MonthlySchedulingInfo;
+				if (dayShift != 0 && monthlyInfo != null && monthlyInfo.GetScheduledMonth() >= 1)
+					monthlyInfo.SetDayOfMonth((monthlyInfo.GetScheduledMonth() - 1 + dayShift + 31) % 31 + 1);
 			}
 
 			return SchedulingInfoToCron(info);
@@ -327,7 +339,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 					WeeklySchedulingInfo weekly = new WeeklySchedulingInfo();
 					weekly.SetMinute(minute);
 					weekly.SetHour(hour);
-					weekly.SetDayOfWeek(dayOfWeek[0]);
+					weekly.SetDayOfWeek((dayOfWeek != null && dayOfWeek.Count > 0) ? dayOfWeek[0] : -1);
 					return weekly;
 				case SchedulingType.Monthly:
 					MonthlySchedulingInfo monthly = new MonthlySchedulingInfo();
@@ -342,6 +354,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 		private static string AssembleSentence(int minute, int hour, int dayOfMonth, IList<int> dayOfWeek)
 		{
 			string sentence = null;
+			if (minute == -1 && hour == -1) return sentence;
 			SchedulingType type = GetSchedulingType(dayOfMonth, dayOfWeek);
 			string format = GetSentenceFormat(type);
 			string time = GetTimeSentence(minute, hour);
@@ -386,7 +399,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 
 		private static string GetDayOfWeekSentence(IList<int> dayOfWeek)
 		{
-			string dows = null;
+			string dows = (dayOfWeek == null) ? AksToolbox.GetString(HaspSrmStringID.CRON_Days_Everyday) : null;
 			if (dayOfWeek != null && dayOfWeek.Count > 0)
 			{
 				if (dayOfWeek.Count == 1)
@@ -459,7 +472,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 				return SchedulingType.Monthly;
 			if (dayOfWeek != null && dayOfWeek.Count == 1)
 				return SchedulingType.Weekly;
-			if (dayOfWeek != null && dayOfWeek.Count > 1)
+			if (dayOfWeek == null || dayOfWeek.Count > 1)
 				return SchedulingType.Daily;
 			return SchedulingType.None;
 		}
