@@ -164,6 +164,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                     BlinkKeyDelegate blinkKeyDelegate = new BlinkKeyDelegate(BeginTimedBlink);
                     Thread blinkKeyThread = new Thread(blinkKeyDelegate.Invoke);
                     blinkKeyThread.Start();
+                    haspError = HaspError.HASP_STATUS_OK;
                 }
                 else
                 {
