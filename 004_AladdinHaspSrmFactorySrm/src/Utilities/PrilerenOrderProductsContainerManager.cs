@@ -398,7 +398,6 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                     newIMemorySegment.MemoryData = String.Empty;
                     newIMemorySegment.MemoryID = current.MemoryID;
                     segsForDelete.Add(newIMemorySegment);
-                    break;
                 }
                 retCode =
                     _appContext.ContextInfo.HaspSrmDB.HaspUpdateOrderFreeMemories(ref inIOrder, segsForDelete, segsForAdd);
