@@ -335,6 +335,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                         }
 
                     }
+                    if (MemoryFileError.MEMORY_FILE_STATUS_OK != error)
+                    {
+                        break;
+                    }
 
                 }
 
@@ -475,7 +479,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
             MemoryFileError error = BuildMemoriesXmlDoc();
             if (_xmlDoc != null && MemoryFileError.MEMORY_FILE_STATUS_OK == error)
             {
-                SaveFileDialog dialog = new SaveFileDialog();
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
                 dialog.Filter = "Xml files (*.xml)|*.xml|All files (*.*)|*.*";
                 dialog.DefaultExt = "xml";
                 dialog.RestoreDirectory = true;
@@ -493,6 +498,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
                     {
                         error = MemoryFileError.MEMORY_FILE_XML_FILE_CREATION_FAILED;
                     }
+                }
                 }
             }
             return error;
