@@ -27,6 +27,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         private ToolTipController uxReportsToolTipController;
         private AksTreeList uxReportsTreeList;
         private DevExpress.XtraTreeList.Columns.TreeListColumn uxReportTypeColumn;
+        private Font _reportsCategoryFont;
+        private Font _reportsTypeFont;
 
         #region Component Designer generated code
 
@@ -145,8 +147,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
         {
             InitializeComponent();
             ReportsViewTreeListPainter painter = new ReportsViewTreeListPainter();
-            painter.CategoryFont = new Font(uxReportsTreeList.Font, FontStyle.Bold);
-            painter.TypeFont = new Font(uxReportsTreeList.Font, FontStyle.Regular);
+            _reportsCategoryFont = new Font(uxReportsTreeList.Font, FontStyle.Bold);
+            _reportsTypeFont = new Font(uxReportsTreeList.Font, FontStyle.Regular);
+            painter.CategoryFont = _reportsCategoryFont;
+            painter.TypeFont = _reportsTypeFont;
             uxReportsTreeList.Painter.DefaultPaintHelper = painter;
         }
 
@@ -177,6 +181,19 @@ namespace Aladdin.HaspSrm.FactorySrm.Views
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+            {
+                if (_reportsCategoryFont != null)
+                {
+                    _reportsCategoryFont.Dispose();
+                    _reportsCategoryFont = null;
+                }
+                if (_reportsTypeFont != null)
+                {
+                    _reportsTypeFont.Dispose();
+                    _reportsTypeFont = null;
+                }
+            }
         }
 
         #endregion
