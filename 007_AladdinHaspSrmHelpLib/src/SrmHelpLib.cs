@@ -92,7 +92,7 @@ namespace Aladdin.HaspSrm.HelpLib
 	
 			if(!System.IO.File.Exists(helpFilePath))
 			{	
-				helpFilePath = helpFilePath.Replace(culture, "en-US");
+				helpFilePath = String.Format("{0}/{1}/business_studio_{1}.chm", cultAssemblyPath, "en-US");
 			}
 
 			try
