@@ -140,7 +140,12 @@ namespace bounce2 {
           location += new Vector2( offset, offset );
         }
         // The ball keeps its own Bitmap built from a clone of the image passed in.
-        this.image = new Bitmap( (Image) image.Clone() );
+        Bitmap  oldImage = this.image;
+        using( Image clone = (Image) image.Clone() ) {
+          this.image = new Bitmap( clone );
+        }
+        if( oldImage != null )
+          oldImage.Dispose();
         // Only the width is taken as the diameter, so images are treated as square.
         this.diameter = this.image.Width;
         this.scaleDiameter = scaleFactor * diameter;
@@ -226,7 +231,8 @@ namespace bounce2 {
         if( opacity != 0 ) {
           Bitmap tmpopacity = new Bitmap( (int) scaleDiameter, (int) scaleDiameter );
           Graphics gopacity = Graphics.FromImage( tmpopacity );
-          gopacity.DrawImage( Resources.powerball, destPara );
+          using( Image powerball = Resources.powerball )
+            gopacity.DrawImage( powerball, destPara );
           float[][] matrixItems = {
                                     new float[5] { 1, 0, 0, 0, 0 },
                                     new float[5] { 0, 1, 0, 0, 0 },
@@ -238,11 +244,18 @@ namespace bounce2 {
           ImageAttributes imageAtt = new ImageAttributes();
           imageAtt.SetColorMatrix( colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap );
           g.DrawImage( tmpopacity, new Rectangle( 0, 0, tmp.Width, tmp.Height ), 0, 0, tmp.Width, tmp.Height, GraphicsUnit.Pixel, imageAtt );
+          imageAtt.Dispose();
+          gopacity.Dispose();
+          tmpopacity.Dispose();
         }
 
         // DrawImageUnscaled places the scratch bitmap with its top-left corner at the truncated
         // location.
         e.Graphics.DrawImageUnscaled( tmp, (int) location.x, (int) location.y );
+        g.Dispose();
+        gp.Dispose();
+        Transform.Dispose();
+        tmp.Dispose();
       }
     }
 
@@ -598,6 +611,11 @@ namespace bounce2 {
 
       e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
       e.Graphics.DrawImage( tmp, new Rectangle( lastCollisionX, lastCollisionY, tmp.Width, tmp.Height ), 0, 0, tmp.Width, tmp.Height, GraphicsUnit.Pixel, imageAtt );
+      imageAtt.Dispose();
+      g.Dispose();
+      gp.Dispose();
+      Transform.Dispose();
+      tmp.Dispose();
     }
 
     /// <summary>
