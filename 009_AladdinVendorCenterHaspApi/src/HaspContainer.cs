@@ -116,7 +116,7 @@ namespace Aladdin.VendorCenter.HaspApi
             StringBuilder toReturn = new StringBuilder();
             toReturn.AppendFormat("Container ID: {0}\n", _id);
             toReturn.AppendFormat("Version     : {0}\n", _version);
-            toReturn.AppendFormat("FeatureIds  : {0}\n", _features.ToString());
+            toReturn.AppendFormat("FeatureIds  : {0}\n", _features);
             toReturn.AppendFormat("Type        : {0}\n", _type);
             toReturn.AppendFormat("Location    : {0}\n", _location);
             toReturn.AppendFormat("Host        : {0}\n", _host);
@@ -165,6 +165,10 @@ namespace Aladdin.VendorCenter.HaspApi
                 {
                     port = "1947";
                 }
+                finally
+                {
+                    key.Close();
+                }
             }
             
             return port;
@@ -187,7 +191,7 @@ namespace Aladdin.VendorCenter.HaspApi
                     port, Id);
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(serverQuery);
                 req.KeepAlive = false;
-                WebResponse resp = req.GetResponse();   // We dont care what the response is, just send it
+                using (WebResponse resp = req.GetResponse()) { }   // We dont care what the response is, just send it
             }
             catch { }
 
@@ -210,7 +214,7 @@ namespace Aladdin.VendorCenter.HaspApi
                     port, Id);
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(serverQuery);
                 req.KeepAlive = false;
-                WebResponse resp = req.GetResponse();   // We dont care what the response is, just send it
+                using (WebResponse resp = req.GetResponse()) { }   // We dont care what the response is, just send it
             }
             catch { }
 
@@ -226,6 +230,7 @@ namespace Aladdin.VendorCenter.HaspApi
         {
             HaspError retVal = HaspError.HASP_GENERAL_ERROR;
             HaspStatus status = HaspStatus.SystemError;
+            Logout();
             _hasp = new Hasp(new Aladdin.HASP.HaspFeature(inFeatureId));
             if (_hasp != null)
             {
@@ -320,6 +325,7 @@ namespace Aladdin.VendorCenter.HaspApi
         {
             HaspStatus haspStatus = HaspStatus.SystemError;
             HaspError retVal = HaspError.HASP_GENERAL_ERROR;
+            bool wasLoggedIn = IsLoggedIn;
 
             if (!IsLoggedIn)
             {
@@ -338,11 +344,11 @@ namespace Aladdin.VendorCenter.HaspApi
                 catch { }
                 retVal = ErrorTranslator.TranslateRuntimeStatus(haspStatus);
             }
-            if (retVal == HaspError.HASP_STATUS_OK)
+            if (retVal == HaspError.HASP_STATUS_OK && !wasLoggedIn)
             {
                 retVal = Logout();
             }
-            else
+            else if (!wasLoggedIn)
             {
                 Logout();   // Doesn't much matter, if we couldn't login?
             }
