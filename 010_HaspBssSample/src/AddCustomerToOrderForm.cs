@@ -43,7 +43,7 @@ namespace HaspBssSample
 			HaspBssSample.www.aladdin.com.HaspBss service = Program.HaspBssService;
 			HaspBssSample.www.aladdin.com.Order[] orders;
 			// Orders are looked up by the passed order's Reference within the working batch. If
-			// this call fails, the grid stays empty and no message is shown.
+			// this call fails, the grid stays empty and an error message is shown.
 			HaspBssSample.www.aladdin.com.HaspBssStatus status = service.GetAllOrders( Program.WorkingBatchCode, _order.Reference, out orders );
 			if ( status == HaspBssSample.www.aladdin.com.HaspBssStatus.HaspStatus_Ok )
 			{
@@ -101,6 +101,10 @@ namespace HaspBssSample
 				{
 					MessageBox.Show( "Error occurred: " + status, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
 				}
+			}
+			else
+			{
+				MessageBox.Show( "Error occurred: " + status, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
 		}
 
