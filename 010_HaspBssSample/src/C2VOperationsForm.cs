@@ -265,9 +265,11 @@ namespace HaspBssSample
                     {
                         // StreamWriter creates or overwrites the chosen file, and WriteLine adds a
                         // line break after the returned text.
-                        StreamWriter writer = new StreamWriter(this.textBoxV2CFile.Text);
-                        writer.WriteLine(v2c);
-                        writer.Close();
+                        using (StreamWriter writer = new StreamWriter(this.textBoxV2CFile.Text))
+                        {
+                            writer.WriteLine(v2c);
+                            writer.Close();
+                        }
                         MessageBox.Show("V2C File was successfully saved", "Hasp Bss Sample - Format Key");
                     }
                     catch (IOException ex)

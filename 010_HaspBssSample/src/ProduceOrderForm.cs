@@ -204,9 +204,10 @@ namespace HaspBssSample
                     {
                         // StreamWriter replaces any existing file at this path, and WriteLine adds
                         // a line terminator after the V2C text.
-                        var sw = new StreamWriter (textBoxV2CFile.Text);
-                        sw.WriteLine (v2c);
-                        sw.Close ();
+                        using (var sw = new StreamWriter (textBoxV2CFile.Text))
+                        {
+                            sw.WriteLine (v2c);
+                        }
 
                         MessageBox.Show (@"V2C File was successfully saved", @"Hasp Bss Sample - Produce Order");
                     }
@@ -272,9 +273,10 @@ namespace HaspBssSample
                     {
                         // Replaces any existing file at the V2C path and appends a line
                         // terminator, as in buttonProduceFromC2V_Click.
-                        var sw = new StreamWriter (textBoxV2CFile.Text);
-                        sw.WriteLine (v2c);
-                        sw.Close ();
+                        using (var sw = new StreamWriter (textBoxV2CFile.Text))
+                        {
+                            sw.WriteLine (v2c);
+                        }
 
                         MessageBox.Show (@"V2C File was successfully saved", @"Hasp Bss Sample - Produce Order");
                     }
@@ -332,9 +334,10 @@ namespace HaspBssSample
                 {
                     try
                     {
-                        var sw = new StreamWriter (textBoxV2CFile.Text);
-                        sw.WriteLine (v2c);
-                        sw.Close ();
+                        using (var sw = new StreamWriter (textBoxV2CFile.Text))
+                        {
+                            sw.WriteLine (v2c);
+                        }
 
                         MessageBox.Show (@"V2C File was successfully saved", @"Hasp Bss Sample - Produce Order");
                     }
@@ -391,9 +394,10 @@ namespace HaspBssSample
                 {
                     try
                     {
-                        var sw = new StreamWriter (textBoxV2CFile.Text);
-                        sw.WriteLine (v2c);
-                        sw.Close ();
+                        using (var sw = new StreamWriter (textBoxV2CFile.Text))
+                        {
+                            sw.WriteLine (v2c);
+                        }
 
                         MessageBox.Show (@"V2C File was successfully saved", @"Hasp Bss Sample - Produce Order");
                     }
@@ -452,9 +456,10 @@ namespace HaspBssSample
                 {
                     try
                     {
-                        var sw = new StreamWriter (textBoxV2CFile.Text);
-                        sw.WriteLine (v2c);
-                        sw.Close ();
+                        using (var sw = new StreamWriter (textBoxV2CFile.Text))
+                        {
+                            sw.WriteLine (v2c);
+                        }
 
                         MessageBox.Show (@"V2C File was successfully saved", @"Hasp Bss Sample - Produce Order");
                     }
@@ -518,13 +523,13 @@ namespace HaspBssSample
                     {
                         // FileMode.Create truncates an existing file or creates a new one, so a
                         // shorter executable leaves no trailing bytes from an older file.
-                        var fs = new FileStream (textBoxExeFile.Text, FileMode.Create, FileAccess.Write);
-                        var sw = new BinaryWriter (fs);
-                        // BinaryWriter.Write(byte[]) writes the raw bytes with no length prefix,
-                        // so the file holds exactly the returned executable.
-                        sw.Write (exe);
-                        // Closing the BinaryWriter also closes the FileStream beneath it.
-                        sw.Close ();
+                        using (var fs = new FileStream (textBoxExeFile.Text, FileMode.Create, FileAccess.Write))
+                        {
+                            var sw = new BinaryWriter (fs);
+                            // BinaryWriter.Write(byte[]) writes the raw bytes with no length prefix,
+                            // so the file holds exactly the returned executable.
+                            sw.Write (exe);
+                        }
 
                         MessageBox.Show (@"Exe File was successfully saved", @"Hasp Bss Sample - Get Executable From V2C");
                     }
