@@ -68,9 +68,7 @@ namespace HaspBssSample
             if (File.Exists(this.textBoxC2VFile.Text))
             {
                 // The file is sent unparsed, as one string holding its entire contents.
-                StreamReader reader = new StreamReader(this.textBoxC2VFile.Text);
-                string c2v = reader.ReadToEnd();
-                reader.Close();
+                string c2v = File.ReadAllText(this.textBoxC2VFile.Text);
 
                 HaspBss service = Program.HaspBssService;
                 // Only HASP_BA_OK counts as success. Every other status falls through to the error
@@ -95,9 +93,7 @@ namespace HaspBssSample
         {
             if (File.Exists(this.textBoxC2VFile.Text))
             {
-                StreamReader reader = new StreamReader(this.textBoxC2VFile.Text);
-                string c2v = reader.ReadToEnd();
-                reader.Close();
+                string c2v = File.ReadAllText(this.textBoxC2VFile.Text);
 
                 KeyInfo k;
                 HaspBss service = Program.HaspBssService;
@@ -132,9 +128,7 @@ namespace HaspBssSample
         {
             if (File.Exists(this.textBoxC2VFile.Text))
             {
-                StreamReader reader = new StreamReader(this.textBoxC2VFile.Text);
-                string c2v = reader.ReadToEnd();
-                reader.Close();
+                string c2v = File.ReadAllText(this.textBoxC2VFile.Text);
 
                 Key key;
                 HaspBss service = Program.HaspBssService;
@@ -164,9 +158,7 @@ namespace HaspBssSample
         {
             if (File.Exists(this.textBoxC2VFile.Text))
             {
-                StreamReader reader = new StreamReader(this.textBoxC2VFile.Text);
-                string c2v = reader.ReadToEnd();
-                reader.Close();
+                string c2v = File.ReadAllText(this.textBoxC2VFile.Text);
 
                 PendingOrder[] orders;
                 HaspBss service = Program.HaspBssService;
@@ -199,9 +191,7 @@ namespace HaspBssSample
         {
             if (File.Exists(this.textBoxC2VFile.Text))
             {
-                StreamReader reader = new StreamReader(this.textBoxC2VFile.Text);
-                string c2v = reader.ReadToEnd();
-                reader.Close();
+                string c2v = File.ReadAllText(this.textBoxC2VFile.Text);
 
                 KeyInfo k;
                 HaspBss service = Program.HaspBssService;
@@ -250,9 +240,7 @@ namespace HaspBssSample
             // so a bad output path is rejected before any server request.
             if (File.Exists(this.textBoxC2VFile.Text) && Directory.Exists(dir))
             {
-                StreamReader reader = new StreamReader(this.textBoxC2VFile.Text);
-                string c2v = reader.ReadToEnd();
-                reader.Close();
+                string c2v = File.ReadAllText(this.textBoxC2VFile.Text);
 
                 string v2c;
                 HaspBss service = Program.HaspBssService;

@@ -234,9 +234,19 @@ namespace HaspBssSample
                 {
                     // The whole request file is read as a single string and passed to the service
                     // unchanged.
-                    StreamReader sr = new StreamReader(this.textBoxC2VFile.Text);
-                    string c2vFile = sr.ReadToEnd();
-                    sr.Close();
+                    string c2vFile;
+                    try
+                    {
+                        using (StreamReader sr = new StreamReader(this.textBoxC2VFile.Text))
+                        {
+                            c2vFile = sr.ReadToEnd();
+                        }
+                    }
+                    catch (IOException exp)
+                    {
+                        MessageBox.Show("Exception occurred: " + exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                     string v2cFile;
                     HaspBss haspBssService = Program.HaspBssService;
                     // On StatusOk the reply text arrives through the out parameter v2cFile.
@@ -247,9 +257,10 @@ namespace HaspBssSample
                         {
                             // StreamWriter creates the file or truncates an existing one, and
                             // WriteLine adds a line break after the reply text.
-                            StreamWriter sw = new StreamWriter(this.textBoxV2CFile.Text);
-                            sw.WriteLine(v2cFile);
-                            sw.Close();
+                            using (StreamWriter sw = new StreamWriter(this.textBoxV2CFile.Text))
+                            {
+                                sw.WriteLine(v2cFile);
+                            }
                             MessageBox.Show(
                                 "Product Key was activated and V2C File was successfully saved",
                                 "Hasp Bss Sample - Manage Product Keys");

@@ -187,10 +187,8 @@ namespace HaspBssSample
             if (File.Exists (textBoxC2VFile.Text) && Directory.Exists (vendorCodePath))
             {
                 //read C2V
-                var sr = new StreamReader (textBoxC2VFile.Text);
                 // The whole file is read as one string and passed unchanged to the service.
-                var c2v = sr.ReadToEnd ();
-                sr.Close ();
+                var c2v = File.ReadAllText (textBoxC2VFile.Text);
 
                 string v2c;
                 var haspsoap = Program.HaspBssService;
@@ -380,9 +378,7 @@ namespace HaspBssSample
             if (File.Exists (textBoxC2VFile.Text) && Directory.Exists (vendorCodePath))
             {
                 //read C2V
-                var sr = new StreamReader (textBoxC2VFile.Text);
-                var c2v = sr.ReadToEnd ();
-                sr.Close ();
+                var c2v = File.ReadAllText (textBoxC2VFile.Text);
 
                 string v2c;
                 var haspsoap = Program.HaspBssService;
@@ -442,9 +438,7 @@ namespace HaspBssSample
             if (File.Exists (textBoxC2VFile.Text) && Directory.Exists (vendorCodePath))
             {
                 //read C2V
-                var sr = new StreamReader (textBoxC2VFile.Text);
-                var c2v = sr.ReadToEnd ();
-                sr.Close ();
+                var c2v = File.ReadAllText (textBoxC2VFile.Text);
 
                 string v2c;
                 var haspsoap = Program.HaspBssService;
@@ -507,9 +501,7 @@ namespace HaspBssSample
             if (File.Exists (textBoxV2CFile.Text) && Directory.Exists (exePath))
             {
                 //read V2C
-                var sr = new StreamReader (textBoxV2CFile.Text);
-                var v2c = sr.ReadToEnd ();
-                sr.Close ();
+                var v2c = File.ReadAllText (textBoxV2CFile.Text);
 
                 byte[] exe;
                 var haspsoap = Program.HaspBssService;
