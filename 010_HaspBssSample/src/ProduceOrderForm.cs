@@ -84,9 +84,9 @@ namespace HaspBssSample
             {
                 textBoxC2VFile.Text = openFileDlgC2V.FileName;
             }
-            // Malformed XML (XmlException) and an empty or invalid path (ArgumentException) are
-            // ignored and leave the key ID box as it was, while the chosen C2V path stays in its
-            // box either way.
+            // Malformed XML (XmlException), an empty or invalid path (ArgumentException) and a
+            // missing or unreadable file (IOException, UnauthorizedAccessException) are ignored and
+            // leave the key ID box as it was, while the chosen C2V path stays in its box either way.
             try
             {
                 var doc = new XmlDocument ();
@@ -116,6 +116,12 @@ namespace HaspBssSample
             {
             }
             catch (ArgumentException)
+            {
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
             {
             }
         }
