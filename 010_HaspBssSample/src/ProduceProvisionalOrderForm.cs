@@ -161,9 +161,11 @@ namespace HaspBssSample
                     {
                         // Writes to the full path, creating or overwriting the file, and WriteLine
                         // adds a line break after the content. Only IOException is caught here.
-                        var streamWriter = new StreamWriter(textBoxV2CFile.Text);
-                        streamWriter.WriteLine(file);
-                        streamWriter.Close();
+                        using (var streamWriter = new StreamWriter(textBoxV2CFile.Text))
+                        {
+                            streamWriter.WriteLine(file);
+                            streamWriter.Close();
+                        }
 
                         MessageBox.Show("V2C File was successfully saved", "Hasp Bss Sample - Produce Order");
                     }
