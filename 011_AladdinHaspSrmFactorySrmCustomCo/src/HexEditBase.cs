@@ -290,6 +290,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 			Graphics grp = CreateGraphics();
 			string testString = "WWWWWWWWWWWWWWWW";
 			float width = grp.MeasureString(testString, Font).Width;
+			grp.Dispose();
 			return ((int)(width+0.09))/testString.Length;
 		}
 
@@ -300,8 +301,8 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 		
 public char GetDisplayChar(char inChar)
 		{
-			// chars below 20 are not valid here, so we show a dot
-			if(inChar < 20) inChar = DOT;
+			// chars below 0x20 are not valid here, so we show a dot
+			if(inChar < 0x20) inChar = DOT;
 			return inChar;
 		}
 
@@ -428,7 +429,7 @@ public char GetDisplayChar(byte inByte)
 			{
 				case HexEditController.States.Changed: c = ChangedBackColor; break;
 				case HexEditController.States.ConflictEnabled: c = ConflictTextColor; break;
-				case HexEditController.States.ConflictDisabled: c = ConflictTextColor; break;
+				case HexEditController.States.ConflictDisabled: c = ConflictDisabledBackColor; break;
 				case HexEditController.States.Initial: c = InitialBackColor; break;
 			}
 			SetTextRangeBackColor(inStart, inLength, c);
