@@ -96,6 +96,10 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 					MessageBeep();
 				}
 			}
+			else
+			{
+				e.Handled = true;
+			}
 		}
 		
 		private void OnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
