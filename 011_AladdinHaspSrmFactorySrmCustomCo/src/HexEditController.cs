@@ -568,7 +568,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
                         }
                         break;
                 }
-                if (inOffset + tempArr.Length <= Length)
+                if (tempArr != null && inOffset + tempArr.Length <= Length)
                 {
                     HexFragment newFragment = new HexFragment(inOffset, tempArr, inColor, inIsFreeMemory, inIsOrderMemory);
 
@@ -691,7 +691,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
                     {
                         tempByte = newBytes[i];
                     }
-                    if (pos >= 0 || pos < _byteArray.Length)
+                    if (pos >= 0 && pos < _byteArray.Length)
                     {
                         _byteArray[pos] = tempByte;
                         _stateArray[pos] = States.Changed;
@@ -833,12 +833,17 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
             {
                 rawString = box.Text;
             }
+            box.Dispose();
 
             string memorySegment = string.Empty;
             string memorySegmentToAscii = string.Empty;
             foreach (HexFragment fragment in _hexFragments)
             {
-                memorySegment = rawString.Substring(fragment.Offset, fragment.Length);
+                if (fragment.Offset >= rawString.Length)
+                {
+                    continue;
+                }
+                memorySegment = rawString.Substring(fragment.Offset, Math.Min(fragment.Length, rawString.Length - fragment.Offset));
                 memorySegmentToAscii = ConvertToBase64String(StringToByteArray(memorySegment));
 
                 // edit
@@ -1115,7 +1120,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
                         int pos = i + startIndex;
                         byte tempByte = memArray[i];
 
-                        if (pos >= 0 || pos < _byteArray.Length)
+                        if (pos >= 0 && pos < _byteArray.Length)
                         {
                             _byteArray[pos] = tempByte;
                             _stateArray[pos] = States.Changed;
@@ -1618,7 +1623,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
                     int pos = i + startIndex;
                     byte tempByte = memArray[i];
 
-                    if (pos >= 0 || pos < _byteArray.Length)
+                    if (pos >= 0 && pos < _byteArray.Length)
                     {
                         _byteArray[pos] = tempByte;
                         _stateArray[pos] = States.Changed;
@@ -1681,7 +1686,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
                 {
                     char curChar = _asciiBox.GetDisplayChar(_byteArray[i]);
                     sb.Append(curChar);
-                    if (((i + 1) % Columns == 0) && (i != (tmpLength - 1)))
+                    if (((i + 1) % Columns == 0) && (i != (_byteArray.Length - 1)))
                     {
                         sb.Append("\n");
                     }
@@ -1861,7 +1866,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 
         private void SetByte(int inPos, byte inByte)
         {
-            if (inPos >= 0 || inPos < _byteArray.Length)
+            if (inPos >= 0 && inPos < _byteArray.Length)
             {
                 _byteArray[inPos] = inByte;
                 _stateArray[inPos] = States.Changed;
@@ -1876,7 +1881,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 
         private void MarkByte(int inPos)
         {
-            if (inPos >= 0 || inPos < _byteArray.Length)
+            if (inPos >= 0 && inPos < _byteArray.Length)
             {
                 _stateArray[inPos] = States.Changed;
 
