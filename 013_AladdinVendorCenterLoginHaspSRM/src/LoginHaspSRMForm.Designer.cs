@@ -638,7 +638,7 @@ namespace Aladdin.VendorCenter.LoginHaspSRM
     /// <param name="e"></param>
     private void PortBox_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (Char.IsNumber(e.KeyChar) ||
+      if ((e.KeyChar >= '0' && e.KeyChar <= '9') ||
           Char.IsControl(e.KeyChar) ||
           (e.KeyChar < ' '))
       {
@@ -650,7 +650,7 @@ namespace Aladdin.VendorCenter.LoginHaspSRM
           if (uxPortBox.SelectedText != string.Empty)
           {
             // to handle situation when we need to replace selected text
-            PortString = uxPortBox.Text.Replace(uxPortBox.SelectedText, e.KeyChar.ToString());
+            PortString = uxPortBox.Text.Remove(uxPortBox.SelectionStart, uxPortBox.SelectionLength).Insert(uxPortBox.SelectionStart, e.KeyChar.ToString());
           }
             // to handle situation when we need to add char to postion
           else

@@ -99,6 +99,7 @@ namespace DevExpress.XtraEditors
 
         public string SelectedText { get { return Combo.SelectedText; } }
         public int SelectionStart { get { return Combo.SelectionStart; } }
+        public int SelectionLength { get { return Combo.SelectionLength; } }
 
         public void ClosePopup()
         {
