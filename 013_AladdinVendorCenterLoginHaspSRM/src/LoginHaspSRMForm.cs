@@ -21,6 +21,7 @@ namespace Aladdin.VendorCenter.LoginHaspSRM
     {
       LoginPicture.Image = null;
       this.Icon = null;
+      base.Dispose();
     }
 
     protected override void Dispose(bool disposing)
