@@ -171,8 +171,8 @@ namespace Aladdin.VendorCenter.LoginHaspSRM
         {
             string server = _server;
             int iResult = String.Compare(_server, 0, _http,
-                0, 4, true);
-            if (iResult != 0)
+                0, _http.Length, true);
+            if (iResult != 0 && String.Compare(_server, 0, "http://", 0, 7, true) != 0)
             {
                 server = String.Format("{0}{1}", _http, _server);
             }               
@@ -322,7 +322,9 @@ namespace Aladdin.VendorCenter.LoginHaspSRM
                     _loginForm.AddServer(servers[i]);
                 }
             }
-            _loginForm.Server = _lastGoodServer;            
+            _loginForm.Server = (servers != null && servers.Length > 0 &&
+                Array.IndexOf(servers, _lastGoodServer) < 0) ?
+                servers[0] : _lastGoodServer;
             // We don't want to be constantly updating this
             // as combobox selects are made.
             if (!_loginForm.AllowPopulate)

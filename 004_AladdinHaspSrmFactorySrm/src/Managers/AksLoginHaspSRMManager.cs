@@ -336,7 +336,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
           }
         }
         //try to get a connection that is valid
-        form.Server = _lastGoodServer;
+        form.Server = (servers != null && servers.Length > 0 &&
+          Array.IndexOf(servers, _lastGoodServer) < 0) ?
+          servers[0] : _lastGoodServer;
         if(!form.AllowPopulate)
           form.Server = server;
         form.SetEndUpdateTextBoxes();
