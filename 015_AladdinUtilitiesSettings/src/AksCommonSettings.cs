@@ -39,7 +39,7 @@ namespace Aladdin.Utilities.Settings
         {
             get
             {
-                string retVal = string.Empty;
+                string retVal = DEFAULT_CULTURE;
                 try
                 {
                     XmlNode cultureNode = _preferencesDocument.SelectSingleNode(PATH_CULTURE);
