@@ -377,10 +377,10 @@ namespace Aladdin.Utilities.Settings
 		/// </summary>
 		/// <param name="inAtribute"></param>
 		/// <param name="inFormName"></param>
-		/// <returns>A settings value or 0 if not found</returns>
+		/// <returns>A settings value or the default value if not found</returns>
 		public int GetFormSettings(string inAtribute, string inFormName, int inDefaultValue)
 		{
-			int aValue = 0;
+			int aValue = inDefaultValue;
 			string aXPath = TAG_FORM_PREFERENCES+"/"+TAG_FORM+"[@"+ATTRIBUTE_NAME+"='"+inFormName+"']"+"/"+TAG_PREFERENCES+"[@"+ATTRIBUTE_NAME+"='"+inAtribute+"']";
 			if(_currentUserPreferences != null)
 			{
@@ -800,7 +800,7 @@ namespace Aladdin.Utilities.Settings
 			if(_preferencesDocument != null)
 			{
 				// Fetch the user node
-				string aXPath = string.Format(XPATH_USER_PREFERENCES, inUser);
+				string aXPath = string.Format(XPATH_USER_PREFERENCES, ToXPathLiteral(inUser));
 				XmlNode aNode = _preferencesDocument.SelectSingleNode(aXPath);
 				//
 				if(aNode != null)
@@ -903,6 +903,25 @@ namespace Aladdin.Utilities.Settings
 		}
 
 		/// <summary>
+		/// Builds an XPath string literal for the specified value
+		/// </summary>
+		/// <param name="inValue"></param>
+		/// <returns></returns>
+		private static string ToXPathLiteral(string inValue)
+		{
+			string aValue = inValue ?? string.Empty;
+			if(aValue.IndexOf('\'') < 0)
+			{
+				return "'" + aValue + "'";
+			}
+			if(aValue.IndexOf('"') < 0)
+			{
+				return "\"" + aValue + "\"";
+			}
+			return "concat('" + aValue.Replace("'", "',\"'\",'") + "')";
+		}
+
+		/// <summary>
 		/// Gets the ports list (per server) for the specified user
 		/// </summary>
 		/// <param name="inUser"></param>
@@ -915,7 +934,7 @@ namespace Aladdin.Utilities.Settings
 			//
 			if(_preferencesDocument != null)
 			{
-				string aXPath = string.Format("/{0}/{1}/{2}[{3} = '{4}']", TagRoot, TagUsers, TagUser, TagUserName, inUser);
+				string aXPath = string.Format("/{0}/{1}/{2}[{3} = {4}]", TagRoot, TagUsers, TagUser, TagUserName, ToXPathLiteral(inUser));
 				//
 				XmlNode aUserNode = _preferencesDocument.SelectSingleNode(aXPath);
 				if(aUserNode != null)
@@ -936,18 +955,21 @@ namespace Aladdin.Utilities.Settings
 								if(aServerNode != null && aPortNode != null)
 								{
 									//
-									if(outPorts == null)
-                                    {
-										int aListSize = aConList.Count;
-										outPorts = new string[aListSize];
-									}
-									//
 									if(inServer == aServerNode.InnerText)
 									{
+										if(outPorts == null)
+										{
+											int aListSize = aConList.Count;
+											outPorts = new string[aListSize];
+										}
 										outPorts[aIndex] = aPortNode.InnerText;
 										aIndex++;
 									}
 								}
+							}
+							if(outPorts != null)
+							{
+								Array.Resize(ref outPorts, aIndex);
 							}
 						}
 					}	
@@ -965,7 +987,7 @@ namespace Aladdin.Utilities.Settings
 		{
 			outServers = null;
 			//
-			string aXPath = string.Format("/{0}/{1}/{2}[{3} = '{4}']", TagRoot, TagUsers, TagUser, TagUserName, inUser);
+			string aXPath = string.Format("/{0}/{1}/{2}[{3} = {4}]", TagRoot, TagUsers, TagUser, TagUserName, ToXPathLiteral(inUser));
 			//
 			if(_preferencesDocument != null)
 			{
@@ -1171,7 +1193,7 @@ namespace Aladdin.Utilities.Settings
 		private const string XPATH_FILTER_VIEW = TAG_FILTER_VIEWS+"/"+TAG_FILTER_VIEW+"[@"+TAG_VIEW_NAME+"='{0}']";
 		private const string XPATH_FORM = TAG_FORM_PREFERENCES+"/"+TAG_FORM+"[@"+ATTRIBUTE_NAME+"='{0}']";
 		private const string XPATH_FORM_PREFERENCES = TAG_FORM_PREFERENCES+"/"+TAG_FORM+"[@"+ATTRIBUTE_NAME+"='{0}']"+"/"+TAG_PREFERENCES+"[@"+ATTRIBUTE_NAME+"='{1}']";
-		private const string XPATH_USER_PREFERENCES = "/UserPreferences/Users/User[UserName = '{0}']";
+		private const string XPATH_USER_PREFERENCES = "/UserPreferences/Users/User[UserName = {0}]";
 
 		// /<Window><WindowName></WindowName><WindowWidth>765</WindowWidth><WindowHeight>604</WindowHeight><WindowX>5</WindowX><WindowY>5</WindowY><WindowState>Normal</WindowState></Window>
 		private const string XPATH_WINDOW_LOCATION = TAG_WINDOW_LOCATIONS+"/"+ TAG_WINDOW + "[" + TAG_WINDOW_NAME + " = '{0}']";
