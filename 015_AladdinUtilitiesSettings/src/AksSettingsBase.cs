@@ -229,7 +229,14 @@ namespace Aladdin.Utilities.Settings
             int retVal = GetValueFromRegistry(inSubKey, inKeyName, out regObjValue);
             if (retVal == (int)Helpers.ErrorNumbers.Success && regObjValue != null)
             {
-                outValue = (int)regObjValue;
+                if (regObjValue is int)
+                {
+                    outValue = (int)regObjValue;
+                }
+                else
+                {
+                    retVal = (int)Helpers.ErrorNumbers.ErrorInOperation;
+                }
             }
             return retVal;
         }
@@ -522,8 +529,11 @@ namespace Aladdin.Utilities.Settings
                 // Write the memory document to a file
         		_preferencesDocument.Save( inFileName);
 			}
-			catch (XmlException)
-			{}
+			catch (XmlException e)
+			{
+				ReportException(e);
+				throw;
+			}
 		}
 
         /// <summary>
