@@ -65,6 +65,13 @@ namespace Aladdin.HaspSrm.RenmeRel.Tests {
     }
 
     [Fact]
+    public void SimpleConcurrencyIsWrittenInTheTypeBesideAssign() {
+      Assert.Equal(Decl + "<License><SecureSimplePerpetual><Assign><Set /></Assign><SimpleConcurrency><Set Seats=\"Unlimited\" />"
+        + "<Export><Local /></Export></SimpleConcurrency></SecureSimplePerpetual></License>",
+        LicenseScript.GetDefaultLicenseScript(7).ScriptXml);
+    }
+
+    [Fact]
     public void AddScriptCarriesZeroAmountsAndSetScriptRestoresABase() {
       var timer = new LicenseScript("Type=>SecureTimer,Action=>Set,Date=>2030-01-01,Ctype=>SimpleConcurrency,CAction=>Set,Seats=>5,Export=>Network", 9);
       var add = timer.GetAddLicenseScript();
