@@ -71,6 +71,13 @@ namespace Aladdin.HaspSrm.HelpLib.Tests
         }
 
         [Fact]
+        public void TheInvariantCultureOpensTheEnglishHelpFile()
+        {
+            Assert.Equal(_programFolder + "/en-US/business_studio_en-US.chm::/Intro/Welcome.htm",
+                Open(SrmHelpLib.HelpTopicIds.INTRO, ""));
+        }
+
+        [Fact]
         public void ATopicWithoutAPageOpensTheHelpFileItself()
         {
             string opened = Open(SrmHelpLib.HelpTopicIds.UNKNOWN_TOPIC, "en-US");
