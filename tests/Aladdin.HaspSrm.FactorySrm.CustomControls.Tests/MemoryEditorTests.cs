@@ -29,6 +29,9 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls.Tests {
     static T Pane<T>(MemoryEditorControl editor) where T : Control =>
       editor.Controls[0].Controls.OfType<T>().Single();
 
+    static HexEditController Controller(MemoryEditorControl editor) =>
+      (HexEditController)typeof(MemoryEditorControl).GetField("hexController", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
+
     // Types into a pane the way a key press reaches it.
     static void Type(RichTextBox pane, int position, string keys) {
       pane.SelectionStart = position;
@@ -85,6 +88,38 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls.Tests {
         editor.MemoryString = "123456789A";
         editor.AddSegment(6, B64("123"), Color.White, false, false);
         editor.Length = 10;
+        Assert.Equal("ABCDEFGH", editor.MemoryString);
+      }
+    }
+
+    [Fact]
+    public void TheTextPaneShowsControlBytesAsDotsWithoutATrailingLineBreak() {
+      using (var editor = Editor()) {
+        editor.MaxLength = 33;
+        editor.Length = 32;
+        editor.AddSegment(0, B64("\u001b" + new string('A', 31)), Color.White, false, false);
+        Assert.Equal("\u00b7" + new string('A', 15) + "\n" + new string('A', 16), Pane<LinkedBox>(editor).Text);
+      }
+    }
+
+    [Fact]
+    public void AShortMemoryFileLoadsWhatItHolds() {
+      string file = System.IO.Path.GetTempFileName();
+      try {
+        System.IO.File.WriteAllText(file, "xyz");
+        using (var editor = Editor(Plain)) {
+          Controller(editor).LoadMemoryFromFile(file);
+          Assert.Equal(B64("xyz\0\0\0\0\0"), editor.MemoryBase64String);
+        }
+      } finally {
+        System.IO.File.Delete(file);
+      }
+    }
+
+    [Fact]
+    public void AnOddLengthHexStringLeavesTheMemoryAsItWas() {
+      using (var editor = Editor(Plain)) {
+        Controller(editor).MemoryHexString = "414";
         Assert.Equal("ABCDEFGH", editor.MemoryString);
       }
     }
