@@ -92,6 +92,17 @@ namespace Aladdin.VendorCenter.HaspApi.Tests
         }
 
         [Fact]
+        public void ReadingAC2VKeepsTheCallersSession()
+        {
+            HaspContainer key = Key(111);
+            Assert.Equal(HaspError.HASP_STATUS_OK, key.Login(5));
+            string c2v = null;
+            Assert.Equal(HaspError.HASP_STATUS_OK, key.GetC2V(ref c2v));
+            Assert.True(key.IsLoggedIn);
+            Assert.Equal(5, key.FeatureId);
+        }
+
+        [Fact]
         public void AppliesAV2CAndTheKeyChanges()
         {
             string ack = null;
