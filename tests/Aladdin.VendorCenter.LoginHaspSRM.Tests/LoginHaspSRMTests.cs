@@ -134,6 +134,47 @@ namespace Aladdin.VendorCenter.LoginHaspSRM.Tests
         }
 
         [Fact]
+        public void AHostNameStartingWithHttpGetsTheScheme()
+        {
+            using (var manager = new LoginHaspSRMManager())
+            {
+                ShowAndPressOk(manager, form =>
+                {
+                    form.Password = "secret";
+                    form.Server = "httpserver";
+                    form.Port = "8443";
+                });
+                Assert.Equal("https://httpserver:8443/HASPLogin", manager.URL);
+            }
+        }
+
+        [Fact]
+        public void ChoosingAnotherUserShowsThatUsersServer()
+        {
+            using (var settings = AksConnectionSettings.GetAksSettings())
+            {
+                foreach (string[] login in new[] { new[] { "bob", "localhost" }, new[] { "erin", "127.0.0.1" } })
+                {
+                    settings.CurrentUser = login[0];
+                    settings.CurrentServer = login[1];
+                    settings.CurrentPort = "8443";
+                    settings.SetCurrentConnectionAsLast();
+                }
+                settings.Save();
+            }
+
+            using (var manager = new LoginHaspSRMManager())
+            {
+                ShowAndPressOk(manager, form =>
+                {
+                    form.UserName = "bob";
+                    form.Password = "secret";
+                });
+                Assert.Equal("https://localhost:8443/HASPLogin", manager.URL);
+            }
+        }
+
+        [Fact]
         public void OkIsEnabledOnlyWhenAllFourFieldsHaveText()
         {
             var form = new LoginHaspSRMForm();
