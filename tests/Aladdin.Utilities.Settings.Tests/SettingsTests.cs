@@ -156,6 +156,39 @@ namespace Aladdin.Utilities.Settings.Tests
         }
 
         [Fact]
+        public void PortsAreReadPerServerAndATypedApostropheFindsNoUser()
+        {
+            AksSettings settings = AksSettings.GetAksSettings();
+            settings.CurrentUser = "bob";
+            foreach (string server in new[] { "localhost", "127.0.0.1" })
+            {
+                settings.CurrentServer = server;
+                settings.CurrentPort = "8080";
+                settings.SetUserPreferences();
+            }
+            settings.GetPortsByServerAndUser("bob", "127.0.0.1", out string[] ports);
+            Assert.Equal(new[] { "8080" }, ports);
+            settings.GetServersByUser("o'neil", out string[] servers);
+            Assert.Null(servers);
+        }
+
+        [Fact]
+        public void AFormSettingNotStoredGivesTheDefault()
+        {
+            AksSettings settings = AksSettings.GetAksSettings();
+            settings.CurrentUser = "bob";
+            Assert.Equal(640, settings.GetFormSettings("Width", "MainForm", 640));
+        }
+
+        [Fact]
+        public void CommonSettingsWithoutACultureGiveTheDefaultCulture()
+        {
+            Directory.CreateDirectory(_dataRoot);
+            File.WriteAllText(Path.Combine(_dataRoot, "commonsettings.xml"), "<AksSettings><General><Font>Arial</Font></General></AksSettings>");
+            Assert.Equal("en-US", NewCommonSettings().CultureString);
+        }
+
+        [Fact]
         public void CommonSettingsAreSavedAndReadBackByANewInstance()
         {
             // A new instance each time: the process-wide singleton may hold an earlier test's folder.
