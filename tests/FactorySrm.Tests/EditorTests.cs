@@ -199,6 +199,18 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ScheduleSentenceMovesTheDayWithTheTimeAndSaysEveryDay()
+        {
+            // Tokyo is 9 hours ahead and has no summer time: 23:00 goes on to 8:00 the next day.
+            int tokyo = (int)DevExpress.XtraScheduler.TimeZoneId.TokyoStandardTime;
+            Assert.Equal("0 8 * * 2", Utilities.CronTranslator.SubstituteTimeZone("0 23 * * 1", SchedulingType.Weekly, tokyo));
+            Assert.Equal("0 8 * * 2,4", Utilities.CronTranslator.SubstituteTimeZone("0 23 * * 1,3", SchedulingType.Daily, tokyo));
+            Assert.Equal("0 8 16 * *", Utilities.CronTranslator.SubstituteTimeZone("0 23 15 * *", SchedulingType.Monthly, tokyo));
+            Assert.Equal("0 8 * * *", Utilities.CronTranslator.SubstituteTimeZone("0 23 * * *", SchedulingType.Weekly, tokyo));
+            Assert.NotNull(Utilities.CronTranslator.CronToSentence("30 8 * * *"));
+        }
+
+        [Fact]
         public void ScheduleRemoveWithNoRecipientSelectedKeepsThemAndWithOneSelectedRemovesIt()
         {
             MainAppContext context = SilentLoginWithMail();
