@@ -90,6 +90,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void SilentLoginWithAWrongPasswordEndsAndSilentTestWithoutAPasswordSaysSo()
+        {
+            var context = new MainAppContext();
+            context.SetSilentArgs(new[] { "-s", Url, "admin", "wrong", "x" });
+            bool rc = true;
+            var login = new System.Threading.Thread(() => rc = context.InitMainAppContext()) { IsBackground = true };
+            login.Start();
+            Assert.True(login.Join(TimeSpan.FromSeconds(60)));
+            Assert.False(rc);
+            Assert.Empty(_shown);
+
+            string file = Path.Combine(_dir, "silent.xml");
+            context = new MainAppContext();
+            context.SetSilentArgs(new[] { "-s", "-t", file, Url, "admin" });
+            Assert.False(context.InitMainAppContext());
+            Assert.NotEqual(FdbReturnCode.FDB_SUCCESS.ToString(), XElement.Load(file).Element("ReturnCode").Value);
+        }
+
+        [Fact]
         public void EachMissionBarItemOpensItsViewWithWhatTheStoreHolds()
         {
             MainAppContext context = SilentLogin();
