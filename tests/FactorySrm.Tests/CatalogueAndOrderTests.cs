@@ -417,6 +417,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ExportToCsvDoublesTheQuotesInANameSoThatItStaysOneField()
+        {
+            MainAppContext context = SilentLogin();
+            MakeFeature(context, 17, "Spell \"checker\"");
+            MakeProduct(context, "Editor");
+            Control view = Open(context, Item(context, "Rnd"));
+            string file = Path.Combine(_dir, "definitions.csv");
+            using (Answer(Later(f =>
+            {
+                var form = (PrilerenExportForm)f;
+                form.SelectedFileType = 5;
+                form.FilePath = file;
+                Finish(form, "uxExportButton");
+            }), f => Close(f, DialogResult.OK)))
+                Act(view, "1");
+            Assert.Contains("\"Spell \"\"checker\"\"\",17", File.ReadAllLines(file));
+        }
+
+        [Fact]
         public void FeatureNumberVacantSaysThatATakenNumberIsTaken()
         {
             MainAppContext context = SilentLogin();
