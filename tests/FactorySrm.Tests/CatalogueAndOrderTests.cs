@@ -277,6 +277,34 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ReopenOfTwoOrdersReopensTheOneThatCanBeAndSaysWhyTheOtherCannot()
+        {
+            MainAppContext context;
+            AksOrderTakingView view = HlOrder(out context);
+            using (Answer(NewOrder("PK-1", f => f.SelectProductKeysOrderType(), "uxPlaceOrderButton")))
+                Act(view, "NEW_ORDER");
+            // HL-1 burnt on a key can no longer be reopened; PK-1 can.
+            string v2c;
+            List<IPendingOrder> pending;
+            Assert.Equal(FdbReturnCode.FDB_SUCCESS, context.ContextInfo.HaspSrmDB.HASPProduceOrder(
+                Order(context, "HL-1").ID, -1, C2V, 0, false, false, "", out v2c, out pending));
+            var list = Field<TreeList>(view, "uxOrdersTreeList");
+            list.Selection.Clear();
+            foreach (string orderRef in new[] { "HL-1", "PK-1" })
+                list.Selection.Add(list.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>()
+                    .Single(n => (int)n.GetValue(1) == Order(context, orderRef).ID));
+            _shown.Clear();
+            using (Answer(f => Close(f, DialogResult.OK), Unexpected))
+                Act(view, "REOPEN_ORDERS");
+
+            Assert.Equal(OrderStatusType.kOrderStatusOpened, Order(context, "PK-1").Status);
+            string reason = FactorySrmResultMapper.ErrorMessage(
+                FactorySrmResultMapper.Translate(FdbReturnCode.FDB_SERVER_CAN_NOT_UNFINALIZE_ORDER));
+            Assert.Single(_shown);
+            Assert.Contains(reason.TrimEnd('.'), _shown[0]);
+        }
+
+        [Fact]
         public void CheckedInKeyIsCleanedThenFormattedTwice()
         {
             MainAppContext context = SilentLogin();
