@@ -299,6 +299,51 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.Equal(new[] { "0x12", "0x4", "0x4" }, addresses);
         }
 
+        [Fact]
+        public void GotoAddressSwitchedToDecimalKeepsItsValue()
+        {
+            MainAppContext context = SilentLogin();
+            Control view = Open(context, Item(context, "Products"));
+            var addresses = new List<string>();
+            using (Answer(f => Later(f, () =>
+            {
+                var form = (AksEditProductForm)f;
+                form.SelectMemorySegmentsPage();
+                form.MemorySelectorSelectItemByIndex(0);
+                TypeKeys(Field<Control>(Field<Control>(f, "uxMemoryControl"), "uxGotoAddressButtonEdit"), "12");
+                form.ActivateHexEditorHexMode(false);
+                addresses.Add(form.SegmentEditorGetGotoAddress());
+            })))
+                FirstAction(view);
+            Assert.Equal(new[] { "18" }, addresses);
+        }
+
+        [Fact]
+        public void HeaderCheckBoxClickTicksItAndAsksForNoSort()
+        {
+            using (var form = new Form { Width = 400, Height = 200 })
+            {
+                var list = new AksTreeList { Dock = DockStyle.Fill, AddCheckBoxToHeader = true };
+                TreeListColumn column = list.Columns.Add();
+                column.Caption = "Name";
+                column.Visible = true;
+                column.Width = 150;
+                form.Controls.Add(list);
+                form.Show();
+                list.HeaderCheckBoxEnabled = true;
+                int sorts = 0;
+                list.SortRequestedEvent += (s, e) => sorts++;
+                list.Refresh();
+
+                // The box is drawn in the middle of the first column's header.
+                int left = Enumerable.Range(0, list.Width).First(x => list.CalcHitInfo(new Point(x, 12)).Column == column);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, left + (column.Width - 12) / 2 + 6, 12, 0);
+                typeof(Control).GetMethod("OnMouseDown", Private).Invoke(list, new object[] { click });
+                Assert.True(list.HeaderCheckBoxChecked);
+                Assert.Equal(0, sorts);
+            }
+        }
+
         // Mail notices and schedules ask for an SMTP server first.
         private MainAppContext SilentLoginWithMail()
         {
