@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Aladdin.CustomControls;
 using Aladdin.HaspSrm.FactorySrm.Controls;
+using Aladdin.HaspSrm.FactorySrm.Controls.TimeSchedule;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.Utilities.Settings;
 using Aladdin.VendorCenter.FactoryDB;
@@ -341,6 +342,46 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
                 typeof(Control).GetMethod("OnMouseDown", Private).Invoke(list, new object[] { click });
                 Assert.True(list.HeaderCheckBoxChecked);
                 Assert.Equal(0, sorts);
+            }
+        }
+
+        [Fact]
+        public void FeatureIdHeaderClickSortsTheKeysFeaturesByNumber()
+        {
+            using (var form = new Form { Size = new Size(900, 500) })
+            {
+                var details = new PrilerenKeyDetailsControl { Dock = DockStyle.Fill };
+                form.Controls.Add(details);
+                form.Show();
+                foreach (string id in new[] { "10", "9", "100" })
+                    details.AddFeature("Feature " + id, id, "Perpetual", "Base", "", null);
+                var list = Field<TreeList>(details, "uxFeaturesInContainerTreeList");
+                ClickHeader(list, 3);
+                Assert.Equal(new[] { "9", "10", "100" }, Enumerable.Range(0, 3).Select(i => list.GetNodeByVisibleIndex(i).GetValue(3)));
+            }
+        }
+
+        [Fact]
+        public void NumberBoxKeepsItsNumberWhenTextIsPastedIntoIt()
+        {
+            using (var form = new AksLocateHaspKeysForm())
+            {
+                form.HaspID = "7700123";
+                Inner<TextBox>(Field<Control>(form, "uxHaspIDTextEdit")).SelectedText = "ab";
+                Assert.Equal("7700123", form.HaspID);
+            }
+        }
+
+        [Fact]
+        public void DailyScheduleCheckedAgainKeepsItsWidth()
+        {
+            using (var scheduling = new AksSchedulingControl())
+            {
+                scheduling.DailyReportSelected = true;
+                int width = Field<Control>(scheduling, "uxDailyPanel").Width;
+                scheduling.DailyReportSelected = false;
+                scheduling.DailyReportSelected = true;
+                Assert.Equal(width, Field<Control>(scheduling, "uxDailyPanel").Width);
             }
         }
 
