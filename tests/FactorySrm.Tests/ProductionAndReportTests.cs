@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Aladdin.HaspSrm.FactorySrm.Controls.Reports;
 using Aladdin.HaspSrm.FactorySrm.Forms;
 using Aladdin.HaspSrm.FactorySrm.Managers;
 using Aladdin.HaspSrm.RenmeRel;
@@ -153,6 +154,23 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             }
 
             Assert.Equal("%PDF", File.ReadAllText(file).Substring(0, 4));
+        }
+
+        [Fact]
+        public void BarChartOfFortySevenRunsItsScaleToFiftyInFives()
+        {
+            using (var chart = new PrilerenReportChartControl { ChartType = ReportRepresentationType.Bar })
+            {
+                chart.PopulateReportData(new Dictionary<OutputName, List<string>>
+                {
+                    { OutputName.ProductName, new List<string> { "Base", "Extra" } },
+                    { OutputName.NumberOfKeys, new List<string> { "47", "3" } }
+                }, OutputName.NumberOfKeys);
+                chart.SetBarRanges();
+                var diagram = (XYDiagram)Field<ChartControl>(chart, "uxBarChart").Diagram;
+                Assert.Equal(50, Convert.ToInt32(diagram.AxisY.Range.MaxValue));
+                Assert.Equal(5, diagram.AxisY.GridSpacing);
+            }
         }
 
         [Fact]
