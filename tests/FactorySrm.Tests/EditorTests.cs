@@ -89,6 +89,21 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ClickOnTheFeatureDialogsBackgroundSavesNothing()
+        {
+            MainAppContext context = SilentLogin();
+            Control view = Open(context, Item(context, "Features"));
+            using (Answer(f =>
+            {
+                ((PrilerenEditFeatureForm)f).FeatureName = "Spell checker";
+                Later(f, () => typeof(Control).GetMethod("OnClick", Private).Invoke(f, new object[] { EventArgs.Empty }));
+            }, Close))
+                FirstAction(view);
+            Assert.Equal(new[] { "PrilerenEditFeatureForm" }, _shown);
+            Assert.Empty(Rows(Field<TreeList>(view, "uxFeaturesTreeList")));
+        }
+
+        [Fact]
         public void TypedAlertDaysAreSavedAsTyped()
         {
             MainAppContext context = SilentLoginWithMail();
