@@ -70,6 +70,24 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void DigitTypedOverASelectedPartOfThePortReplacesThatPartAlone()
+        {
+            var seven = new KeyPressEventArgs('7');
+            var context = new MainAppContext();
+            using (Answer(f =>
+            {
+                ((AksLoginHaspSRMForm)f).Port = "16161";
+                ComboBox port = Field<Control>(f, "uxPortBox").Controls.OfType<ComboBox>().Single();
+                port.Select(2, 1);
+                f.GetType().GetMethod("PortBox_KeyPress", Private).Invoke(f, new object[] { port, seven });
+                Close(f);
+            }))
+                Assert.False(context.InitMainAppContext());
+            // 16761 is a port (7 over every 1 would make 76767, above the highest).
+            Assert.False(seven.Handled);
+        }
+
+        [Fact]
         public void SilentTestWritesTheVendorsAndTheReturnCode()
         {
             string file = Path.Combine(_dir, "silent.xml");
