@@ -249,6 +249,25 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ProduceHaspUpdateReplacesALongerFileOfTheSameName()
+        {
+            MainAppContext context = SilentLogin();
+            IOrder order = PlacedOrder(context, OrderType.kOrderUpdateKeys, ProducedKey(context));
+            string folder = Directory.CreateDirectory(Path.Combine(_dir, "chosen")).FullName;
+            string file = Path.Combine(folder, "HaspUpdate_" + order.ID + "_700001.v2c");
+            File.WriteAllText(file, new string('x', 100000));
+            using (Answer(f => Soon(() =>
+            {
+                ClickEditorButton(f, "uxFileLocationButtonEdit");
+                Click(f, "uxGenerateFileButton");
+                When(() => f.Visible, () => Click(f, "uxCloseButton"));
+            }), f => Choose(f, folder), f => Close(f, DialogResult.OK)))
+                new AksProduceHASPUpdateFormManager(context).Produce(context.ContextInfo.CurrentVendor, order, false);
+
+            Assert.EndsWith("</hasp_info>", File.ReadAllText(file).TrimEnd());
+        }
+
+        [Fact]
         public void ExportDefinitionsWritesIntoTheChosenFolder()
         {
             MainAppContext context = SilentLogin();
