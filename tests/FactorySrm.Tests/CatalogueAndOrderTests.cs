@@ -499,6 +499,35 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ProductTakenOffAChannelListsItsOtherChannelsWhole()
+        {
+            MainAppContext context = SilentLogin();
+            MakeFeature(context, 1, "Spell checker");
+            MakeProduct(context, "Editor");
+            HaspSrmDB db = context.ContextInfo.HaspSrmDB;
+            int vendorId = context.ContextInfo.CurrentVendor.VendorID;
+            List<IProduct> products;
+            db.HaspGetProductsByFilter(vendorId, ObjectFilter.ActiveAndExpiredProducts, out products, true);
+            List<DistributionChanel> channels = new[] { "Europe", "Eu" }.Select(n => new DistributionChanel { VendorID = vendorId,
+                Name = n, ProductsAction = new List<ActionObject> { new ActionObject((Product)products.Single(), "Add") } }).ToList();
+            channels.ForEach(c => Assert.Equal(FdbReturnCode.FDB_SUCCESS, db.HaspInsertDistributionChannel(c)));
+            List<string> available = null;
+            using (Answer(f =>
+            {
+                var associated = Field<TreeList>(f, "uxAssociatedProductsTreeList");
+                associated.SetFocusedNode(associated.Nodes[0]);
+                Raise(f, "uxRemoveButton_Click");
+                available = Listed(Field<TreeList>(f, "uxAvailableProductsTreeList"));
+                Close(f);
+            }))
+            {
+                Type type = typeof(MainAppContext).Assembly.GetType("Aladdin.HaspSrm.FactorySrm.Managers.AksEditDistributionChannelManager");
+                type.GetMethod("EditDistributionChannel").Invoke(Activator.CreateInstance(type, context), new object[] { channels[1] });
+            }
+            Assert.Contains("Europe", available);
+        }
+
+        [Fact]
         public void FirstCustomerIsMadeFromTheCustomersView()
         {
             MainAppContext context = SilentLogin();
