@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Aladdin.CustomControls;
 using Aladdin.HaspSrm.FactorySrm.Forms;
+using Aladdin.HaspSrm.FactorySrm.Managers;
 using Aladdin.HaspSrm.FactorySrm.Views;
 using Aladdin.Utilities.Settings;
 using Aladdin.VendorCenter.FactoryDB;
@@ -40,6 +41,23 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             string server, port, user;
             AksSettings.GetAksSettings().GetLastConnection(out server, out port, out user);
             Assert.Equal(new[] { "127.0.0.1", "8443", "admin" }, new[] { server, port, user });
+        }
+
+        [Fact]
+        public void ServerNamedLikeTheSchemeGetsTheSchemeInTheUrl()
+        {
+            var login = new AksLoginHaspSRMManager(null);
+            using (Answer(f =>
+            {
+                var form = (AksLoginHaspSRMForm)f;
+                form.UserName = "admin";
+                form.Password = "fdbadmin1";
+                form.Server = "httpsrv";
+                form.Port = "8443";
+                form.AcceptButton.PerformClick();
+            }))
+                login.ShowLoginDialog();
+            Assert.Equal("https://httpsrv:8443/HASPLogin", login.URL);
         }
 
         [Fact]
