@@ -268,6 +268,41 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         [Fact]
+        public void ProvisionalBundleReplacesALongerFileWhole()
+        {
+            MainAppContext context = SilentLogin();
+            IOrder order = PlacedOrder(context, OrderType.OT_PROVISIONAL);
+            string file = Path.Combine(_dir, "bundle.v2c");
+            File.WriteAllText(file, new string('x', 5000));
+            using (Answer(f => Soon(() =>
+            {
+                ((AksProduceProvisionalOrderForm)f).GenerateFileFileLocation = file;
+                Click(f, "uxGenerateFileButton");
+            }), f => Close(f, DialogResult.OK)))
+            {
+                object manager = Internal("Managers.AksProduceProvisionalOrderFormManager", context);
+                manager.GetType().GetMethod("Produce").Invoke(manager, new object[] { context.ContextInfo.CurrentVendor, order, false });
+            }
+
+            Assert.Equal("hasp_info", XElement.Parse(File.ReadAllText(file)).Name.LocalName);
+        }
+
+        [Fact]
+        public void QueueSearchedFromPageTwoShowsTheMatchesFromTheFirst()
+        {
+            MainAppContext context = SilentLogin();
+            var ids = new List<string>();
+            for (int i = 0; i < 21; i++)
+                ids.Add(PlacedOrder(context, OrderType.kOrderProductionKeys).ID.ToString());
+            var view = (Views.PrilerenProductionQueueView)Open(context, MissionBarItems(context).Single(i => i.Param.ToString() == "ProductionOrders"));
+            view.LaunchRightArrowClick();
+            Member<Controls.PrilerenViewFilterSearch>(view, "_prilerenFilterViewControl").SearchCriterion = ids[0];
+            view.Search();
+
+            Assert.Contains(ids[0], Listed(view));
+        }
+
+        [Fact]
         public void ExportDefinitionsWritesIntoTheChosenFolder()
         {
             MainAppContext context = SilentLogin();
