@@ -860,7 +860,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
             AddHexFragment(0, base64string, MemoryTypes.Base64, Color.White, false, false);
         }
 
-        public void ClearLeGamre()
+        public void ClearMemoryState()
         {
             _byteArray = ByteArray(Length, 0);
             _stateArray = StateArray(Length, States.Disabled);
@@ -870,7 +870,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 
         public void ClearMemory()
         {
-            ClearLeGamre();
+            ClearMemoryState();
 
             UpdateDisplay();
         }
