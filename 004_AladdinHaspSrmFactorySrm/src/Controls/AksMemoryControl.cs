@@ -800,15 +800,15 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         public object SegmentEditorGetSelectedSegmentItemTag()
         {
             // Null is returned when no item is selected.
-            object seletedSegmentTacg = null;
+            object selectedSegmentTag = null;
 
             AksMemorySegmentsEditorControl inMemorySegmentEditor = GetSelectedSegmentMemoryEditorControl();
             if (inMemorySegmentEditor != null)
             {
-                seletedSegmentTacg = inMemorySegmentEditor.GetSelectedSegmentTag();
+                selectedSegmentTag = inMemorySegmentEditor.GetSelectedSegmentTag();
             }
 
-            return seletedSegmentTacg;
+            return selectedSegmentTag;
         }
         
         public int SegmentEditorGetSelectedSegmentItemIndex()

@@ -416,8 +416,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
       if (IsSmtpDefined())
       {
-        AksVendorMailNotificationPropertiesFormManager willTranspond = new AksVendorMailNotificationPropertiesFormManager(_appContext);
-        dr = willTranspond.EditMailNotificationProperties(_currentVendor);
+        AksVendorMailNotificationPropertiesFormManager mailNotificationFormManager = new AksVendorMailNotificationPropertiesFormManager(_appContext);
+        dr = mailNotificationFormManager.EditMailNotificationProperties(_currentVendor);
 
         if (dr == DialogResult.OK)
         {
@@ -451,8 +451,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
           dr = ShowQuestionMsg(GetResourcesString(HaspSrmStringID.MAIL_Title_Error), GetResourcesString(HaspSrmStringID.MAIL_SMTP_NotDefined_Question));
           if (dr == DialogResult.Yes)
           {
-            AksSystemSettingsFormManager willTranspond = new AksSystemSettingsFormManager(_appContext);
-            dr = willTranspond.ShowSystemSettings(AksSystemSettingsFormManager.SystemSettingsActiveTab.Smtp);
+            AksSystemSettingsFormManager systemSettingsFormManager = new AksSystemSettingsFormManager(_appContext);
+            dr = systemSettingsFormManager.ShowSystemSettings(AksSystemSettingsFormManager.SystemSettingsActiveTab.Smtp);
             if (dr == DialogResult.OK)
             {
               willReturn = true;
