@@ -377,17 +377,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			Font font = ((DevExpress.XtraCharts.XYDiagram)this.uxBarChart.Diagram).AxisX.Label.Font;
 			this.uxBarChart.Series.Clear();
 			this.uxBarChart.Legend.Visible = (reportData.Count > 2);
-			List<List<string>> list = new List<List<string>>();
-			foreach (OutputName current in reportData.Keys)
+			List<List<string>> columns = new List<List<string>>();
+			foreach (OutputName key in reportData.Keys)
 			{
-				list.Add(reportData[current]);
+				columns.Add(reportData[key]);
 			}
-			if (list.Count > 0)
+			if (columns.Count > 0)
 			{
-				List<string> list2 = list[0];
-				this.SubstituteAxisX(list2, font);
-				Series[] array = new Series[reportData.Keys.Count - 1];
-				for (int i = 1; i < list.Count; i++)
+				List<string> arguments = columns[0];
+				this.SubstituteAxisX(arguments, font);
+				Series[] seriesArray = new Series[reportData.Keys.Count - 1];
+				for (int i = 1; i < columns.Count; i++)
 				{
 					DevExpress.XtraCharts.Series series = new DevExpress.XtraCharts.Series();
 					((System.ComponentModel.ISupportInitialize)series).BeginInit();
@@ -395,28 +395,28 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 					series.PointOptions = PrilerenReportChartControl.GetPointOptions();
 					series.PointOptionsTypeName = "PointOptions";
 					series.Label = PrilerenReportChartControl.GetBarLabel();
-					List<string> list3 = list[i];
-					if (list3 != null && list2 != null)
+					List<string> values = columns[i];
+					if (values != null && arguments != null)
 					{
-						SeriesPoint[] array2 = new SeriesPoint[list2.Count];
-						for (int j = 0; j < list2.Count && j < list3.Count; j++)
+						SeriesPoint[] points = new SeriesPoint[arguments.Count];
+						for (int j = 0; j < arguments.Count && j < values.Count; j++)
 						{
 							int val;
-							if (int.TryParse(list3[j], out val))
+							if (int.TryParse(values[j], out val))
 							{
-								string text = list2[j];
+								string text = arguments[j];
 								object[] array3 = new object[1];
 								array3[0] = val;
 								SeriesPoint value = new SeriesPoint(text, array3);
-								array2[j] = value;
+								points[j] = value;
 							}
 						}
-						series.Points.AddRange(array2);
-						array[i - 1] = series;
+						series.Points.AddRange(points);
+						seriesArray[i - 1] = series;
 					}
 				}
-				this.uxBarChart.Series.AddRange(array);
-				Series[] array4 = array;
+				this.uxBarChart.Series.AddRange(seriesArray);
+				Series[] array4 = seriesArray;
 				for (int k = 0; k < array4.Length; k++)
 				{
 					DevExpress.XtraCharts.Series barSeries = array4[k];
@@ -432,44 +432,44 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			for (int i = 0; i < list.Count; i++)
 			{
 				list[i] = list[i].Trim();
-				int num = this.DetermineFactor(list[i], font);
-				if (list[i].Length > num)
+				int maxLength = this.DetermineFactor(list[i], font);
+				if (list[i].Length > maxLength)
 				{
-					list[i] = list[i].Substring(0, num) + "...";
+					list[i] = list[i].Substring(0, maxLength) + "...";
 				}
 			}
-			List<int> list2 = new List<int>();
+			List<int> numbered = new List<int>();
 			for (int j = 0; j < list.Count; j++)
 			{
-				if (!list2.Contains(j))
+				if (!numbered.Contains(j))
 				{
-					int num2 = 1;
-					string text = list[j];
+					int sameCount = 1;
+					string label = list[j];
 					for (int k = j + 1; k < list.Count; k++)
 					{
-						if (text == list[k])
+						if (label == list[k])
 						{
-							string text2 = list[j].EndsWith("...") ? string.Empty : "...";
+							string ellipsis = list[j].EndsWith("...") ? string.Empty : "...";
 							list[k] = string.Concat(new object[]
 							{
 								list[k],
-								text2,
-								num2 + 1
+								ellipsis,
+								sameCount + 1
 							});
-							list2.Add(k);
-							num2++;
+							numbered.Add(k);
+							sameCount++;
 						}
 					}
-					if (num2 > 1)
+					if (sameCount > 1)
 					{
-						string text3 = list[j].EndsWith("...") ? string.Empty : "...";
+						string ellipsis = list[j].EndsWith("...") ? string.Empty : "...";
 						list[j] = string.Concat(new object[]
 						{
 							list[j],
-							text3,
+							ellipsis,
 							1
 						});
-						list2.Add(j);
+						numbered.Add(j);
 					}
 				}
 			}
@@ -478,8 +478,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 		{
 			using (Graphics graphics = base.CreateGraphics())
 			{
-				SizeF sizeF = graphics.MeasureString("WWWWWWWWWWWWWWW", font);
-				for (SizeF sizeF2 = graphics.MeasureString(text, font); sizeF2.Width > sizeF.Width; sizeF2 = graphics.MeasureString(text, font))
+				SizeF maxSize = graphics.MeasureString("WWWWWWWWWWWWWWW", font);
+				for (SizeF textSize = graphics.MeasureString(text, font); textSize.Width > maxSize.Width; textSize = graphics.MeasureString(text, font))
 				{
 					text = text.Substring(0, text.Length - 1);
 				}
@@ -545,17 +545,17 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			Font font = ((DevExpress.XtraCharts.XYDiagram)this.uxStackedBarChart.Diagram).AxisX.Label.Font;
 			this.uxStackedBarChart.Series.Clear();
 			this.uxStackedBarChart.Legend.Visible = (reportData.Count > 2);
-			List<List<string>> list = new List<List<string>>();
-			foreach (OutputName current in reportData.Keys)
+			List<List<string>> columns = new List<List<string>>();
+			foreach (OutputName key in reportData.Keys)
 			{
-				list.Add(reportData[current]);
+				columns.Add(reportData[key]);
 			}
-			if (list.Count > 0)
+			if (columns.Count > 0)
 			{
-				List<string> list2 = list[0];
-				this.SubstituteAxisX(list2, font);
-				Series[] array = new Series[reportData.Keys.Count - 1];
-				for (int i = 1; i < list.Count; i++)
+				List<string> arguments = columns[0];
+				this.SubstituteAxisX(arguments, font);
+				Series[] seriesArray = new Series[reportData.Keys.Count - 1];
+				for (int i = 1; i < columns.Count; i++)
 				{
 					DevExpress.XtraCharts.Series series = new DevExpress.XtraCharts.Series();
 					((System.ComponentModel.ISupportInitialize)series).BeginInit();
@@ -564,28 +564,28 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 					series.PointOptionsTypeName = "PointOptions";
 					series.Label = PrilerenReportChartControl.GetStackedBarLabel();
 					series.View = PrilerenReportChartControl.GetStackedBarView();
-					List<string> list3 = list[i];
-					if (list3 != null && list2 != null)
+					List<string> values = columns[i];
+					if (values != null && arguments != null)
 					{
-						SeriesPoint[] array2 = new SeriesPoint[list2.Count];
-						for (int j = 0; j < list2.Count && j < list3.Count; j++)
+						SeriesPoint[] points = new SeriesPoint[arguments.Count];
+						for (int j = 0; j < arguments.Count && j < values.Count; j++)
 						{
 							int val;
-							if (int.TryParse(list3[j], out val))
+							if (int.TryParse(values[j], out val))
 							{
-								string text = list2[j];
+								string text = arguments[j];
 								object[] array3 = new object[1];
 								array3[0] = val;
 								SeriesPoint value = new SeriesPoint(text, array3);
-								array2[j] = value;
+								points[j] = value;
 							}
 						}
-						series.Points.AddRange(array2);
-						array[i - 1] = series;
+						series.Points.AddRange(points);
+						seriesArray[i - 1] = series;
 					}
 				}
-				this.uxStackedBarChart.Series.AddRange(array);
-				Series[] array4 = array;
+				this.uxStackedBarChart.Series.AddRange(seriesArray);
+				Series[] array4 = seriesArray;
 				for (int k = 0; k < array4.Length; k++)
 				{
 					DevExpress.XtraCharts.Series stackedSeries = array4[k];
@@ -662,27 +662,27 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 			this.uxPieChart.Series.BeginUpdate();
 			Font font = this.uxPieChart.Legend.Font;
 			this.uxPieChart.Series.Clear();
-			List<List<string>> list = new List<List<string>>();
-			foreach (OutputName current in reportData.Keys)
+			List<List<string>> columns = new List<List<string>>();
+			foreach (OutputName key in reportData.Keys)
 			{
-				list.Add(reportData[current]);
+				columns.Add(reportData[key]);
 			}
-			if (list.Count > 0)
+			if (columns.Count > 0)
 			{
-				List<string> list2 = list[0];
-				this.SubstituteAxisX(list2, font);
-				for (int i = 1; i < list.Count; i++)
+				List<string> arguments = columns[0];
+				this.SubstituteAxisX(arguments, font);
+				for (int i = 1; i < columns.Count; i++)
 				{
 					this.AddPie3DSeries();
-					List<string> list3 = list[i];
-					if (list3 != null && list2 != null)
+					List<string> values = columns[i];
+					if (values != null && arguments != null)
 					{
-						for (int j = 0; j < list2.Count && j < list3.Count; j++)
+						for (int j = 0; j < arguments.Count && j < values.Count; j++)
 						{
-							float num;
-							if (float.TryParse(list3[j], out num))
+							float value;
+							if (float.TryParse(values[j], out value))
 							{
-								PrilerenReportChartControl.AddPie3DSeriesValue(this.uxPieChart.Series[i - 1], list2[j], num);
+								PrilerenReportChartControl.AddPie3DSeriesValue(this.uxPieChart.Series[i - 1], arguments[j], value);
 							}
 						}
 					}
@@ -758,44 +758,44 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 		{
 			if (chart.Series.Count > 0)
 			{
-				int num = PrilerenReportChartControl.GetBarMaxValue(chart);
-				int num2 = num % 5;
-				num += ((num2 != 0) ? (5 - num2) : 5);
+				int maxValue = PrilerenReportChartControl.GetBarMaxValue(chart);
+				int remainder = maxValue % 5;
+				maxValue += ((remainder != 0) ? (5 - remainder) : 5);
 				int gridSpacing = 1;
-				if (num == 5 || num == 10)
+				if (maxValue == 5 || maxValue == 10)
 				{
 					gridSpacing = 1;
 				}
 				else
 				{
-					if (num > 10 && num <= 50)
+					if (maxValue > 10 && maxValue <= 50)
 					{
 						gridSpacing = 5;
 					}
 					else
 					{
-						if (num > 50 && num <= 200)
+						if (maxValue > 50 && maxValue <= 200)
 						{
 							gridSpacing = 10;
 						}
 						else
 						{
-							if (num > 200)
+							if (maxValue > 200)
 							{
 								gridSpacing = 50;
 							}
 						}
 					}
 				}
-				((DevExpress.XtraCharts.XYDiagram)chart.Diagram).AxisY.Range.SetMinMaxValues(0, num);
+				((DevExpress.XtraCharts.XYDiagram)chart.Diagram).AxisY.Range.SetMinMaxValues(0, maxValue);
 				((DevExpress.XtraCharts.XYDiagram)chart.Diagram).AxisY.GridSpacing = (double)gridSpacing;
 				if (pointStart != pointEnd)
 				{
-					string argumentByIndex = PrilerenReportChartControl.GetArgumentByIndex(chart, pointStart);
-					string argumentByIndex2 = PrilerenReportChartControl.GetArgumentByIndex(chart, pointEnd);
-					if (!string.IsNullOrEmpty(argumentByIndex) && !string.IsNullOrEmpty(argumentByIndex2))
+					string startArgument = PrilerenReportChartControl.GetArgumentByIndex(chart, pointStart);
+					string endArgument = PrilerenReportChartControl.GetArgumentByIndex(chart, pointEnd);
+					if (!string.IsNullOrEmpty(startArgument) && !string.IsNullOrEmpty(endArgument))
 					{
-						((DevExpress.XtraCharts.XYDiagram)chart.Diagram).AxisX.Range.SetMinMaxValues(argumentByIndex, argumentByIndex2);
+						((DevExpress.XtraCharts.XYDiagram)chart.Diagram).AxisX.Range.SetMinMaxValues(startArgument, endArgument);
 					}
 				}
 			}
@@ -814,24 +814,24 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 		}
 		private static int GetBarMaxValue(ChartControl chart)
 		{
-			int[] array = new int[chart.Series[0].Points.Count];
+			int[] pointTotals = new int[chart.Series[0].Points.Count];
 			for (int i = 0; i < chart.Series.Count; i++)
 			{
 				DevExpress.XtraCharts.Series series = chart.Series[i];
 				for (int j = 0; j < series.Points.Count; j++)
 				{
 					SeriesPoint seriesPoint = series.Points[j];
-					array[j] += (int)seriesPoint.Values[0];
+					pointTotals[j] += (int)seriesPoint.Values[0];
 				}
 			}
-			int num = 0;
-			int[] array3 = array;
+			int maxValue = 0;
+			int[] array3 = pointTotals;
 			for (int k = 0; k < array3.Length; k++)
 			{
-				int val = array3[k];
-				num = Math.Max(num, val);
+				int total = array3[k];
+				maxValue = Math.Max(maxValue, total);
 			}
-			return num;
+			return maxValue;
 		}
 		private static PointOptions GetPointOptions()
 		{
@@ -843,22 +843,22 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 		}
 		private static string GetSeriesName(IEnumerable<OutputName> keys, int i)
 		{
-			string text = null;
-			int num = 0;
-			foreach (OutputName current in keys)
+			string name = null;
+			int index = 0;
+			foreach (OutputName key in keys)
 			{
-				if (num == i)
+				if (index == i)
 				{
-					text = AksToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(current));
+					name = AksToolbox.GetString(HaspSrmStringsMapper.TranslateColumnNames(key));
 					break;
 				}
-				num++;
+				index++;
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(name))
 			{
-				text = "SeriesBar";
+				name = "SeriesBar";
 			}
-			return text;
+			return name;
 		}
 		private System.ComponentModel.IContainer components;
 		private PanelControl uxPiePanel;
