@@ -404,11 +404,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 							int val;
 							if (int.TryParse(values[j], out val))
 							{
-								string text = arguments[j];
-								object[] array3 = new object[1];
-								array3[0] = val;
-								SeriesPoint value = new SeriesPoint(text, array3);
-								points[j] = value;
+								points[j] = new SeriesPoint(arguments[j], new object[] { val });
 							}
 						}
 						series.Points.AddRange(points);
@@ -416,10 +412,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 					}
 				}
 				this.uxBarChart.Series.AddRange(seriesArray);
-				Series[] array4 = seriesArray;
-				for (int k = 0; k < array4.Length; k++)
+				for (int k = 0; k < seriesArray.Length; k++)
 				{
-					DevExpress.XtraCharts.Series barSeries = array4[k];
+					DevExpress.XtraCharts.Series barSeries = seriesArray[k];
 					((System.ComponentModel.ISupportInitialize)barSeries.Label).EndInit();
 					((System.ComponentModel.ISupportInitialize)barSeries).EndInit();
 				}
@@ -573,11 +568,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 							int val;
 							if (int.TryParse(values[j], out val))
 							{
-								string text = arguments[j];
-								object[] array3 = new object[1];
-								array3[0] = val;
-								SeriesPoint value = new SeriesPoint(text, array3);
-								points[j] = value;
+								points[j] = new SeriesPoint(arguments[j], new object[] { val });
 							}
 						}
 						series.Points.AddRange(points);
@@ -585,10 +576,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 					}
 				}
 				this.uxStackedBarChart.Series.AddRange(seriesArray);
-				Series[] array4 = seriesArray;
-				for (int k = 0; k < array4.Length; k++)
+				for (int k = 0; k < seriesArray.Length; k++)
 				{
-					DevExpress.XtraCharts.Series stackedSeries = array4[k];
+					DevExpress.XtraCharts.Series stackedSeries = seriesArray[k];
 					((System.ComponentModel.ISupportInitialize)stackedSeries.View).EndInit();
 					((System.ComponentModel.ISupportInitialize)stackedSeries.Label).EndInit();
 					((System.ComponentModel.ISupportInitialize)stackedSeries).EndInit();
@@ -825,10 +815,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls.Reports
 				}
 			}
 			int maxValue = 0;
-			int[] array3 = pointTotals;
-			for (int k = 0; k < array3.Length; k++)
+			for (int k = 0; k < pointTotals.Length; k++)
 			{
-				int total = array3[k];
+				int total = pointTotals[k];
 				maxValue = Math.Max(maxValue, total);
 			}
 			return maxValue;
