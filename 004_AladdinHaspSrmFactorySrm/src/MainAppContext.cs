@@ -54,7 +54,7 @@ namespace Aladdin.HaspSrm.FactorySrm
         void IDisposable.Dispose()
         {
             if (_settings != null)
-                (_settings as AksSettingsBase).Dispose();
+                _settings.Dispose();
         }
 
         #endregion

@@ -615,7 +615,7 @@ namespace HaspBssSample
 
 				// The array must keep the same order as the nine columns added in
 				// InitializeComponent, because Rows.Add puts one value in each column by position.
-				gridViewProductProperties.Rows.Add((object[])tempProdProp);
+				gridViewProductProperties.Rows.Add(tempProdProp);
                 
                 //clear Features
                 gridViewProductFeatures.Rows.Clear();
@@ -633,7 +633,7 @@ namespace HaspBssSample
 					};
 					// Because AllowUserToAddRows is false, the grid has no blank new-row line, so
 					// Rows.Count - 1 below is always the row added here.
-					gridViewProductFeatures.Rows.Add((object[])tempProductFeature);
+					gridViewProductFeatures.Rows.Add(tempProductFeature);
 
                     //add the button program
                     System.Windows.Forms.DataGridViewButtonCell btnProgram = new System.Windows.Forms.DataGridViewButtonCell();
@@ -669,7 +669,7 @@ namespace HaspBssSample
                             ms.DisplayColor.ToString()
                         };
 
-                        gridViewMemoryRW.Rows.Add((object[])row);
+                        gridViewMemoryRW.Rows.Add(row);
                     }
                 }
 
@@ -694,7 +694,7 @@ namespace HaspBssSample
                             ms.DisplayColor.ToString()
                         };
 
-                        gridViewMemoryRO.Rows.Add((object[])row);
+                        gridViewMemoryRO.Rows.Add(row);
                     }
                 }
             }

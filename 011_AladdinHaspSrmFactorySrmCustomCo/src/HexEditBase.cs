@@ -165,7 +165,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
 		{
 			_updating++;
 			if(_updating > 1) return;
-			_oldEventMask = (int)SendMessage(new HandleRef(this, this.Handle), EM_SETEVENTMASK, 0, 0);
+			_oldEventMask = SendMessage(new HandleRef(this, this.Handle), EM_SETEVENTMASK, 0, 0);
 			SendMessage(new HandleRef(this, Handle), WM_SETREDRAW, 0, 0);
 		}
 

@@ -729,7 +729,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls
                 foreach (HexFragment fragment in _hexFragments)
                 {
                     int index = _hexFragments.IndexOf(fragment);
-                    for (short i = (short)(index + (short)1); i < _hexFragments.Count; i++)
+                    for (short i = (short)(index + 1); i < _hexFragments.Count; i++)
                     {
                         HexFragment nextFragment = _hexFragments[i];
                         // check shared memory

@@ -970,7 +970,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
                 // convert from decimal to hex text
                 if (text != string.Empty)
                 {
-                    int gotoAddress = (int)AksConvert.ToInt32(text, 0);
+                    int gotoAddress = AksConvert.ToInt32(text, 0);
                     // The "X" format gives uppercase hex digits without leading zeros.
                     uxGotoAddressButtonEdit.Text = gotoAddress.ToString("X");
                 }

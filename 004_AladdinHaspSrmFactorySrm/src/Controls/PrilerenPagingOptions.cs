@@ -215,7 +215,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             uxThreeDotsLabelLast.Visible = true;
             uint lablesYLocation = (uint)uxLabel1.Location.Y;
             uint nextLocation = (uint)(uxPrevButton.Location.X + uxPrevButton.Width + 5);
-            uint pagesCount = (uint)_pagesCount;
+            uint pagesCount = _pagesCount;
 
             HideLables();
             ResetLablesTags();
@@ -241,7 +241,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             uxThreeDotsLabelLast.Visible = false;
             uint lablesYLocation = (uint)uxLabel1.Location.Y;
             uint nextLocation = (uint)(uxPrevButton.Location.X + uxPrevButton.Width + 5);
-            uint pagesCount = (uint)_pagesCount;
+            uint pagesCount = _pagesCount;
 
             HideLables();
             ResetLablesTags();
@@ -279,7 +279,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             uxThreeDotsLabelLast.Visible = true;
             uint lablesYLocation = (uint)uxLabel1.Location.Y;
             uint nextLocation = (uint)(uxPrevButton.Location.X + uxPrevButton.Width + 5);
-            uint pagesCount = (uint)_pagesCount;
+            uint pagesCount = _pagesCount;
 
             HideLables();
             ResetLablesTags();

@@ -105,7 +105,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         //used for check mouse double click event
         private void uxPendingOrdersTreeList_MouseDown(object sender, MouseEventArgs e)
         {
-            TreeListHitInfo hitInfo = this.uxPendingOrdersTreeList.CalcHitInfo(new Point((int)e.X, (int)e.Y));
+            TreeListHitInfo hitInfo = this.uxPendingOrdersTreeList.CalcHitInfo(new Point(e.X, e.Y));
             bool isCellClicked = (hitInfo.HitInfoType == HitInfoType.Cell);
             _LeftMouseDblClicked = (e.Button == MouseButtons.Left) && (e.Clicks > 1) && isCellClicked;
         }

@@ -1053,11 +1053,11 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
         private void SubstituteGeneralGroup(bool show)
         {
             uxProductNamePanel.Visible = show;
-            var maxheight = (int) (uxGeneralPanel.Height - uxNamePanelControl.Height - uxMiscPanel.Height);
+            var maxheight = uxGeneralPanel.Height - uxNamePanelControl.Height - uxMiscPanel.Height;
             if (show)
             {
-                maxheight = (int) (uxGeneralPanel.Height - uxNamePanelControl.Height - uxProductNamePanel.Height -
-                                   uxMiscPanel.Height);
+                maxheight = uxGeneralPanel.Height - uxNamePanelControl.Height - uxProductNamePanel.Height -
+                                   uxMiscPanel.Height;
             }
             uxDescriptionPanelControl.Height = maxheight;
         }

@@ -181,7 +181,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
             set
             {
-                this.uxComboBoxExportType.SelectedIndex = (int)value;
+                this.uxComboBoxExportType.SelectedIndex = value;
             }
         }
 

@@ -47,7 +47,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 				{
 					var title = GetResourcesString(HaspSrmStringID.CSR_IncreaseProductKeyActivations_Title);
 					var msg = string.Format(GetResourcesString(HaspSrmStringID.CSR_IncreaseProductKeyActivations_Message));
-					var result = (DialogResult)ShowQuestionMsg(title, msg);
+					var result = ShowQuestionMsg(title, msg);
 					if (result == DialogResult.Yes)
 					{
 						var rc = _appContext.ContextInfo.HaspSrmDB.IncreaseProductKeyActivations(key);

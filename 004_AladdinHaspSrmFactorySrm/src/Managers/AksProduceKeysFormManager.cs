@@ -574,16 +574,16 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 						SetCursorWait();
 						HaspContainerCollection haspContainerCollection;
 						haspReturnCode = RuntimeEnvrionment.GetContainers(HaspType.MasterHL, HaspLocation.Local, null, vendorCode, out haspContainerCollection);
-						if (haspReturnCode == HaspError.None && haspContainerCollection != null && ((System.Collections.CollectionBase)haspContainerCollection).Count > 0)
+						if (haspReturnCode == HaspError.None && haspContainerCollection != null && haspContainerCollection.Count > 0)
 						{
-							if (((System.Collections.CollectionBase) haspContainerCollection).Count == 1)
+							if (haspContainerCollection.Count == 1)
 							{
 								burnedContainer = haspContainerCollection[0];
 								_haspContainer = burnedContainer;
 							}
 							else
 							{
-								_connectedKeysNum = ((System.Collections.CollectionBase) haspContainerCollection).Count;
+								_connectedKeysNum = haspContainerCollection.Count;
 								haspReturnCode = HaspError.ConnectBatchCountForVendor;
 							}
 						}
