@@ -24,8 +24,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
         private bool _addCheckBoxToHeader;
         private bool _headerCheckEditChecked;
         private readonly RepositoryItemCheckEdit _selectAllCheckEdit;
-        private int _headerCheckEditHightOffset = 3;
-        private int _headerCheckEditWidthOffset = 3;
+        private int _headerCheckEditLeftOffset = 3;
+        private int _headerCheckEditTopOffset = 3;
         private EventHandler _headerCheckEditCheckChanged;
         private AksTreeListSortRequestEventHandler _sortRequestedEvent;
 
@@ -288,7 +288,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             TreeListHitInfo hi = CalcHitInfo(pt);
             if (hi.HitInfoType == HitInfoType.Column && hi.Column != null && e.Button == MouseButtons.Left) 
             {
-                Rectangle r = new Rectangle(_headerCheckEditHightOffset, _headerCheckEditWidthOffset, 12, 12);
+                Rectangle r = new Rectangle(_headerCheckEditLeftOffset, _headerCheckEditTopOffset, 12, 12);
 
                 if ((_addCheckBoxToHeader && _selectAllCheckEdit.Enabled) && r.Contains(pt))
                 {
@@ -332,14 +332,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Controls
             {
                 if (e.Column != null && e.Column.VisibleIndex == 0)
                 {
-                    _headerCheckEditHightOffset = e.Bounds.Left + ((e.Column.Width - 12)/2);
-                    _headerCheckEditWidthOffset = 6;
+                    _headerCheckEditLeftOffset = e.Bounds.Left + ((e.Column.Width - 12)/2);
+                    _headerCheckEditTopOffset = 6;
                     if (ColumnPanelRowHeight != -1)
                     {
-                       _headerCheckEditWidthOffset = e.Bounds.Top + ((ColumnPanelRowHeight - 12) / 2);
+                       _headerCheckEditTopOffset = e.Bounds.Top + ((ColumnPanelRowHeight - 12) / 2);
                     }
 
-                    Rectangle r = new Rectangle(_headerCheckEditHightOffset, _headerCheckEditWidthOffset, 12, 12);
+                    Rectangle r = new Rectangle(_headerCheckEditLeftOffset, _headerCheckEditTopOffset, 12, 12);
                     ColumnInfo c = (ColumnInfo)e.ObjectArgs;
                     Rectangle oldRect = c.CaptionRect;
                     if (oldRect.Left < 30)
