@@ -1,4 +1,0 @@
-namespace Aladdin.HaspSrm.FactorySrm.Utilities
-{
-    public delegate void OrderProductContainerInitializeEventHandler(object sender, OrderProductContainerInitializeEventArgs e);
-}
