@@ -1,5 +1,5 @@
 /*
- * The last slice of the SOAP client, after HaspBss.5.cs: DisableProductKey and Activate in the same
+ * The last slice of the SOAP client, after HaspBss.CustomersAndProductKeys.cs: DisableProductKey and Activate in the same
  * four calling styles as the other operations.
  */
 namespace HaspBssSample.www.aladdin.com {

@@ -3,7 +3,7 @@
  * last twelve operations, then the sign-in, version, order, batch and product operations up to
  * AddProductsToOrder in their four calling styles (blocking, Begin/End, and two ...Async overloads
  * that report through the operation's Completed event). OnAddProductsToOrderOperationCompleted opens
- * HaspBss.2.cs.
+ * HaspBss.OrderOperations.cs.
  */
 namespace HaspBssSample.www.aladdin.com {
     using System.Web.Services;
