@@ -66,9 +66,9 @@ namespace HaspBssSample.www.aladdin.com {
         private void OnInsertCustomerOperationCompleted(object arg) {
             // When ay is null the completion is dropped, and with it any Error the call produced.
             // Nothing else in this class observes it.
-            if ((this.ay != null)) {
+            if ((this.InsertCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new InsertCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertCustomerCompleted(this, new InsertCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -137,9 +137,9 @@ namespace HaspBssSample.www.aladdin.com {
         private void OnUpdateCustomerOperationCompleted(object arg) {
             // Forwards to az only when it is set. The raw Results array handed over keeps the
             // status in slot 0 and the customer in slot 1.
-            if ((this.az != null)) {
+            if ((this.UpdateCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new UpdateCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustomerCompleted(this, new UpdateCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -202,9 +202,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// nobody is listening.
         /// </summary>
         private void OnObsoleteCustomerOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.ObsoleteCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new ObsoleteCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ObsoleteCustomerCompleted(this, new ObsoleteCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -259,9 +259,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bb receives this client as the sender and the restore-specific arguments.
         /// </summary>
         private void OnRestoreCustomerOperationCompleted(object arg) {
-            if ((this.bb != null)) {
+            if ((this.RestoreCustomerCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new RestoreCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RestoreCustomerCompleted(this, new RestoreCustomerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -318,9 +318,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bc gets arguments wrapping a Results array whose only slot holds the status.
         /// </summary>
         private void OnAddCustomerToOrderOperationCompleted(object arg) {
-            if ((this.bc != null)) {
+            if ((this.AddCustomerToOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new AddCustomerToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddCustomerToOrderCompleted(this, new AddCustomerToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -378,9 +378,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bd is invoked only when it is non-null; otherwise the lookup result is discarded.
         /// </summary>
         private void OnGetCustomerByOrderIDOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.GetCustomerByOrderIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new GetCustomerByOrderIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustomerByOrderIDCompleted(this, new GetCustomerByOrderIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -440,9 +440,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// be receives the typed arguments built from the raw completion data.
         /// </summary>
         private void OnGetExecutableFromV2COperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.GetExecutableFromV2CCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new GetExecutableFromV2CCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExecutableFromV2CCompleted(this, new GetExecutableFromV2CCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -497,9 +497,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bf is invoked with this client only when it has been set.
         /// </summary>
         private void OnGetProductDataByIDOperationCompleted(object arg) {
-            if ((this.bf != null)) {
+            if ((this.GetProductDataByIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bf(this, new GetProductDataByIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetProductDataByIDCompleted(this, new GetProductDataByIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -557,9 +557,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// array.
         /// </summary>
         private void OnGetOrderExcludableFeaturesOperationCompleted(object arg) {
-            if ((this.bg != null)) {
+            if ((this.GetOrderExcludableFeaturesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bg(this, new GetOrderExcludableFeaturesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetOrderExcludableFeaturesCompleted(this, new GetOrderExcludableFeaturesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -616,9 +616,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bh is invoked only when it is non-null.
         /// </summary>
         private void OnExcludeFeaturesFromOrderOperationCompleted(object arg) {
-            if ((this.bh != null)) {
+            if ((this.ExcludeFeaturesFromOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bh(this, new ExcludeFeaturesFromOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ExcludeFeaturesFromOrderCompleted(this, new ExcludeFeaturesFromOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -688,9 +688,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bi is invoked only when it has been set.
         /// </summary>
         private void OnGetProductKeyPropertiesOperationCompleted(object arg) {
-            if ((this.bi != null)) {
+            if ((this.GetProductKeyPropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bi(this, new GetProductKeyPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetProductKeyPropertiesCompleted(this, new GetProductKeyPropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -744,9 +744,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// bj is invoked only when it is non-null.
         /// </summary>
         private void OnIncreaseProductKeyActivationsOperationCompleted(object arg) {
-            if ((this.bj != null)) {
+            if ((this.IncreaseProductKeyActivationsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bj(this, new IncreaseProductKeyActivationsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.IncreaseProductKeyActivationsCompleted(this, new IncreaseProductKeyActivationsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -804,9 +804,9 @@ namespace HaspBssSample.www.aladdin.com {
         private void OnEnableProductKeyOperationCompleted(object arg) {
             // bk receives this client and the typed arguments; with no handler set, the completion
             // is ignored.
-            if ((this.bk != null)) {
+            if ((this.EnableProductKeyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bk(this, new EnableProductKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.EnableProductKeyCompleted(this, new EnableProductKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -28,13 +28,13 @@ namespace HaspBssSample.www.aladdin.com {
         private void OnAddProductsToOrderOperationCompleted(object arg) {
             // When l is null, the finished call is dropped: its results, its Error and its
             // Cancelled flag are not reported anywhere.
-            if ((this.l != null)) {
+            if ((this.AddProductsToOrderCompleted != null)) {
                 // The cast relies on arg being the InvokeCompletedEventArgs that the base class's
                 // InvokeAsync supplies; any other object would throw InvalidCastException here.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged, and
                 // Results is not read here, so a failed call does not throw inside this handler.
-                this.l(this, new AddProductsToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddProductsToOrderCompleted(this, new AddProductsToOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -113,11 +113,11 @@ namespace HaspBssSample.www.aladdin.com {
         /// as the other handlers: when m is null, the outcome is discarded.
         /// </summary>
         private void OnInsertOrderOperationCompleted(object arg) {
-            if ((this.m != null)) {
+            if ((this.InsertOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The event args receive the whole Results array, which holds both the status and
                 // the returned order.
-                this.m(this, new InsertOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertOrderCompleted(this, new InsertOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -173,9 +173,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When n is null, the completion, including any error, goes unreported.
         /// </summary>
         private void OnDeleteOrderOperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.DeleteOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new DeleteOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteOrderCompleted(this, new DeleteOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -230,9 +230,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When o is null, the result is silently discarded.
         /// </summary>
         private void OnFinalizeOrderOperationCompleted(object arg) {
-            if ((this.o != null)) {
+            if ((this.FinalizeOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new FinalizeOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.FinalizeOrderCompleted(this, new FinalizeOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -288,9 +288,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When p is null, nothing is reported when the call finishes.
         /// </summary>
         private void OnUnfinalizeOrderOperationCompleted(object arg) {
-            if ((this.p != null)) {
+            if ((this.UnfinalizeOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new UnfinalizeOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UnfinalizeOrderCompleted(this, new UnfinalizeOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -356,9 +356,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When q is null, the produced string and any error are dropped.
         /// </summary>
         private void OnProduceOrderByHaspIDOperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.ProduceOrderByHaspIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new ProduceOrderByHaspIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProduceOrderByHaspIDCompleted(this, new ProduceOrderByHaspIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -416,9 +416,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When r is null, the completion is not reported.
         /// </summary>
         private void OnProduceProvisionalOrderOperationCompleted(object arg) {
-            if ((this.r != null)) {
+            if ((this.ProduceProvisionalOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new ProduceProvisionalOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProduceProvisionalOrderCompleted(this, new ProduceProvisionalOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -482,9 +482,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When s is null, the completion is ignored.
         /// </summary>
         private void OnCleanAndProduceOrderByHaspIDOperationCompleted(object arg) {
-            if ((this.s != null)) {
+            if ((this.CleanAndProduceOrderByHaspIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.s(this, new CleanAndProduceOrderByHaspIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.CleanAndProduceOrderByHaspIDCompleted(this, new CleanAndProduceOrderByHaspIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -545,9 +545,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When t is null, the result is dropped.
         /// </summary>
         private void OnProduceOrderByC2VOperationCompleted(object arg) {
-            if ((this.t != null)) {
+            if ((this.ProduceOrderByC2VCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new ProduceOrderByC2VCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProduceOrderByC2VCompleted(this, new ProduceOrderByC2VCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -610,9 +610,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When u is null, the completion goes unreported.
         /// </summary>
         private void OnProduceOrderByC2VAndRemovePendingOrdersOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.ProduceOrderByC2VAndRemovePendingOrdersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new ProduceOrderByC2VAndRemovePendingOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ProduceOrderByC2VAndRemovePendingOrdersCompleted(this, new ProduceOrderByC2VAndRemovePendingOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -671,9 +671,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When v is null, the pending-order list is discarded.
         /// </summary>
         private void OnGetPendingOrdersOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.GetPendingOrdersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new GetPendingOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPendingOrdersCompleted(this, new GetPendingOrdersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -727,9 +727,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When w is null, the outcome is not reported.
         /// </summary>
         private void OnGenerateProductKeysOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.GenerateProductKeysCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new GenerateProductKeysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GenerateProductKeysCompleted(this, new GenerateProductKeysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -787,9 +787,9 @@ namespace HaspBssSample.www.aladdin.com {
         /// When x is null, the keys and any error are dropped.
         /// </summary>
         private void OnGetProductKeysOperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.GetProductKeysCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new GetProductKeysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetProductKeysCompleted(this, new GetProductKeysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

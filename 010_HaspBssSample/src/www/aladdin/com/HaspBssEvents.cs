@@ -530,36 +530,4 @@ namespace HaspBssSample.www.aladdin.com {
         }
     }
     
-    /// <summary>
-    /// The completion handlers of HaspBss.2.cs and HaspBss.5.cs raise their events through these
-    /// short names.
-    /// </summary>
-    public partial class HaspBss {
-        private AddProductsToOrderCompletedEventHandler l { get { return this.AddProductsToOrderCompleted; } }
-        private InsertOrderCompletedEventHandler m { get { return this.InsertOrderCompleted; } }
-        private DeleteOrderCompletedEventHandler n { get { return this.DeleteOrderCompleted; } }
-        private FinalizeOrderCompletedEventHandler o { get { return this.FinalizeOrderCompleted; } }
-        private UnfinalizeOrderCompletedEventHandler p { get { return this.UnfinalizeOrderCompleted; } }
-        private ProduceOrderByHaspIDCompletedEventHandler q { get { return this.ProduceOrderByHaspIDCompleted; } }
-        private ProduceProvisionalOrderCompletedEventHandler r { get { return this.ProduceProvisionalOrderCompleted; } }
-        private CleanAndProduceOrderByHaspIDCompletedEventHandler s { get { return this.CleanAndProduceOrderByHaspIDCompleted; } }
-        private ProduceOrderByC2VCompletedEventHandler t { get { return this.ProduceOrderByC2VCompleted; } }
-        private ProduceOrderByC2VAndRemovePendingOrdersCompletedEventHandler u { get { return this.ProduceOrderByC2VAndRemovePendingOrdersCompleted; } }
-        private GetPendingOrdersCompletedEventHandler v { get { return this.GetPendingOrdersCompleted; } }
-        private GenerateProductKeysCompletedEventHandler w { get { return this.GenerateProductKeysCompleted; } }
-        private GetProductKeysCompletedEventHandler x { get { return this.GetProductKeysCompleted; } }
-        private InsertCustomerCompletedEventHandler ay { get { return this.InsertCustomerCompleted; } }
-        private UpdateCustomerCompletedEventHandler az { get { return this.UpdateCustomerCompleted; } }
-        private ObsoleteCustomerCompletedEventHandler ba { get { return this.ObsoleteCustomerCompleted; } }
-        private RestoreCustomerCompletedEventHandler bb { get { return this.RestoreCustomerCompleted; } }
-        private AddCustomerToOrderCompletedEventHandler bc { get { return this.AddCustomerToOrderCompleted; } }
-        private GetCustomerByOrderIDCompletedEventHandler bd { get { return this.GetCustomerByOrderIDCompleted; } }
-        private GetExecutableFromV2CCompletedEventHandler be { get { return this.GetExecutableFromV2CCompleted; } }
-        private GetProductDataByIDCompletedEventHandler bf { get { return this.GetProductDataByIDCompleted; } }
-        private GetOrderExcludableFeaturesCompletedEventHandler bg { get { return this.GetOrderExcludableFeaturesCompleted; } }
-        private ExcludeFeaturesFromOrderCompletedEventHandler bh { get { return this.ExcludeFeaturesFromOrderCompleted; } }
-        private GetProductKeyPropertiesCompletedEventHandler bi { get { return this.GetProductKeyPropertiesCompleted; } }
-        private IncreaseProductKeyActivationsCompletedEventHandler bj { get { return this.IncreaseProductKeyActivationsCompleted; } }
-        private EnableProductKeyCompletedEventHandler bk { get { return this.EnableProductKeyCompleted; } }
-    }
 }
