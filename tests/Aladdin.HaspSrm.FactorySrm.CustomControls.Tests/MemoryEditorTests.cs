@@ -10,7 +10,7 @@ namespace Aladdin.HaspSrm.FactorySrm.CustomControls.Tests {
   public class MemoryEditorTests {
     static string B64(string text) => Convert.ToBase64String(Encoding.ASCII.GetBytes(text));
 
-    // The editor as 004 fills it: laid out (16 bytes a row), an 8-byte address space, then the segments.
+    // The editor as FactorySrm fills it: laid out (16 bytes a row), an 8-byte address space, then the segments.
     static MemoryEditorControl Editor(params Action<MemoryEditorControl>[] segments) {
       var editor = new MemoryEditorControl();
       editor.Controls[0].PerformLayout();

@@ -16,7 +16,7 @@ using Xunit;
 namespace Aladdin.HaspSrm.FactorySrm.Tests
 {
     // The catalogue, order and activation jobs that rest on the FactoryDB stand-in's answers, each from the mission bar
-    // through 004's own views, managers and dialogs.
+    // through FactorySrm's own views, managers and dialogs.
     public class CatalogueAndOrderTests : Session
     {
         private static MissionBarItem Item(MainAppContext inContext, string inParam)

@@ -538,7 +538,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             return keys;
         }
 
-        // One of 004's managers that are internal to it.
+        // One of FactorySrm's managers that are internal to it.
         private static object Internal(string inName, params object[] inArguments)
         {
             return Activator.CreateInstance(typeof(MainAppContext).Assembly.GetType("Aladdin.HaspSrm.FactorySrm." + inName), inArguments);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Aladdin.HaspSrm.FactorySrm.Tests
 {
-    // The texts of FactorySrmResultStrings against what 004's own code fills into them.
+    // The texts of FactorySrmResultStrings against what FactorySrm's own code fills into them.
     public class ResultTextsTests : Session
     {
         static readonly ResourceManager Texts =
@@ -49,14 +49,14 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.DoesNotContain("{0}", _shown[2]);
         }
 
-        // Where 004 hands a text straight to string.Format or to a message box that adds the result's reason, the text
+        // Where FactorySrm hands a text straight to string.Format or to a message box that adds the result's reason, the text
         // holds exactly the placeholders those values fill.
         [Fact]
         public void EachTextHoldsThePlaceholdersItsCallersFill()
         {
             var root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(root.FullName, "004_AladdinHaspSrmFactorySrm"))) root = root.Parent;
-            string src = Path.Combine(root.FullName, "004_AladdinHaspSrmFactorySrm", "src");
+            while (!Directory.Exists(Path.Combine(root.FullName, "Aladdin.HaspSrm.FactorySrm"))) root = root.Parent;
+            string src = Path.Combine(root.FullName, "Aladdin.HaspSrm.FactorySrm", "src");
             const string text = @"(?:GetResourcesString|AksToolbox\.GetString)\(\s*HaspSrmStringID\.(\w+)\s*\)";
             var filled = new[]
             {

@@ -1,6 +1,6 @@
 // Stand-in for the COM licence engine AKSFactory (its interop assembly): the application object that
 // hands out the licence collection, the licence factory, licences and properties. Only the members
-// that 012's LicenseValidator calls; the engine itself can't be had.
+// that LicensePlugins' LicenseValidator calls; the engine itself can't be had.
 using System;
 
 namespace AKSFactory

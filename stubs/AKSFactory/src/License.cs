@@ -1,6 +1,6 @@
 // Stand-in for the COM licence engine AKSFactory: one licence read from its XML
 // (<License><Type><Action .../></Type></License>, memory as <SecureMemory Mode=..>), with what a
-// key must offer to hold it. Only the members that 012's LicenseValidator calls.
+// key must offer to hold it. Only the members that LicensePlugins' LicenseValidator calls.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

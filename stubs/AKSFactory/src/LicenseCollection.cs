@@ -1,5 +1,5 @@
 // Stand-in for the COM licence engine AKSFactory: the licences meant for one key. Only the members
-// that 012's LicenseValidator calls.
+// that LicensePlugins' LicenseValidator calls.
 using System.Collections.Generic;
 
 namespace AKSFactory

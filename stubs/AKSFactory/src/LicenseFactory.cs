@@ -3,7 +3,7 @@
 // Classic licences, only the software key SL holds licences exported to virtual machines or
 // detachable; Time/NetTime and SL have a clock for timer and trial licences; Net/NetTime and SL serve
 // network seats up to their number (250+ and SL: any); each memory area (read-only, read-write) must
-// fit the model's memory size. Only the members that 012's LicenseValidator calls.
+// fit the model's memory size. Only the members that LicensePlugins' LicenseValidator calls.
 using System;
 using System.Collections.Generic;
 using System.Text;

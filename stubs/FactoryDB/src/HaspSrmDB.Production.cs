@@ -131,7 +131,7 @@ namespace Aladdin.VendorCenter.FactoryDB
         }
 
         /// <summary>
-        /// Writes segment data (base64, as 004's memory editor and memory files hold it; none when it is not) into a memory
+        /// Writes segment data (base64, as FactorySrm's memory editor and memory files hold it; none when it is not) into a memory
         /// image, growing it as needed.
         /// </summary>
         private static byte[] Write(byte[] inImage, int inOffset, int inSize, string inData)

@@ -1,6 +1,6 @@
 // Stand-in for the order/licence server and its client library (Aladdin.VendorCenter.FactoryDB):
 // the report catalogue (each type's category, inputs, columns and chart) and the computing of each report from the
-// store's tables (licences read with 002's LicenseScript). Input values: dates as yyyy-MM-dd (any parsable date is taken), ids as numbers, HaspID and
+// store's tables (licences read with RenmeRel's LicenseScript). Input values: dates as yyyy-MM-dd (any parsable date is taken), ids as numbers, HaspID and
 // KeyIdentifier as the key's number, LastReoccurrence / TillReoccurrence as a number of days.
 using System;
 using System.Collections.Generic;

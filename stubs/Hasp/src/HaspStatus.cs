@@ -1,5 +1,5 @@
 // Stand-in for the key runtime's .NET API (a device driver's API, which can't be had): the status codes its calls
-// return, the names part 009 translates.
+// return, the names Aladdin.VendorCenter.HaspApi translates.
 namespace Aladdin.HASP
 {
     public enum HaspStatus

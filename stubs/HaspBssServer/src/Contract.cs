@@ -1,5 +1,5 @@
 /*
- * Stands in for the order server that 010 HaspBssSample calls. The data types and statuses of its SOAP contract
+ * Stands in for the order server that HaspBssSample calls. The data types and statuses of its SOAP contract
  * (namespace Contract.NS), as the client's proxy sends and reads them: every element is qualified in that
  * namespace, arrays hold one element per item named after the item's type. Values the client keeps in enums
  * are plain strings here, so their names are the ones listed on each property.

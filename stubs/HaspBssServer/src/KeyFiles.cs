@@ -1,5 +1,5 @@
 /*
- * Stands in for the order server that 010 HaspBssSample calls: reads the C2V text a key gives and writes the V2C
+ * Stands in for the order server that HaspBssSample calls: reads the C2V text a key gives and writes the V2C
  * text that updates it, through the key runtime stand-in's HaspKeyData (stubs/Hasp), which defines that layout
  * once: a C2V is /hasp_info/haspscope/hasp, a V2C /hasp_info/haspscope/vendor/hasp, the key id first.
  */

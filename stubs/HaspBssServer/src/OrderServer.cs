@@ -1,5 +1,5 @@
 /*
- * Stands in for the order server that 010 HaspBssSample calls: serves its SOAP 1.1 document/literal contract over
+ * Stands in for the order server that HaspBssSample calls: serves its SOAP 1.1 document/literal contract over
  * HTTP on 127.0.0.1, for any URL path. Each request body <Op xmlns=NS> is matched by name to a public method of
  * OrderService; its children fill the method's parameters by name, and the reply <OpResponse> holds <OpResult>
  * (the status name) and then every out and ref parameter under its own name. Initialize sets a session cookie;

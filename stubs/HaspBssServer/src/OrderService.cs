@@ -1,5 +1,5 @@
 /*
- * Stands in for the order server that 010 HaspBssSample calls: every operation of its SOAP contract, answered from
+ * Stands in for the order server that HaspBssSample calls: every operation of its SOAP contract, answered from
  * the in-memory Store. Each public method is one operation; its parameter names are the request's and reply's
  * element names. OrderServer calls them one at a time.
  */

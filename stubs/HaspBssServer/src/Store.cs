@@ -1,5 +1,5 @@
 /*
- * Stands in for the order server that 010 HaspBssSample calls: its database, kept in memory and seeded from a small
+ * Stands in for the order server that HaspBssSample calls: its database, kept in memory and seeded from a small
  * XML file (HaspBssServer.seed.xml beside the exe): users, batches, products with their features and memory, customers
  * and keys. Orders, product keys and everything the calls change live here until the server stops.
  */

@@ -1,6 +1,6 @@
 // Stand-in for htmleditor.exe, the HTML editor that R&D activities > RUS branding starts on the vendor's custom page
 // (hasprus.html), which can't be had here. A plain window: the file's text (empty for a new file) in an edit box,
-// Save writes it and ends with 0; Cancel or closing the window ends with 1, which 004 takes as cancelled.
+// Save writes it and ends with 0; Cancel or closing the window ends with 1, which FactorySrm takes as cancelled.
 using System;
 using System.Drawing;
 using System.IO;

@@ -1,5 +1,5 @@
 /* Stand-in for patchrus.dll, the native library that brands the remote update program (hasprus.exe), which can't
- * be had here. 004 (Utilities/PrilerenRusBranding.cs) copies the template hasprus.bin to the chosen file and calls
+ * be had here. FactorySrm (Utilities/PrilerenRusBranding.cs) copies the template hasprus.bin to the chosen file and calls
  * patchCustomFromFile_W on that copy; this writes the vendor's custom page, its vendor id and the V2C (or vendor code)
  * into it as plain labelled sections. Under Mono the strings come as UTF-8. Returns 0, or 1 (RUS_BRANDING_FILE_ERR)
  * when the page can't be read or the target can't be written. */

@@ -1,5 +1,5 @@
 /* Stand-in for srminst.dll, the native library that customises the key runtime's installer for a vendor, which
- * can't be had here. 004 (Managers/PrilerenRteInstallerFormManager.cs) calls srminst_build_w with an installer
+ * can't be had here. FactorySrm (Managers/PrilerenRteInstallerFormManager.cs) calls srminst_build_w with an installer
  * template, a destination folder, a provisional V2C and the vendor library; this copies the template into the folder
  * under its own name and adds the V2C and the vendor library to that copy as plain labelled sections. Under Mono the
  * strings come as UTF-8. Returns the manager's RteInstallerError numbers. */

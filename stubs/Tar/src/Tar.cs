@@ -1,5 +1,5 @@
 // Stand-in for Tar.exe, the tar program that ships with the Mac runtime installer template, which can't be had here.
-// 004 (Managers/PrilerenRteInstallerFormManager.cs) runs it as `Tar.exe -rf "archive" "file"` to add the V2C and the
+// FactorySrm (Managers/PrilerenRteInstallerFormManager.cs) runs it as `Tar.exe -rf "archive" "file"` to add the V2C and the
 // vendor library to the installer archive. It hands its arguments on to this machine's tar (Debian's tar package),
 // which packs as tar does, and ends with tar's exit code.
 using System;

@@ -51,7 +51,7 @@ namespace Aladdin.VendorCenter.HaspApi
         HASP_UPDATE_TOO_OLD,
         HASP_KEY_BUSY,
 
-        // Names part 004 uses, each by what its callers take it for.
+        // Names FactorySrm uses, each by what its callers take it for.
         SUCCESS = HASP_STATUS_OK,
         None = HASP_STATUS_OK,
         HASP_UPDATE_NO_KEY_FEATURE = HASP_NO_KEYS_FOUND,
