@@ -415,7 +415,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         }
 
         // Clicks after the answer returns (no answer is given while one runs, and a click may show a message); a dialog
-        // that the click leaves open is then cancelled.
+        // that the click leaves open, with no result, is then cancelled.
         private static void Later(Form inForm, Action inClick)
         {
             inForm.BeginInvoke((Action)(() =>
@@ -423,7 +423,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
                 bool closed = false;
                 inForm.VisibleChanged += (s, e) => closed |= !inForm.Visible;
                 inClick();
-                inForm.BeginInvoke((Action)(() => { if (!closed) Close(inForm); }));
+                inForm.BeginInvoke((Action)(() => { if (!closed && inForm.DialogResult == DialogResult.None) Close(inForm); }));
             }));
         }
 
