@@ -256,7 +256,6 @@ namespace HaspBssSample
                         using (StreamWriter writer = new StreamWriter(this.textBoxV2CFile.Text))
                         {
                             writer.WriteLine(v2c);
-                            writer.Close();
                         }
                         MessageBox.Show("V2C File was successfully saved", "Hasp Bss Sample - Format Key");
                     }
