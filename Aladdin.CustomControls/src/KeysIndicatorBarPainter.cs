@@ -114,9 +114,9 @@ namespace Aladdin.CustomControls
 
         public void Paint(PaintEventArgs e)
         {
-            // Everything is drawn into a bitmap the size of the clip rectangle and copied in a
-            // single DrawImage, so the background and icons reach the screen together rather than
-            // in visible stages.
+            // Everything is drawn into a bitmap the size of the clip rectangle (the bar passes its
+            // whole client area) and copied in a single DrawImage, so the background and icons
+            // reach the screen together rather than in visible stages.
             Bitmap bitmap = new Bitmap(e.ClipRectangle.Width, e.ClipRectangle.Height);
             Graphics graphics = Graphics.FromImage(bitmap);
 

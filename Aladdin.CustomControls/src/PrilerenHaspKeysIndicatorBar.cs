@@ -81,14 +81,15 @@ namespace Aladdin.CustomControls
         }
               
         /// <summary>
-        /// The painter draws the whole bar during the background pass; the base background is used
-        /// only if no painter exists.
+        /// The painter draws the whole bar during the background pass, laid out for the whole client
+        /// area even when only part of it is invalid; the base background is used only if no
+        /// painter exists.
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
             if (_painter != null)
             {
-                _painter.Paint(pevent);
+                _painter.Paint(new PaintEventArgs(pevent.Graphics, ClientRectangle));
             }
             else
             {

@@ -38,6 +38,23 @@ namespace Aladdin.CustomControls.Tests
         }
 
         [Fact]
+        public void APartlyInvalidBarIsPaintedAsTheWholeBar()
+        {
+            MethodInfo paintBackground = typeof(Control).GetMethod("OnPaintBackground", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var bar = new AksHaspKeysIndicatorBar())
+            {
+                bar.EnableKeyIcon(AksHaspKeysIndicatorBar.HaspKeyType.Pro, true);
+                Bitmap whole = Draw(bar);
+                var part = new Bitmap(bar.Width, bar.Height);
+                using (Graphics graphics = Graphics.FromImage(part))
+                    paintBackground.Invoke(bar, new object[] { new PaintEventArgs(graphics, new Rectangle(bar.Width / 2, 0, bar.Width / 2, bar.Height)) });
+                for (int x = bar.Width / 2; x < bar.Width; x++)
+                    for (int y = 0; y < bar.Height; y++)
+                        Assert.Equal(whole.GetPixel(x, y), part.GetPixel(x, y));
+            }
+        }
+
+        [Fact]
         public void PointerMovesOverTheWholeBarAfterAPaint()
         {
             MethodInfo mouseMove = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);

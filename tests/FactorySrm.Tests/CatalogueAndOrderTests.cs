@@ -373,6 +373,9 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             }, "uxSaveForLaterButton", f =>
             {
                 TypeBytes(f, "0102");
+                // The user switches the address base after typing; the typed bytes stay.
+                var hex = Field<CheckBox>(Field<Control>(f, "uxMemoryControl"), "uxHexadecimalDisplayCheckEdit");
+                hex.Checked = !hex.Checked;
                 Press(f, "uxOkButton");
             })))
                 Act(view, "NEW_ORDER");
@@ -417,6 +420,32 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             context.ContextInfo.HaspSrmDB.HASPProduceOrder(id, -1, C2V, 0, false, false, "", out v2c, out pending);
             string memory = System.Xml.Linq.XElement.Parse(v2c).Descendants("memory").Single().Value;
             Assert.Equal(new byte[] { 1, 2, 0 }, Convert.FromBase64String(memory).Take(3));
+        }
+
+        [Fact]
+        public void OrderSaveRefusedForAProductMadeObsoleteMeanwhileLeavesTheOrderFreeToEdit()
+        {
+            MainAppContext context = SilentLogin();
+            MakeFeature(context, 1, "Spell checker");
+            MakeProduct(context, "Editor");
+            var view = (AksOrderTakingView)Open(context, Item(context, "Orders"));
+            using (Answer(NewOrder("HL-1", f => f.SelectKeysOrderType(), "uxSaveForLaterButton")))
+                Act(view, "NEW_ORDER");
+            IOrder order = Order(context, "HL-1");
+            view.SetSelectedOrderByOrderId(order.ID);
+            using (Answer(Later(f =>
+            {
+                List<IProduct> products;
+                context.ContextInfo.CurrentVendor.GetProducts(out products);
+                IProduct product = products.Single();
+                Assert.Equal(FdbReturnCode.FDB_SUCCESS, context.ContextInfo.HaspSrmDB.HaspObsoleteProduct(ref product));
+                Finish(f, "uxSaveForLaterButton");
+            }), Unexpected, Unexpected))
+                Act(view, "EDIT_ORDER");
+            Assert.StartsWith("The order could not be updated", _shown.Last());
+            var other = new HaspSrmDB();
+            Assert.Equal(FdbReturnCode.FDB_SUCCESS, other.HaspInit(Url, "admin", "fdbadmin1", "x"));
+            Assert.Equal(FdbReturnCode.FDB_SUCCESS, other.HaspBeginUpdateOrder(ref order));
         }
 
         [Fact]

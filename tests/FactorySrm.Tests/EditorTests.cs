@@ -26,6 +26,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
         public void UserPreferencesSaveAFolderChosenThroughTheReadOnlyPathBox()
         {
             MainAppContext context = SilentLogin();
+            AksSettings.GetAksSettings().ProtectionType = "";
             using (Answer(f =>
             {
                 var box = Field<ButtonEdit>(f, "uxTextBoxC2V");
@@ -50,6 +51,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             Assert.Equal(2, _shown.Count);
             Assert.Equal(home, AksSettings.GetAksSettings().C2VSessionLocation);
+            Assert.Equal("HW", AksSettings.GetAksSettings().ProtectionType);
             Assert.Contains("<C2VPath>" + home + "</C2VPath>",
                 File.ReadAllText(Path.Combine(_dir, "config", "Aladdin", "FactorySrm", "userpreferences.xml")));
         }
@@ -224,6 +226,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Tests
             Assert.Equal("0 8 16 * *", Utilities.CronTranslator.SubstituteTimeZone("0 23 15 * *", SchedulingType.Monthly, tokyo));
             Assert.Equal("0 8 * * *", Utilities.CronTranslator.SubstituteTimeZone("0 23 * * *", SchedulingType.Weekly, tokyo));
             Assert.NotNull(Utilities.CronTranslator.CronToSentence("30 8 * * *"));
+            Assert.Null(Utilities.CronTranslator.SubstituteTimeZone("", SchedulingType.Daily, tokyo));
         }
 
         [Fact]

@@ -519,7 +519,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void uxCustomerIDCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            _selectedSearchCriteria = SearchCriteria.CustomerID;
+            if (uxCustomerIDCheckEdit.Checked)
+            {
+                _selectedSearchCriteria = SearchCriteria.CustomerID;
+            }
             UpdateAllControls();
             if (uxCustomerIDCheckEdit.Checked)
             {
@@ -529,7 +532,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void uxC2VCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            _selectedSearchCriteria = SearchCriteria.C2VFile;
+            if (uxC2VCheckEdit.Checked)
+            {
+                _selectedSearchCriteria = SearchCriteria.C2VFile;
+            }
             UpdateAllControls();
             if (uxC2VCheckEdit.Checked)
             {
@@ -539,7 +545,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void uxProductKeyCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            _selectedSearchCriteria = SearchCriteria.ProductKeys;
+            if (uxProductKeyCheckEdit.Checked)
+            {
+                _selectedSearchCriteria = SearchCriteria.ProductKeys;
+            }
             UpdateAllControls();
             if (uxProductKeyCheckEdit.Checked)
             {
@@ -549,7 +558,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
 
         private void uxHaspIDCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
-            _selectedSearchCriteria = SearchCriteria.HaspID;
+            if (uxHaspIDCheckEdit.Checked)
+            {
+                _selectedSearchCriteria = SearchCriteria.HaspID;
+            }
             UpdateAllControls();
             if (uxHaspIDCheckEdit.Checked)
             {

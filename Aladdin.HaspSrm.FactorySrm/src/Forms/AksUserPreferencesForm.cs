@@ -499,7 +499,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
             break;
           default:
             this.uxHardwareCheckEdit.Checked = true;
-            this._protectionType = AksUserPreferencesForm.BothProtection;
+            this._protectionType = AksUserPreferencesForm.HwProtection;
             break;
         }
       }
@@ -821,7 +821,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// </summary>
     private void uxHW_CheckedChanged(object sender, System.EventArgs e)
     {
-      this._protectionType = AksUserPreferencesForm.HwProtection;
+      if (this.uxHardwareCheckEdit.Checked)
+      {
+        this._protectionType = AksUserPreferencesForm.HwProtection;
+      }
 
       this.AllProtectionTypeChanged(e);
     }
@@ -831,7 +834,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// </summary>
     private void uxSW_CheckedChanged(object sender, System.EventArgs e)
     {
-      this._protectionType = AksUserPreferencesForm.SwProtection;
+      if (this.uxSoftwareCheckEdit.Checked)
+      {
+        this._protectionType = AksUserPreferencesForm.SwProtection;
+      }
 
       this.AllProtectionTypeChanged(e);
     }
@@ -841,7 +847,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Forms
     /// </summary>
     private void uxBoth_CheckedChanged(object sender, System.EventArgs e)
     {
-      this._protectionType = AksUserPreferencesForm.BothProtection;
+      if (this.uxBothCheckEdit.Checked)
+      {
+        this._protectionType = AksUserPreferencesForm.BothProtection;
+      }
 
       this.AllProtectionTypeChanged(e);
     }

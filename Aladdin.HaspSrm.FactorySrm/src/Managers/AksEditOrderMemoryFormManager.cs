@@ -41,8 +41,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// </summary>
         private bool _addressHexModeActive = true;
         /// <summary>
-        /// Order whose stored free segments overlay the contents whenever an editor is filled; when
-        /// it is null that step is skipped.
+        /// Order whose stored free segments overlay the contents when the editors are first filled;
+        /// when it is null that step is skipped.
         /// </summary>
         private FactoryDB.IOrder _iOrder;
         /// <summary>
@@ -53,7 +53,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// <summary>
         /// Free segments with the bytes captured at the last OK or editor fill. The list outlives
         /// each dialog run and is filtered by product on each InitEditOrderMemoryForm. It overlays
-        /// contents whenever editors are filled, and GetSegmentsToAdd turns it into database objects.
+        /// contents when the editors are first filled, and GetSegmentsToAdd turns it into database
+        /// objects.
         /// </summary>
         private List<MemorySegmentInfo> _memorySegmentsToAdd = new List<MemorySegmentInfo>();
 
@@ -288,7 +289,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// Memory types come from a new product object from the database layer, used only to list
         /// the types. For each type, a working entry and a backup entry are created sharing one
         /// memory object, and the segments of every order product with that type are collected.
-        /// Only types that end up with segments get a selector item, which is selected so
+        /// Only types that end up with segments get a selector item, which is selected, and after
+        /// the order's stored values and the kept segments overlay contents,
         /// InitializeMemorySegmentsEditor fills the editor for it. At the end the type 1 memory is
         /// selected if it has free segments, otherwise a type 2 memory with free segments,
         /// otherwise null is passed.
@@ -375,6 +377,12 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
                             orderMemoryForm.MemorySelectorAddItem(out memoryMRUtag, memoryType, memory.Type, productMemoryInfo, _provisional);
                             orderMemoryForm.MemorySelectorSelectItem(memoryMRUtag);
                             productMemoryInfo.MemorySelectorHandle = memoryMRUtag;
+                            // This step and the next run over every memory type, not only the
+                            // selected one.
+                            InitializeMemorySegmentsByOrder();
+
+                            InitializeMemorySegmentsByForm();
+
                             InitializeMemorySegmentsEditor(false);
 
                             if (memory.Type == 1 && eProgramProductExist)
@@ -528,9 +536,8 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
         /// Refills the segment list and hex editor for the memory selected in the selector, and
         /// does nothing if no memory is selected. Unless undoing, the editor's current bytes are
         /// first saved into the free segments; undo skips this so that step cannot put the editor's
-        /// bytes over the restored contents. Then the order's stored values and the kept segments
-        /// overlay contents, and each segment is added between the Begin and End calls of both
-        /// editors.
+        /// bytes over the restored contents. Then each segment is added between the Begin and End
+        /// calls of both editors.
         /// </summary>
         private void InitializeMemorySegmentsEditor(bool inUndo)
         {
@@ -560,12 +567,6 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
                         orderMemoryForm.SegmentHexEditorBeginAddSegments();
                         orderMemoryForm.SegmentHexEditorSetAddressSpaceLength(arrayOfMemorySegments.AddressSpaceSize);
-
-                        // This step and the next run over every memory type, not only the selected
-                        // one.
-                        InitializeMemorySegmentsByOrder();
-
-                        InitializeMemorySegmentsByForm();
 
                         int tag = 0;
                         foreach (MemorySegmentInfo segment in arrayOfSegmentsMemory)
@@ -799,8 +800,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 
         /// <summary>
         /// Walks the selector items from last to first, selecting each one and refilling its
-        /// segment list and hex editor straight from the working segments. It skips the order and
-        /// kept-segment overlays used by InitializeMemorySegmentsEditor and does not change
+        /// segment list and hex editor straight from the working segments. It does not change
         /// AllowSave.
         /// </summary>
         private void InitializeMemorySegmentsByLoadedFile()

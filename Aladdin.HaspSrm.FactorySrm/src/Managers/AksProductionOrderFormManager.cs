@@ -701,6 +701,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 								}
 							}
 						}
+						if (rv != FdbReturnCode.FDB_SUCCESS)
+						{
+							break;
+						}
 					}
 				}
 			}
@@ -773,6 +777,10 @@ namespace Aladdin.HaspSrm.FactorySrm.Managers
 						if (rv == FdbReturnCode.FDB_SUCCESS)
 						{
 							rv = AddProductsListToOrder(ref _editedOrder);
+							if (rv != FdbReturnCode.FDB_SUCCESS)
+							{
+								_appContext.ContextInfo.HaspSrmDB.HaspEndUpdateOrder(ref _editedOrder);
+							}
 						}
 						if (rv == FdbReturnCode.FDB_SUCCESS)
 						{

@@ -322,7 +322,7 @@ namespace Aladdin.HaspSrm.FactorySrm.Utilities
 				if (expr[3] != "*") return false;
 				if (!ParseDayOfWeek(expr[4], out dayOfWeek)) return false;
 			}
-			return true;
+			return !string.IsNullOrEmpty(expression);
 		}
 
 		private static SchedulingInfo AssembleSchedulingInfo(SchedulingType schedulingType, int minute, int hour, int dayOfMonth, List<int> dayOfWeek)
