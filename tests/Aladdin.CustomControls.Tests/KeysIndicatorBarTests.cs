@@ -48,9 +48,7 @@ namespace Aladdin.CustomControls.Tests
                 var part = new Bitmap(bar.Width, bar.Height);
                 using (Graphics graphics = Graphics.FromImage(part))
                     paintBackground.Invoke(bar, new object[] { new PaintEventArgs(graphics, new Rectangle(bar.Width / 2, 0, bar.Width / 2, bar.Height)) });
-                for (int x = bar.Width / 2; x < bar.Width; x++)
-                    for (int y = 0; y < bar.Height; y++)
-                        Assert.Equal(whole.GetPixel(x, y), part.GetPixel(x, y));
+                Assert.True(Same(whole, part));
             }
         }
 
